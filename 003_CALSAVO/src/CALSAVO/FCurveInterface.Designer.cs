@@ -1,0 +1,149 @@
+namespace CALSAVO
+{
+    partial class FCurveInterface
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.MHelp = new System.Windows.Forms.ToolStripMenuItem();
+            this.MAbout = new System.Windows.Forms.ToolStripMenuItem();
+            this.TChartCaption = new System.Windows.Forms.Label();
+            this.CurveView = new System.Windows.Forms.PictureBox();
+            this.splitContainer1 = new System.Windows.Forms.SplitContainer();
+            this.CurveGridView = new System.Windows.Forms.DataGridView();
+            this.TestResultView = new System.Windows.Forms.DataGridView();
+            this.progressBar1 = new System.Windows.Forms.ProgressBar();
+            this.menuStrip1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.CurveView)).BeginInit();
+            this.splitContainer1.Panel1.SuspendLayout();
+            this.splitContainer1.Panel2.SuspendLayout();
+            this.splitContainer1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.CurveGridView)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.TestResultView)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // menuStrip1
+            // 
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.MHelp});
+            this.menuStrip1.Location = new System.Drawing.Point(0, 0);
+            this.menuStrip1.Name = "menuStrip1";
+            this.menuStrip1.Size = new System.Drawing.Size(1000, 24);
+            // 
+            // MHelp
+            // 
+            this.MHelp.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.MAbout});
+            this.MHelp.Name = "MHelp";
+            this.MHelp.Text = "帮助";
+            // 
+            // MAbout
+            // 
+            this.MAbout.Name = "MAbout";
+            this.MAbout.Text = "关于";
+            this.MAbout.Click += new System.EventHandler(this.MAbout_Click);
+            // 
+            // TChartCaption
+            // 
+            this.TChartCaption.Dock = System.Windows.Forms.DockStyle.Top;
+            this.TChartCaption.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Bold);
+            this.TChartCaption.Name = "TChartCaption";
+            this.TChartCaption.Size = new System.Drawing.Size(1000, 26);
+            this.TChartCaption.Text = "温度曲线图—";
+            this.TChartCaption.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // CurveView
+            // 
+            this.CurveView.BackColor = System.Drawing.Color.White;
+            this.CurveView.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.CurveView.Name = "CurveView";
+            this.CurveView.Paint += new System.Windows.Forms.PaintEventHandler(this.CurveView_Paint);
+            this.CurveView.Resize += new System.EventHandler(this.CurveView_Resize);
+            // 
+            // splitContainer1
+            // 
+            this.splitContainer1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.splitContainer1.Name = "splitContainer1";
+            this.splitContainer1.Size = new System.Drawing.Size(1000, 200);
+            this.splitContainer1.SplitterDistance = 380;
+            this.splitContainer1.Panel1.Controls.Add(this.CurveGridView);
+            this.splitContainer1.Panel2.Controls.Add(this.TestResultView);
+            // 
+            // CurveGridView
+            // 
+            this.CurveGridView.AllowUserToAddRows = false;
+            this.CurveGridView.AllowUserToDeleteRows = false;
+            this.CurveGridView.BackgroundColor = System.Drawing.Color.White;
+            this.CurveGridView.ColumnCount = 4;
+            this.CurveGridView.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.CurveGridView.Name = "CurveGridView";
+            this.CurveGridView.ReadOnly = true;
+            this.CurveGridView.RowHeadersVisible = false;
+            // 
+            // TestResultView
+            // 
+            this.TestResultView.AllowUserToDeleteRows = false;
+            this.TestResultView.BackgroundColor = System.Drawing.Color.White;
+            this.TestResultView.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.TestResultView.Name = "TestResultView";
+            this.TestResultView.ReadOnly = true;
+            this.TestResultView.RowHeadersVisible = false;
+            // 
+            // progressBar1
+            // 
+            this.progressBar1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.progressBar1.Name = "progressBar1";
+            this.progressBar1.Size = new System.Drawing.Size(1000, 16);
+            this.progressBar1.Visible = false;
+            // 
+            // FCurveInterface
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(1000, 700);
+            this.Controls.Add(this.CurveView);
+            this.Controls.Add(this.TChartCaption);
+            this.Controls.Add(this.splitContainer1);
+            this.Controls.Add(this.progressBar1);
+            this.Controls.Add(this.menuStrip1);
+            this.MainMenuStrip = this.menuStrip1;
+            this.Name = "FCurveInterface";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "CALSAVO";
+            this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FCurveInterface_FormClosed);
+            this.menuStrip1.ResumeLayout(false);
+            this.menuStrip1.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.CurveView)).EndInit();
+            this.splitContainer1.Panel1.ResumeLayout(false);
+            this.splitContainer1.Panel2.ResumeLayout(false);
+            this.splitContainer1.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.CurveGridView)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.TestResultView)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem MHelp;
+        private System.Windows.Forms.ToolStripMenuItem MAbout;
+        public System.Windows.Forms.Label TChartCaption;
+        public System.Windows.Forms.PictureBox CurveView;
+        private System.Windows.Forms.SplitContainer splitContainer1;
+        public System.Windows.Forms.DataGridView CurveGridView;
+        public System.Windows.Forms.DataGridView TestResultView;
+        public System.Windows.Forms.ProgressBar progressBar1;
+    }
+}
