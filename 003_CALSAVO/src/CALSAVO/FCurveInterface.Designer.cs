@@ -17,6 +17,8 @@ namespace CALSAVO
         {
             this.components = new System.ComponentModel.Container();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.MCurve = new System.Windows.Forms.ToolStripMenuItem();
+            this.MSetChannels = new System.Windows.Forms.ToolStripMenuItem();
             this.MHelp = new System.Windows.Forms.ToolStripMenuItem();
             this.MAbout = new System.Windows.Forms.ToolStripMenuItem();
             this.TChartCaption = new System.Windows.Forms.Label();
@@ -37,10 +39,24 @@ namespace CALSAVO
             // menuStrip1
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.MCurve,
             this.MHelp});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new System.Drawing.Size(1000, 24);
+            // 
+            // MCurve
+            // 
+            this.MCurve.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.MSetChannels});
+            this.MCurve.Name = "MCurve";
+            this.MCurve.Text = "曲线";
+            // 
+            // MSetChannels
+            // 
+            this.MSetChannels.Name = "MSetChannels";
+            this.MSetChannels.Text = "探头名称";
+            this.MSetChannels.Click += new System.EventHandler(this.MSetChannels_Click);
             // 
             // MHelp
             // 
@@ -137,6 +153,8 @@ namespace CALSAVO
         }
 
         private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem MCurve;
+        private System.Windows.Forms.ToolStripMenuItem MSetChannels;
         private System.Windows.Forms.ToolStripMenuItem MHelp;
         private System.Windows.Forms.ToolStripMenuItem MAbout;
         public System.Windows.Forms.Label TChartCaption;

@@ -51,6 +51,8 @@ namespace CALSAVO
             this.Text = LanguageText("炉温曲线分析", "Temperature profile analysis", "爐溫曲線分析");
             MHelp.Text = LanguageText("帮助", "Help", "幫助");
             MAbout.Text = LanguageText("关于", "About", "關於");
+            MCurve.Text = LanguageText("曲线", "Curve", "曲線");
+            MSetChannels.Text = LanguageText("探头名称", "Name of detector", "探頭名稱");
             CurveGridView.Columns[0].HeaderText = LanguageText("探头", "Detector", "探頭");
             CurveGridView.Columns[1].HeaderText = LanguageText("名称", "Name", "名稱");
             CurveGridView.Columns[2].HeaderText = LanguageText("最高温度", "Max", "最高溫度");
@@ -252,6 +254,10 @@ namespace CALSAVO
             TChartCaption.Text = "温度曲线图—" + Pub.CurveName.Trim();
             ShowSelectLine();
             StepProgress();
+            ReadAnalysePara(Pub.strFileName + ".pa");
+            CountMax_Min();
+            GetAnalyseTogether();
+            StepProgress();
         }
 
         private void StepProgress()
@@ -396,6 +402,11 @@ namespace CALSAVO
                 return 5 * power;
             }
             return 10 * power;
+        }
+
+        private void MSetChannels_Click(object sender, EventArgs e)
+        {
+            new FSetChannels().ShowDialog();
         }
 
         private void MAbout_Click(object sender, EventArgs e)

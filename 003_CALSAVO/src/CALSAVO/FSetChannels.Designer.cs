@@ -55,7 +55,7 @@ namespace CALSAVO
             this.BQuit.Text = "退出";
             this.toolTip1.SetToolTip(this.BQuit, "退出");
             this.BQuit.UseVisualStyleBackColor = true;
-            this.BQuit.Click += new System.EventHandler(this.BQuit_Click_1);
+            this.BQuit.Click += new System.EventHandler(this.BQuit_Click);
             // 
             // Bsure
             // 

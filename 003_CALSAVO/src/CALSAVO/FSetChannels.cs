@@ -309,7 +309,7 @@ namespace CALSAVO
                 Pub.IfCancle = true;
 
                 ColorDialog dlg = new ColorDialog();
-                dlg.ShowDialog(this);
+                Pub.IfCancle = dlg.ShowDialog(this) == DialogResult.OK;
 
                 if (Pub.IfCancle)
                 {
