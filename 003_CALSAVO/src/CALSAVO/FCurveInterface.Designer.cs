@@ -19,6 +19,9 @@ namespace CALSAVO
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.MCurve = new System.Windows.Forms.ToolStripMenuItem();
             this.MSetChannels = new System.Windows.Forms.ToolStripMenuItem();
+            this.MReports = new System.Windows.Forms.ToolStripMenuItem();
+            this.MSelectReport = new System.Windows.Forms.ToolStripMenuItem();
+            this.MSelectModel = new System.Windows.Forms.ToolStripMenuItem();
             this.MHelp = new System.Windows.Forms.ToolStripMenuItem();
             this.MAbout = new System.Windows.Forms.ToolStripMenuItem();
             this.TChartCaption = new System.Windows.Forms.Label();
@@ -40,6 +43,7 @@ namespace CALSAVO
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.MCurve,
+            this.MReports,
             this.MHelp});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
@@ -57,6 +61,26 @@ namespace CALSAVO
             this.MSetChannels.Name = "MSetChannels";
             this.MSetChannels.Text = "探头名称";
             this.MSetChannels.Click += new System.EventHandler(this.MSetChannels_Click);
+            // 
+            // MReports
+            // 
+            this.MReports.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.MSelectReport,
+            this.MSelectModel});
+            this.MReports.Name = "MReports";
+            this.MReports.Text = "报表";
+            // 
+            // MSelectReport
+            // 
+            this.MSelectReport.Name = "MSelectReport";
+            this.MSelectReport.Text = "输出";
+            this.MSelectReport.Click += new System.EventHandler(this.MSelectReport_Click);
+            // 
+            // MSelectModel
+            // 
+            this.MSelectModel.Name = "MSelectModel";
+            this.MSelectModel.Text = "选择输出项";
+            this.MSelectModel.Click += new System.EventHandler(this.MSelectModel_Click);
             // 
             // MHelp
             // 
@@ -155,6 +179,9 @@ namespace CALSAVO
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem MCurve;
         private System.Windows.Forms.ToolStripMenuItem MSetChannels;
+        private System.Windows.Forms.ToolStripMenuItem MReports;
+        private System.Windows.Forms.ToolStripMenuItem MSelectReport;
+        private System.Windows.Forms.ToolStripMenuItem MSelectModel;
         private System.Windows.Forms.ToolStripMenuItem MHelp;
         private System.Windows.Forms.ToolStripMenuItem MAbout;
         public System.Windows.Forms.Label TChartCaption;

@@ -53,6 +53,9 @@ namespace CALSAVO
             MAbout.Text = LanguageText("关于", "About", "關於");
             MCurve.Text = LanguageText("曲线", "Curve", "曲線");
             MSetChannels.Text = LanguageText("探头名称", "Name of detector", "探頭名稱");
+            MReports.Text = LanguageText("报表", "Report", "報表");
+            MSelectReport.Text = LanguageText("输出", "Output Report", "輸出");
+            MSelectModel.Text = LanguageText("选择输出项", "Select Items to PDF", "選擇輸出項");
             CurveGridView.Columns[0].HeaderText = LanguageText("探头", "Detector", "探頭");
             CurveGridView.Columns[1].HeaderText = LanguageText("名称", "Name", "名稱");
             CurveGridView.Columns[2].HeaderText = LanguageText("最高温度", "Max", "最高溫度");

@@ -18,6 +18,7 @@ namespace CALSAVO
         public static Form MCurrentForm;
         public static Form MMainInterface;
         public static Form MBack;
+        public static FReport MReport;
 
         // 消息框 MsgForm
         public static string MsgboxTitle;

@@ -229,8 +229,8 @@ namespace CALSAVO
             document.Open();
             PdfContentByte cb = writer.DirectContent;
             ct = new ColumnText(cb);
-                iTextSharp.text.Color color;
-            color = new iTextSharp.text.Color(int.Parse("6c423c", System.Globalization.NumberStyles.AllowHexSpecifier));
+                iTextSharp.text.BaseColor color;
+            color = new iTextSharp.text.BaseColor(int.Parse("6c423c", System.Globalization.NumberStyles.AllowHexSpecifier));
             BaseFont bf = BaseFont.CreateFont(Application.StartupPath + @"\Data\simsun.ttc,1", BaseFont.IDENTITY_H, BaseFont.NOT_EMBEDDED);
 
             iTextSharp.text.Image gif = iTextSharp.text.Image.GetInstance(imgPath);
@@ -685,7 +685,6 @@ namespace CALSAVO
                 ct.SetSimpleColumn(1150, 0, 1100, 0, -10, Element.ALIGN_LEFT);
                 ct.Go();
             }
-            cb.EndText();
             //----------------------------------
 
 
@@ -932,8 +931,8 @@ namespace CALSAVO
             document.Open();
             PdfContentByte cb = writer.DirectContent;
             ct = new ColumnText(cb);
-            iTextSharp.text.Color color;
-            color = new iTextSharp.text.Color(int.Parse("6c423c", System.Globalization.NumberStyles.AllowHexSpecifier));
+            iTextSharp.text.BaseColor color;
+            color = new iTextSharp.text.BaseColor(int.Parse("6c423c", System.Globalization.NumberStyles.AllowHexSpecifier));
             // ",1" selects the second face in the simsun.ttc collection. IDENTITY_H allows the CJK
             // labels. NOT_EMBEDDED leaves the font out of the PDF, so a viewer that lacks it
             // substitutes another.
@@ -1477,7 +1476,6 @@ namespace CALSAVO
                 ct.SetSimpleColumn(1150, 0, 1100, 0, -10, Element.ALIGN_LEFT);
                 ct.Go();
             }
-            cb.EndText();
             //----------------------------------
 
 
@@ -1767,8 +1765,8 @@ namespace CALSAVO
             document.Open();
             PdfContentByte cb = writer.DirectContent;
             ct = new ColumnText(cb);
-                iTextSharp.text.Color color;
-            color = new iTextSharp.text.Color(int.Parse("6c423c", System.Globalization.NumberStyles.AllowHexSpecifier));
+                iTextSharp.text.BaseColor color;
+            color = new iTextSharp.text.BaseColor(int.Parse("6c423c", System.Globalization.NumberStyles.AllowHexSpecifier));
             BaseFont bf = BaseFont.CreateFont(Application.StartupPath + @"\Data\simsun.ttc,1", BaseFont.IDENTITY_H, BaseFont.NOT_EMBEDDED);
 
             iTextSharp.text.Image gif = iTextSharp.text.Image.GetInstance(imgPath);
@@ -2207,7 +2205,6 @@ namespace CALSAVO
                 ct.SetSimpleColumn(1150, 0, 1100, 0, -10, Element.ALIGN_LEFT);
                 ct.Go();
             }
-            cb.EndText();
             //----------------------------------
 
 
@@ -2436,8 +2433,8 @@ namespace CALSAVO
             document.Open();
             PdfContentByte cb = writer.DirectContent;
             ct = new ColumnText(cb);
-            iTextSharp.text.Color color;
-            color = new iTextSharp.text.Color(int.Parse("6c423c", System.Globalization.NumberStyles.AllowHexSpecifier));
+            iTextSharp.text.BaseColor color;
+            color = new iTextSharp.text.BaseColor(int.Parse("6c423c", System.Globalization.NumberStyles.AllowHexSpecifier));
             BaseFont bf = BaseFont.CreateFont(Application.StartupPath + @"\Data\simsun.ttc,1", BaseFont.IDENTITY_H, BaseFont.NOT_EMBEDDED);
 
             iTextSharp.text.Image gif = iTextSharp.text.Image.GetInstance(imgPath);
@@ -2889,7 +2886,6 @@ namespace CALSAVO
                 ct.SetSimpleColumn(1150, 0, 1100, 0, -10, Element.ALIGN_LEFT);
                 ct.Go();
             }
-            cb.EndText();
             //----------------------------------
 
 
@@ -3108,7 +3104,7 @@ namespace CALSAVO
             document.Open();
             PdfContentByte cb = writer.DirectContent;
             ct = new ColumnText(cb);
-            iTextSharp.text.Color color = new iTextSharp.text.Color(int.Parse("6c423c", System.Globalization.NumberStyles.AllowHexSpecifier));
+            iTextSharp.text.BaseColor color = new iTextSharp.text.BaseColor(int.Parse("6c423c", System.Globalization.NumberStyles.AllowHexSpecifier));
             BaseFont bf = BaseFont.CreateFont(Application.StartupPath + @"\Data\simsun.ttc,1", BaseFont.IDENTITY_H, BaseFont.NOT_EMBEDDED);
 
             iTextSharp.text.Image gif = iTextSharp.text.Image.GetInstance(imgPath);
@@ -3642,13 +3638,13 @@ namespace CALSAVO
             iTextSharp.text.Font font = new iTextSharp.text.Font(baseFont, 10, iTextSharp.text.Font.NORMAL);
             iTextSharp.text.Table table = new iTextSharp.text.Table(4);
             table.BorderWidth = 0f;
-            table.BorderColor = new iTextSharp.text.Color(255, 0, 0);
+            table.BorderColor = new iTextSharp.text.BaseColor(255, 0, 0);
             table.Cellpadding = 1f;
             table.TableFitsPage = true;
             for (int col = 0; col != lvi.Columns.Count; col++)
             {
                 iTextSharp.text.Cell headerCell = new iTextSharp.text.Cell(new Phrase(lvi.Columns[col].Text, font));
-                headerCell.BackgroundColor = iTextSharp.text.Color.LIGHT_GRAY;
+                headerCell.BackgroundColor = iTextSharp.text.BaseColor.LightGray;
                 table.AddCell(headerCell);
                 // EndHeaders marks every cell added so far as header. Called after each header
                 // cell, the last call covers the whole header row.

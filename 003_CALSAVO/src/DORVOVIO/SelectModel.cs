@@ -88,7 +88,7 @@ namespace DORVOVIO
             string line = null;
             // Report.ort is read strictly by position. It holds product name lines up to an "OK"
             // line, then image path, language code, two values that are read and dropped, speed,
-            // zone count, lower limits, upper limits, nForward, CurveSizeX, stove names and limit
+            // zone count, upper limits, lower limits, nForward, CurveSizeX, stove names and limit
             // cells. Adding or removing a read shifts every later field.
             if (System.IO.File.Exists(reportFile))
             {
@@ -109,8 +109,8 @@ namespace DORVOVIO
                 Convert.ToDouble(reader.ReadLine());
                 speed = Convert.ToDouble(reader.ReadLine());
                 NumOfStoves = Convert.ToInt32(reader.ReadLine());
-                dnLimitText = reader.ReadLine();
                 upLimitText = reader.ReadLine();
+                dnLimitText = reader.ReadLine();
                 nForward = Convert.ToInt32(reader.ReadLine());
                 CurveSizeX = Convert.ToInt32(reader.ReadLine());
                 stoveNamesText = reader.ReadLine();
@@ -163,7 +163,7 @@ namespace DORVOVIO
 
             iTextSharp.text.pdf.ColumnText mycol = new iTextSharp.text.pdf.ColumnText(schPCB); //分栏
 
-            iTextSharp.text.Color mycolor = new iTextSharp.text.Color(Int32.Parse("6c423c", System.Globalization.NumberStyles.AllowHexSpecifier));
+            iTextSharp.text.BaseColor mycolor = new iTextSharp.text.BaseColor(Int32.Parse("6c423c", System.Globalization.NumberStyles.AllowHexSpecifier));
 
             //创建字体
             iTextSharp.text.pdf.BaseFont schBF = iTextSharp.text.pdf.BaseFont.CreateFont(Application.StartupPath + "\\Data\\simsun.ttc,1",
@@ -774,7 +774,6 @@ namespace DORVOVIO
 
             }
 
-            schPCB.EndText();
 
             // More names continue on a second page from Stovenames[16], with at most 30 columns.
             // Example: nForward 20 gives 20 − 16 + 1 = 5 columns, the label plus names 16 to 19.
