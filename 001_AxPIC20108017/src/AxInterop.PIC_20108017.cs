@@ -207,7 +207,7 @@ namespace AxPIC_20108017 {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("get_x1", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object ret = this.ocx.x1;
+            object ret = this.ocx.get_x1();
             return ret;
         }
         
@@ -226,7 +226,7 @@ namespace AxPIC_20108017 {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("get_y1", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object ret = this.ocx.y1;
+            object ret = this.ocx.get_y1();
             return ret;
         }
         
@@ -241,7 +241,7 @@ namespace AxPIC_20108017 {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("get_x2", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object ret = this.ocx.x2;
+            object ret = this.ocx.get_x2();
             return ret;
         }
         
@@ -256,7 +256,7 @@ namespace AxPIC_20108017 {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("get_mousex", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object ret = this.ocx.mousex;
+            object ret = this.ocx.get_mousex();
             return ret;
         }
         
@@ -271,7 +271,7 @@ namespace AxPIC_20108017 {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("get_mx1", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object ret = this.ocx.mx1;
+            object ret = this.ocx.get_mx1();
             return ret;
         }
         
@@ -286,7 +286,7 @@ namespace AxPIC_20108017 {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("get_my1", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object ret = this.ocx.my1;
+            object ret = this.ocx.get_my1();
             return ret;
         }
         
@@ -301,7 +301,7 @@ namespace AxPIC_20108017 {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("get_mx2", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object ret = this.ocx.mx2;
+            object ret = this.ocx.get_mx2();
             return ret;
         }
         
@@ -316,7 +316,7 @@ namespace AxPIC_20108017 {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("get_my2", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object ret = this.ocx.my2;
+            object ret = this.ocx.get_my2();
             return ret;
         }
         
@@ -331,7 +331,7 @@ namespace AxPIC_20108017 {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("get_mx3", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object ret = this.ocx.mx3;
+            object ret = this.ocx.get_mx3();
             return ret;
         }
         

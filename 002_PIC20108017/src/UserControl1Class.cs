@@ -101,6 +101,24 @@ namespace PIC_20108017 {
         [DispId(1610809364)]
         public virtual extern void SetIfClickPic();
         
+        [DispId(1073938432)]
+        public virtual extern bool IFClickPic {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(1073938432)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(1073938432)] set;
+        }
+        
+        [DispId(1073938433)]
+        public virtual extern short RightValue {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(1073938433)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(1073938433)] set;
+        }
+        
+        [DispId(1073938434)]
+        public virtual extern bool MustBeTrue {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(1073938434)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(1073938434)] set;
+        }
+        
         /// <summary>
         /// get_, let_ and set_ share one DispId because they are the read, value-assign and
         /// reference-assign accessors of one COM property.
@@ -139,9 +157,6 @@ namespace PIC_20108017 {
         [DispId(1073938436)]
         public virtual extern void set_y1([In, MarshalAs(UnmanagedType.Struct)] ref object y1);
         
-        /// <summary>
-        /// Property DispIds skip 1073938438, so x2 and mousex are not adjacent ids.
-        /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         [SpecialName]
         [DispId(1073938437)]
@@ -157,9 +172,12 @@ namespace PIC_20108017 {
         [DispId(1073938437)]
         public virtual extern void set_x2([In, MarshalAs(UnmanagedType.Struct)] ref object x2);
         
-        /// <summary>
-        /// DispId 1073938440 is absent between mousex and mx1; do not fill the gap when editing.
-        /// </summary>
+        [DispId(1073938438)]
+        public virtual extern double y2 {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(1073938438)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(1073938438)] set;
+        }
+        
         [MethodImpl(MethodImplOptions.InternalCall)]
         [SpecialName]
         [DispId(1073938439)]
@@ -174,6 +192,12 @@ namespace PIC_20108017 {
         [SpecialName]
         [DispId(1073938439)]
         public virtual extern void set_mousex([In, MarshalAs(UnmanagedType.Struct)] ref object mousex);
+        
+        [DispId(1073938440)]
+        public virtual extern double mousey {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(1073938440)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(1073938440)] set;
+        }
         
         /// <summary>
         /// Coordinate properties are VARIANT-typed; callers must cast the returned object and may
@@ -253,6 +277,30 @@ namespace PIC_20108017 {
         [SpecialName]
         [DispId(1073938445)]
         public virtual extern void set_mx3([In, MarshalAs(UnmanagedType.Struct)] ref object mx3);
+        
+        [DispId(1073938446)]
+        public virtual extern double my3 {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(1073938446)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(1073938446)] set;
+        }
+        
+        [DispId(1073938449)]
+        public virtual extern bool ifmark {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(1073938449)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(1073938449)] set;
+        }
+        
+        [DispId(1073938452)]
+        public virtual extern bool bStart {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(1073938452)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(1073938452)] set;
+        }
+        
+        [DispId(1073938453)]
+        public virtual extern object Picture {
+            [return: MarshalAs(UnmanagedType.IDispatch)] [MethodImpl(MethodImplOptions.InternalCall)] [DispId(1073938453)] get;
+            [param: MarshalAs(UnmanagedType.IDispatch)] [MethodImpl(MethodImplOptions.InternalCall)] [DispId(1073938453)] set;
+        }
         
         /// <summary>
         /// SavePic carries the lowest DispId yet is declared last, which shows dispatch relies on

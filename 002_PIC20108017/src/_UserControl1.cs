@@ -15,6 +15,27 @@ namespace PIC_20108017
     public interface _UserControl1
     {
         
+        [DispId(1073938432)]
+        bool IFClickPic
+        {
+            [DispId(1073938432)] [MethodImpl(MethodImplOptions.InternalCall)] get;
+            [DispId(1073938432)] [MethodImpl(MethodImplOptions.InternalCall)] set;
+        }
+        
+        [DispId(1073938433)]
+        short RightValue
+        {
+            [DispId(1073938433)] [MethodImpl(MethodImplOptions.InternalCall)] get;
+            [DispId(1073938433)] [MethodImpl(MethodImplOptions.InternalCall)] set;
+        }
+        
+        [DispId(1073938434)]
+        bool MustBeTrue
+        {
+            [DispId(1073938434)] [MethodImpl(MethodImplOptions.InternalCall)] get;
+            [DispId(1073938434)] [MethodImpl(MethodImplOptions.InternalCall)] set;
+        }
+        
         /// <summary>
         /// Property accessors return VARIANTs marshalled as object, so callers must cast the result
         /// and may receive any variant type, including empty.
@@ -72,6 +93,13 @@ namespace PIC_20108017
         [System.Runtime.CompilerServices.SpecialName]
         void set_x2([In] [MarshalAs(UnmanagedType.Struct)] ref object x2);
         
+        [DispId(1073938438)]
+        double y2
+        {
+            [DispId(1073938438)] [MethodImpl(MethodImplOptions.InternalCall)] get;
+            [DispId(1073938438)] [MethodImpl(MethodImplOptions.InternalCall)] set;
+        }
+        
         /// <summary>
         /// DispIds here are not contiguous; ids skipped between members must not be reused for new
         /// members without checking the control's type library.
@@ -91,6 +119,13 @@ namespace PIC_20108017
         [MethodImpl(MethodImplOptions.InternalCall)]
         [System.Runtime.CompilerServices.SpecialName]
         void set_mousex([In] [MarshalAs(UnmanagedType.Struct)] ref object mousex);
+        
+        [DispId(1073938440)]
+        double mousey
+        {
+            [DispId(1073938440)] [MethodImpl(MethodImplOptions.InternalCall)] get;
+            [DispId(1073938440)] [MethodImpl(MethodImplOptions.InternalCall)] set;
+        }
         
         [DispId(1073938441)]
         [return: MarshalAs(UnmanagedType.Struct)]
@@ -171,6 +206,34 @@ namespace PIC_20108017
         [MethodImpl(MethodImplOptions.InternalCall)]
         [System.Runtime.CompilerServices.SpecialName]
         void set_mx3([In] [MarshalAs(UnmanagedType.Struct)] ref object mx3);
+        
+        [DispId(1073938446)]
+        double my3
+        {
+            [DispId(1073938446)] [MethodImpl(MethodImplOptions.InternalCall)] get;
+            [DispId(1073938446)] [MethodImpl(MethodImplOptions.InternalCall)] set;
+        }
+        
+        [DispId(1073938449)]
+        bool ifmark
+        {
+            [DispId(1073938449)] [MethodImpl(MethodImplOptions.InternalCall)] get;
+            [DispId(1073938449)] [MethodImpl(MethodImplOptions.InternalCall)] set;
+        }
+        
+        [DispId(1073938452)]
+        bool bStart
+        {
+            [DispId(1073938452)] [MethodImpl(MethodImplOptions.InternalCall)] get;
+            [DispId(1073938452)] [MethodImpl(MethodImplOptions.InternalCall)] set;
+        }
+        
+        [DispId(1073938453)]
+        object Picture
+        {
+            [return: MarshalAs(UnmanagedType.IDispatch)] [DispId(1073938453)] [MethodImpl(MethodImplOptions.InternalCall)] get;
+            [param: MarshalAs(UnmanagedType.IDispatch)] [DispId(1073938453)] [MethodImpl(MethodImplOptions.InternalCall)] set;
+        }
         
         /// <summary>
         /// The string is passed in/out as a BSTR by reference, so the control may overwrite the

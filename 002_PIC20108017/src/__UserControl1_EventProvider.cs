@@ -24,7 +24,6 @@ namespace PIC_20108017 {
         }
 
         public void Dispose() {
-            Finalize();
             // Stops the finalizer from repeating cleanup already done here.
             System.GC.SuppressFinalize(this);
         }
