@@ -3,6 +3,7 @@ namespace CALSAVO
     using System;
     using System.ComponentModel;
     using System.Drawing;
+    using System.IO;
     using System.Windows.Forms;
 
     public class AnalyseFileManagement : Form
@@ -76,14 +77,68 @@ namespace CALSAVO
                 this.SmessageHeader = "提示";
                 this.HistoryProcessing.Text = "歷史文件";
             }
+            this.AnalyseInit("");
+        }
+
+        /// <summary>
+        /// Lists the .cra files of the Parameters folder whose name holds the text (all of them for
+        /// ""), without the extension, with their creation time.
+        /// </summary>
+        private void AnalyseInit(string text)
+        {
+            this.ProcessingGridView.Rows.Clear();
+            try
+            {
+                foreach (FileInfo info in new DirectoryInfo(Application.StartupPath + "\\Parameters").GetFiles())
+                {
+                    if (info.Name.IndexOf(text) >= 0 && info.Name.IndexOf(".cra") > 0)
+                    {
+                        this.ProcessingGridView.Rows.Add(info.Name.Substring(0, info.Name.Length - 4), info.CreationTime);
+                    }
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        private void BSearch_Click(object sender, EventArgs e)
+        {
+            this.AnalyseInit(this.BSearchBox.Text.Trim());
         }
 
         private void BDel_Click(object sender, EventArgs e)
         {
+            Pub.IfShowCancel = true;
+            Pub.MsgboxTitle = this.SmessageHeader;
+            Pub.MsgboxContent = this.Smessage1;
+            Pub.MsgboxCancel = FCurveInterface.LanguageText("取消", "Cancel", "取消");
+            Pub.MsgboxSure = FCurveInterface.LanguageText("确定", "Sure", "確定");
+            new MsgForm().ShowDialog();
+            if (Pub.MsgboxResult == "Yes")
+            {
+                foreach (DataGridViewCell cell in this.ProcessingGridView.SelectedCells)
+                {
+                    try
+                    {
+                        if (cell.RowIndex >= 0)
+                        {
+                            File.Delete(Application.StartupPath + "\\Parameters\\" + this.ProcessingGridView.Rows[cell.RowIndex].Cells[0].Value + ".cra");
+                        }
+                    }
+                    catch
+                    {
+                    }
+                }
+                this.AnalyseInit("");
+                Pub.MCraftsParameters.AddToCombox();
+            }
         }
 
         private void BOpen_Click(object sender, EventArgs e)
         {
+            Pub.MCraftsParameters.OpenAnalyseName();
+            base.Close();
         }
 
         protected override void Dispose(bool disposing)
@@ -158,6 +213,7 @@ namespace CALSAVO
             this.BSearch.Size = new Size(0x33, 0x20);
             this.BSearch.TabIndex = 2;
             this.BSearch.UseVisualStyleBackColor = true;
+            this.BSearch.Click += new EventHandler(this.BSearch_Click);
             this.BSearchBox.Location = new Point(0x10, 20);
             this.BSearchBox.Name = "BSearchBox";
             this.BSearchBox.Size = new Size(0x10a, 0x15);

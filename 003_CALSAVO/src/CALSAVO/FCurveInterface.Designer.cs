@@ -19,6 +19,9 @@ namespace CALSAVO
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.MCurve = new System.Windows.Forms.ToolStripMenuItem();
             this.MSetChannels = new System.Windows.Forms.ToolStripMenuItem();
+            this.MParameters = new System.Windows.Forms.ToolStripMenuItem();
+            this.MStovePara = new System.Windows.Forms.ToolStripMenuItem();
+            this.MCraftPara = new System.Windows.Forms.ToolStripMenuItem();
             this.MHelp = new System.Windows.Forms.ToolStripMenuItem();
             this.MAbout = new System.Windows.Forms.ToolStripMenuItem();
             this.TChartCaption = new System.Windows.Forms.Label();
@@ -40,6 +43,7 @@ namespace CALSAVO
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.MCurve,
+            this.MParameters,
             this.MHelp});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
@@ -57,6 +61,26 @@ namespace CALSAVO
             this.MSetChannels.Name = "MSetChannels";
             this.MSetChannels.Text = "探头名称";
             this.MSetChannels.Click += new System.EventHandler(this.MSetChannels_Click);
+            // 
+            // MParameters
+            // 
+            this.MParameters.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.MStovePara,
+            this.MCraftPara});
+            this.MParameters.Name = "MParameters";
+            this.MParameters.Text = "参数";
+            // 
+            // MStovePara
+            // 
+            this.MStovePara.Name = "MStovePara";
+            this.MStovePara.Text = "炉子参数";
+            this.MStovePara.Click += new System.EventHandler(this.MStovePara_Click);
+            // 
+            // MCraftPara
+            // 
+            this.MCraftPara.Name = "MCraftPara";
+            this.MCraftPara.Text = "工艺参数";
+            this.MCraftPara.Click += new System.EventHandler(this.MCraftPara_Click);
             // 
             // MHelp
             // 
@@ -155,6 +179,9 @@ namespace CALSAVO
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem MCurve;
         private System.Windows.Forms.ToolStripMenuItem MSetChannels;
+        private System.Windows.Forms.ToolStripMenuItem MParameters;
+        private System.Windows.Forms.ToolStripMenuItem MStovePara;
+        private System.Windows.Forms.ToolStripMenuItem MCraftPara;
         private System.Windows.Forms.ToolStripMenuItem MHelp;
         private System.Windows.Forms.ToolStripMenuItem MAbout;
         public System.Windows.Forms.Label TChartCaption;

@@ -53,6 +53,9 @@ namespace CALSAVO
             MAbout.Text = LanguageText("关于", "About", "關於");
             MCurve.Text = LanguageText("曲线", "Curve", "曲線");
             MSetChannels.Text = LanguageText("探头名称", "Name of detector", "探頭名稱");
+            MParameters.Text = LanguageText("参数", "Parameters", "參數");
+            MStovePara.Text = LanguageText("炉子参数", "Stove parameters", "爐子參數");
+            MCraftPara.Text = LanguageText("工艺参数", "Craft parameters", "工藝參數");
             CurveGridView.Columns[0].HeaderText = LanguageText("探头", "Detector", "探頭");
             CurveGridView.Columns[1].HeaderText = LanguageText("名称", "Name", "名稱");
             CurveGridView.Columns[2].HeaderText = LanguageText("最高温度", "Max", "最高溫度");
