@@ -17,6 +17,8 @@ namespace CALSAVO
         {
             this.components = new System.ComponentModel.Container();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.MDownload = new System.Windows.Forms.ToolStripMenuItem();
+            this.MDownloadCurves = new System.Windows.Forms.ToolStripMenuItem();
             this.MHelp = new System.Windows.Forms.ToolStripMenuItem();
             this.MAbout = new System.Windows.Forms.ToolStripMenuItem();
             this.TChartCaption = new System.Windows.Forms.Label();
@@ -37,10 +39,24 @@ namespace CALSAVO
             // menuStrip1
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.MDownload,
             this.MHelp});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new System.Drawing.Size(1000, 24);
+            // 
+            // MDownload
+            // 
+            this.MDownload.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.MDownloadCurves});
+            this.MDownload.Name = "MDownload";
+            this.MDownload.Text = "下载";
+            // 
+            // MDownloadCurves
+            // 
+            this.MDownloadCurves.Name = "MDownloadCurves";
+            this.MDownloadCurves.Text = "曲线下载";
+            this.MDownloadCurves.Click += new System.EventHandler(this.MDownloadCurves_Click);
             // 
             // MHelp
             // 
@@ -137,6 +153,8 @@ namespace CALSAVO
         }
 
         private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem MDownload;
+        private System.Windows.Forms.ToolStripMenuItem MDownloadCurves;
         private System.Windows.Forms.ToolStripMenuItem MHelp;
         private System.Windows.Forms.ToolStripMenuItem MAbout;
         public System.Windows.Forms.Label TChartCaption;

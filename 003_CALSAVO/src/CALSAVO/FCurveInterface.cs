@@ -49,6 +49,8 @@ namespace CALSAVO
         private void SetLanguage()
         {
             this.Text = LanguageText("炉温曲线分析", "Temperature profile analysis", "爐溫曲線分析");
+            MDownload.Text = LanguageText("下载", "Download", "下載");
+            MDownloadCurves.Text = LanguageText("曲线下载", "Download Curves", "曲線下載");
             MHelp.Text = LanguageText("帮助", "Help", "幫助");
             MAbout.Text = LanguageText("关于", "About", "關於");
             CurveGridView.Columns[0].HeaderText = LanguageText("探头", "Detector", "探頭");

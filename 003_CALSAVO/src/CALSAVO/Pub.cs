@@ -15,6 +15,7 @@ namespace CALSAVO
         // 窗体
         public static StartForm MStartForm;
         public static FCurveInterface MCurveInterface;
+        public static MyUSBHID.FCommunication MCommunication;
         public static Form MCurrentForm;
         public static Form MMainInterface;
         public static Form MBack;

@@ -894,7 +894,7 @@ namespace MyUSBHID
                 {
                     int vid = myinterface[i].VID;
                     int pid = myinterface[i].PID;
-                    if (vid == 0x15e9 & pid == 0xAA33)
+                    if (vid == 0x15D9 & pid == 0xAA33)
                     {
                         MyCount = i;
                         statusStrip1.Items[0].Text = ConnecteString2;
@@ -992,14 +992,14 @@ namespace MyUSBHID
 
             int MyCount = 0;
             statusStrip1.Items[0].Text = DisConnecteString2;
-            // Takes the first of 30 listed entries whose VID is 0x15e9 and PID is 0xAA33. With no
+            // Takes the first of 30 listed entries whose VID is 0x15D9 and PID is 0xAA33. With no
             // match, MyCount stays 0, so entry 0 is opened anyway while the status strip shows the
             // disconnected text.
             for (int i = 0; i < 30; i++)
             {
                 int vid = myinterface[i].VID;
                 int pid = myinterface[i].PID;
-                if (vid == 0x15e9 & pid == 0xAA33)
+                if (vid == 0x15D9 & pid == 0xAA33)
                 {
                     MyCount = i;
                     statusStrip1.Items[0].Text = ConnecteString2;
