@@ -22,6 +22,8 @@ namespace CALSAVO
             this.MParameters = new System.Windows.Forms.ToolStripMenuItem();
             this.MStovePara = new System.Windows.Forms.ToolStripMenuItem();
             this.MCraftPara = new System.Windows.Forms.ToolStripMenuItem();
+            this.MDownload = new System.Windows.Forms.ToolStripMenuItem();
+            this.MDownloadCurves = new System.Windows.Forms.ToolStripMenuItem();
             this.MHelp = new System.Windows.Forms.ToolStripMenuItem();
             this.MAbout = new System.Windows.Forms.ToolStripMenuItem();
             this.TChartCaption = new System.Windows.Forms.Label();
@@ -43,6 +45,7 @@ namespace CALSAVO
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.MCurve,
+            this.MDownload,
             this.MParameters,
             this.MHelp});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
@@ -61,6 +64,19 @@ namespace CALSAVO
             this.MSetChannels.Name = "MSetChannels";
             this.MSetChannels.Text = "探头名称";
             this.MSetChannels.Click += new System.EventHandler(this.MSetChannels_Click);
+            // 
+            // MDownload
+            // 
+            this.MDownload.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.MDownloadCurves});
+            this.MDownload.Name = "MDownload";
+            this.MDownload.Text = "下载";
+            // 
+            // MDownloadCurves
+            // 
+            this.MDownloadCurves.Name = "MDownloadCurves";
+            this.MDownloadCurves.Text = "曲线下载";
+            this.MDownloadCurves.Click += new System.EventHandler(this.MDownloadCurves_Click);
             // 
             // MParameters
             // 
@@ -182,6 +198,8 @@ namespace CALSAVO
         private System.Windows.Forms.ToolStripMenuItem MParameters;
         private System.Windows.Forms.ToolStripMenuItem MStovePara;
         private System.Windows.Forms.ToolStripMenuItem MCraftPara;
+        private System.Windows.Forms.ToolStripMenuItem MDownload;
+        private System.Windows.Forms.ToolStripMenuItem MDownloadCurves;
         private System.Windows.Forms.ToolStripMenuItem MHelp;
         private System.Windows.Forms.ToolStripMenuItem MAbout;
         public System.Windows.Forms.Label TChartCaption;
