@@ -259,6 +259,7 @@ namespace CALSAVO
             TChartCaption.Text = "温度曲线图—" + Pub.CurveName.Trim();
             ShowSelectLine();
             StepProgress();
+            StoveParameters.ReadStoveFile(Pub.strFileName + ".pa");
             ReadAnalysePara(Pub.strFileName + ".pa");
             CountMax_Min();
             GetAnalyseTogether();
