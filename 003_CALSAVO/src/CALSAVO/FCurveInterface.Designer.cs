@@ -19,6 +19,7 @@ namespace CALSAVO
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.MCurve = new System.Windows.Forms.ToolStripMenuItem();
             this.MSetChannels = new System.Windows.Forms.ToolStripMenuItem();
+            this.MForecast = new System.Windows.Forms.ToolStripMenuItem();
             this.MParameters = new System.Windows.Forms.ToolStripMenuItem();
             this.MStovePara = new System.Windows.Forms.ToolStripMenuItem();
             this.MCraftPara = new System.Windows.Forms.ToolStripMenuItem();
@@ -55,7 +56,8 @@ namespace CALSAVO
             // MCurve
             // 
             this.MCurve.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.MSetChannels});
+            this.MSetChannels,
+            this.MForecast});
             this.MCurve.Name = "MCurve";
             this.MCurve.Text = "曲线";
             // 
@@ -64,6 +66,12 @@ namespace CALSAVO
             this.MSetChannels.Name = "MSetChannels";
             this.MSetChannels.Text = "探头名称";
             this.MSetChannels.Click += new System.EventHandler(this.MSetChannels_Click);
+            // 
+            // MForecast
+            // 
+            this.MForecast.Name = "MForecast";
+            this.MForecast.Text = "预测曲线";
+            this.MForecast.Click += new System.EventHandler(this.MForecast_Click);
             // 
             // MDownload
             // 
@@ -195,6 +203,7 @@ namespace CALSAVO
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem MCurve;
         private System.Windows.Forms.ToolStripMenuItem MSetChannels;
+        private System.Windows.Forms.ToolStripMenuItem MForecast;
         private System.Windows.Forms.ToolStripMenuItem MParameters;
         private System.Windows.Forms.ToolStripMenuItem MStovePara;
         private System.Windows.Forms.ToolStripMenuItem MCraftPara;

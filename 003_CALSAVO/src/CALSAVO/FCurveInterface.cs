@@ -55,6 +55,7 @@ namespace CALSAVO
             MAbout.Text = LanguageText("关于", "About", "關於");
             MCurve.Text = LanguageText("曲线", "Curve", "曲線");
             MSetChannels.Text = LanguageText("探头名称", "Name of detector", "探頭名稱");
+            MForecast.Text = LanguageText("预测曲线", "Forecast", "預測曲線");
             MParameters.Text = LanguageText("参数", "Parameters", "參數");
             MStovePara.Text = LanguageText("炉子参数", "Stove parameters", "爐子參數");
             MCraftPara.Text = LanguageText("工艺参数", "Craft parameters", "工藝參數");
@@ -254,6 +255,7 @@ namespace CALSAVO
         public void LoadInit()
         {
             progressBar1.Value = 0;
+            PredictData = new double[0][];
             ReadChannelsMaxXMaxY();
             StepProgress();
             TChartCaption.Text = "温度曲线图—" + Pub.CurveName.Trim();
@@ -300,6 +302,7 @@ namespace CALSAVO
             double minY = double.MaxValue;
             double maxY = double.MinValue;
             MeasureCurves(ChannelData, SamplePeriod, ChannelShow, ref maxX, ref minY, ref maxY);
+            MeasureCurves(PredictData, PredictPeriod, ChannelShow, ref maxX, ref minY, ref maxY);
             if (maxX <= 0 || minY > maxY)
             {
                 maxX = 300;
@@ -336,6 +339,7 @@ namespace CALSAVO
 
             g.SetClip(plot);
             DrawCurves(g, plot, maxX, minY, maxY, ChannelData, SamplePeriod, ChannelShow, ChannelColor, ChannelWidth, DashStyle.Solid);
+            DrawCurves(g, plot, maxX, minY, maxY, PredictData, PredictPeriod, ChannelShow, ChannelColor, ChannelWidth, DashStyle.Dash);
             g.ResetClip();
             font.Dispose();
             gridPen.Dispose();
