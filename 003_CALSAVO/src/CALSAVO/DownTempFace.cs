@@ -59,7 +59,7 @@ namespace CALSAVO
                 this.Text = "測試下載";
                 LTestPeriod.Text = "即時採集週期(秒)";
             }
-            // The clock is set before the run list is read; ReadChannels sends it again itself.
+            // The clock is set over the serial port before the run list is read.
             WriteCurrentDate();
             
             // Fixed CPU-bound delay on the UI thread; its length depends on processor speed.
@@ -88,13 +88,13 @@ namespace CALSAVO
             // the checksum.
             Pub.OrderString = "80 07 01 01 00 00 02";
             Pub.ReceiveLen = 0;
-            WriteCurrentDate();
+            SerialPortSend();
             // The status reply is expected to be 23 bytes; one retry is made.
             if (Pub.ReceiveLen != 23)
             {
                 Pub.OrderString = "80 07 01 01 00 00 02";
                 Pub.ReceiveLen = 0;
-                WriteCurrentDate();
+                SerialPortSend();
                 for (int i = 1; i < 400000000; i++) { }
             }
             // Same checksum rule as the sent frames: bytes from index 2 to the one before the last
@@ -195,7 +195,7 @@ namespace CALSAVO
                     Pub.OrderString = Pub.OrderString + Convert.ToString(Convert.ToInt32(i) + 2,16);
                 }
                 Pub.ReceiveLen = 0;
-                WriteCurrentDate();
+                SerialPortSend();
                 for (int j = 1; j < 60000000; j++) { }
                 // ReceiveLen is set by serialPort_DataReceived on another thread; more than 13
                 // bytes are needed before bytes 8 to 13 are read below.
@@ -325,7 +325,7 @@ namespace CALSAVO
             Pub.OrderString = "80 0A 02 " + Sendstring + Convert.ToString(sum % 256,16);
             Pub.ReceiveLen = 0;
             
-            useSynchronousOperation();//使用USB
+            SerialPortSend();
 
         }
         ///使用USB操作
@@ -823,6 +823,13 @@ namespace CALSAVO
             this.serialPort.DataReceived += new SerialDataReceivedEventHandler(serialPort_DataReceived);
             this.serialPort.Encoding = Encoding.Default;
             this.serialPort.Open();
+        }
+        /// <summary>
+        /// 关闭串口（Pub.CurrentCommunication 即本窗体）
+        /// </summary>
+        public void CloseSerialPort()
+        {
+            serialPort.Close();
         }
         #region 串口接收与发送函数
         /// <summary>

@@ -21,6 +21,7 @@ namespace CALSAVO
             this.MSetChannels = new System.Windows.Forms.ToolStripMenuItem();
             this.MDownload = new System.Windows.Forms.ToolStripMenuItem();
             this.MDownloadCurves = new System.Windows.Forms.ToolStripMenuItem();
+            this.MTestDownload = new System.Windows.Forms.ToolStripMenuItem();
             this.MHelp = new System.Windows.Forms.ToolStripMenuItem();
             this.MAbout = new System.Windows.Forms.ToolStripMenuItem();
             this.TChartCaption = new System.Windows.Forms.Label();
@@ -29,6 +30,9 @@ namespace CALSAVO
             this.CurveGridView = new System.Windows.Forms.DataGridView();
             this.TestResultView = new System.Windows.Forms.DataGridView();
             this.progressBar1 = new System.Windows.Forms.ProgressBar();
+            this.timer1 = new System.Windows.Forms.Timer(this.components);
+            this.timer2 = new System.Windows.Forms.Timer(this.components);
+            this.Stop = new System.Windows.Forms.Button();
             this.menuStrip1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.CurveView)).BeginInit();
             this.splitContainer1.Panel1.SuspendLayout();
@@ -63,7 +67,8 @@ namespace CALSAVO
             // MDownload
             // 
             this.MDownload.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.MDownloadCurves});
+            this.MDownloadCurves,
+            this.MTestDownload});
             this.MDownload.Name = "MDownload";
             this.MDownload.Text = "下载";
             // 
@@ -72,6 +77,12 @@ namespace CALSAVO
             this.MDownloadCurves.Name = "MDownloadCurves";
             this.MDownloadCurves.Text = "曲线下载";
             this.MDownloadCurves.Click += new System.EventHandler(this.MDownloadCurves_Click);
+            // 
+            // MTestDownload
+            // 
+            this.MTestDownload.Name = "MTestDownload";
+            this.MTestDownload.Text = "测试下载";
+            this.MTestDownload.Click += new System.EventHandler(this.MTestDownload_Click);
             // 
             // MHelp
             // 
@@ -100,6 +111,7 @@ namespace CALSAVO
             this.CurveView.BackColor = System.Drawing.Color.White;
             this.CurveView.Dock = System.Windows.Forms.DockStyle.Fill;
             this.CurveView.Name = "CurveView";
+            this.CurveView.Controls.Add(this.Stop);
             this.CurveView.Paint += new System.Windows.Forms.PaintEventHandler(this.CurveView_Paint);
             this.CurveView.Resize += new System.EventHandler(this.CurveView_Resize);
             // 
@@ -139,6 +151,21 @@ namespace CALSAVO
             this.progressBar1.Size = new System.Drawing.Size(1000, 16);
             this.progressBar1.Visible = false;
             // 
+            // timer1, timer2: real-time recording (timer1 asks the recorder, timer2 takes its reply)
+            // 
+            this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
+            this.timer2.Interval = 100;
+            this.timer2.Tick += new System.EventHandler(this.timer2_Tick);
+            // 
+            // Stop
+            // 
+            this.Stop.Location = new System.Drawing.Point(65, 20);
+            this.Stop.Name = "Stop";
+            this.Stop.Size = new System.Drawing.Size(75, 25);
+            this.Stop.Text = "停止";
+            this.Stop.Visible = false;
+            this.Stop.Click += new System.EventHandler(this.Stop_Click);
+            // 
             // FCurveInterface
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
@@ -172,6 +199,7 @@ namespace CALSAVO
         private System.Windows.Forms.ToolStripMenuItem MSetChannels;
         private System.Windows.Forms.ToolStripMenuItem MDownload;
         private System.Windows.Forms.ToolStripMenuItem MDownloadCurves;
+        private System.Windows.Forms.ToolStripMenuItem MTestDownload;
         private System.Windows.Forms.ToolStripMenuItem MHelp;
         private System.Windows.Forms.ToolStripMenuItem MAbout;
         public System.Windows.Forms.Label TChartCaption;
@@ -180,5 +208,8 @@ namespace CALSAVO
         public System.Windows.Forms.DataGridView CurveGridView;
         public System.Windows.Forms.DataGridView TestResultView;
         public System.Windows.Forms.ProgressBar progressBar1;
+        public System.Windows.Forms.Timer timer1;
+        public System.Windows.Forms.Timer timer2;
+        public System.Windows.Forms.Button Stop;
     }
 }

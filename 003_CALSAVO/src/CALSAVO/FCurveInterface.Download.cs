@@ -26,9 +26,23 @@ namespace CALSAVO
         /// 结束标志 F0 00 00 7D 7D。回复：起始字节、DA、NN、通道数、采样数（3 字节，低位在前），
         /// 然后每个采样依次为各通道的温度（16 位有符号数，单位 0.1℃，低位在前）。
         /// 保存采样后打开 FDownTemp，以当前曲线的 .pa 为模板命名保存。
+        /// 测试下载窗体（串口）的下载按钮刚收到运行头的 103 字节回复，它的帧以 "80 " 开头：
+        /// 这时改由串口读取（ReadSerialRun）。
         /// </summary>
         public void BeginDownLoad()
         {
+            if (Pub.ReceiveLen == 103 && Pub.OrderString.StartsWith("80 "))
+            {
+                if (ReadSerialRun())
+                {
+                    OpenDownTemp(Pub.DownChannels, Pub.DownTempNum);
+                }
+                else
+                {
+                    NotConnected();
+                }
+                return;
+            }
             string path = null;
             foreach (HIDDevice.interfaceDetails device in HIDDevice.getConnectedDevices())
             {
@@ -77,11 +91,7 @@ namespace CALSAVO
             }
             if (end == 0 || Pub.ReceiveDataGroup[2] != "DA")
             {
-                TopMost = false;
-                Pub.MsgboxTitle = LanguageText("提示", "Tip", "提示");
-                Pub.MsgboxContent = LanguageText("没有连接仪器!", "Not connected to the instrument!", "沒有連接儀器!");
-                Pub.MsgboxSure = LanguageText("确定", "Sure", "確定");
-                new MsgForm().ShowDialog();
+                NotConnected();
                 return;
             }
 
@@ -94,10 +104,35 @@ namespace CALSAVO
                 for (int s = 0; s < samples; s++)
                 {
                     int k = 8 + (s * count + c) * 2;
-                    DownData[c][s] = (short)Convert.ToInt32(Pub.ReceiveDataGroup[k + 1] + Pub.ReceiveDataGroup[k], 16) / 10.0;
+                    DownData[c][s] = Temperature(Pub.ReceiveDataGroup[k + 1], Pub.ReceiveDataGroup[k]);
                 }
             }
-            Pub.DownHowChannels = count;
+            OpenDownTemp(count, samples);
+        }
+
+        /// <summary>
+        /// 记录仪的温度读数：16 位有符号数（两个十六进制字节，高位在前），单位 0.1℃。
+        /// </summary>
+        private static double Temperature(string high, string low)
+        {
+            return (short)Convert.ToInt32(high.Trim() + low.Trim(), 16) / 10.0;
+        }
+
+        private void NotConnected()
+        {
+            TopMost = false;
+            Pub.MsgboxTitle = LanguageText("提示", "Tip", "提示");
+            Pub.MsgboxContent = LanguageText("没有连接仪器!", "Not connected to the instrument!", "沒有連接儀器!");
+            Pub.MsgboxSure = LanguageText("确定", "Sure", "確定");
+            new MsgForm().ShowDialog();
+        }
+
+        /// <summary>
+        /// 下载或实时采集结束：DownData 中 channels 个通道、每个 samples 个采样，打开 FDownTemp 命名保存。
+        /// </summary>
+        private void OpenDownTemp(int channels, int samples)
+        {
+            Pub.DownHowChannels = channels;
             Pub.NMaxX = samples;
             Pub.strFileNameBefore = Pub.strFileName;
             new FDownTemp().ShowDialog();

@@ -51,6 +51,8 @@ namespace CALSAVO
             this.Text = LanguageText("炉温曲线分析", "Temperature profile analysis", "爐溫曲線分析");
             MDownload.Text = LanguageText("下载", "Download", "下載");
             MDownloadCurves.Text = LanguageText("曲线下载", "Download Curves", "曲線下載");
+            MTestDownload.Text = LanguageText("测试下载", "Test download", "測試下載");
+            Stop.Text = LanguageText("停止", "Stop", "停止");
             MHelp.Text = LanguageText("帮助", "Help", "幫助");
             MAbout.Text = LanguageText("关于", "About", "關於");
             MCurve.Text = LanguageText("曲线", "Curve", "曲線");

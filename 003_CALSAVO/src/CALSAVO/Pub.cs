@@ -16,6 +16,12 @@ namespace CALSAVO
         public static StartForm MStartForm;
         public static FCurveInterface MCurveInterface;
         public static MyUSBHID.FCommunication MCommunication;
+        public static DownTempFace FDownTempFace;
+        // 串口由测试下载窗体自己持有，CloseSerialPort() 关闭它
+        public static DownTempFace CurrentCommunication;
+        public static Registration FRegistration;
+        // 没有窗体建立“仪器初始化”窗体，它保持为空（DownTempFace 只拿它与 MCurrentForm 比较）
+        public static StartForm MInstrumentInit;
         public static Form MCurrentForm;
         public static Form MMainInterface;
         public static Form MBack;
