@@ -17,6 +17,11 @@ namespace CALSAVO
         {
             this.components = new System.ComponentModel.Container();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.MFile = new System.Windows.Forms.ToolStripMenuItem();
+            this.MHistoryCurve = new System.Windows.Forms.ToolStripMenuItem();
+            this.MSaveAs = new System.Windows.Forms.ToolStripMenuItem();
+            this.MSecondCurve = new System.Windows.Forms.ToolStripMenuItem();
+            this.MModelCurve = new System.Windows.Forms.ToolStripMenuItem();
             this.MCurve = new System.Windows.Forms.ToolStripMenuItem();
             this.MSetChannels = new System.Windows.Forms.ToolStripMenuItem();
             this.MHelp = new System.Windows.Forms.ToolStripMenuItem();
@@ -39,11 +44,34 @@ namespace CALSAVO
             // menuStrip1
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.MFile,
             this.MCurve,
             this.MHelp});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new System.Drawing.Size(1000, 24);
+            // 
+            // MFile
+            // 
+            this.MFile.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.MHistoryCurve,
+            this.MSaveAs,
+            this.MSecondCurve,
+            this.MModelCurve});
+            this.MFile.Name = "MFile";
+            this.MFile.Text = "文件";
+            this.MHistoryCurve.Name = "MHistoryCurve";
+            this.MHistoryCurve.Text = "历史曲线";
+            this.MHistoryCurve.Click += new System.EventHandler(this.MHistoryCurve_Click);
+            this.MSaveAs.Name = "MSaveAs";
+            this.MSaveAs.Text = "曲线另存为";
+            this.MSaveAs.Click += new System.EventHandler(this.MSaveAs_Click);
+            this.MSecondCurve.Name = "MSecondCurve";
+            this.MSecondCurve.Text = "曲线窗体";
+            this.MSecondCurve.Click += new System.EventHandler(this.MSecondCurve_Click);
+            this.MModelCurve.Name = "MModelCurve";
+            this.MModelCurve.Text = "模拟板曲线";
+            this.MModelCurve.Click += new System.EventHandler(this.MModelCurve_Click);
             // 
             // MCurve
             // 
@@ -153,6 +181,11 @@ namespace CALSAVO
         }
 
         private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem MFile;
+        public System.Windows.Forms.ToolStripMenuItem MHistoryCurve;
+        public System.Windows.Forms.ToolStripMenuItem MSaveAs;
+        public System.Windows.Forms.ToolStripMenuItem MSecondCurve;
+        public System.Windows.Forms.ToolStripMenuItem MModelCurve;
         private System.Windows.Forms.ToolStripMenuItem MCurve;
         private System.Windows.Forms.ToolStripMenuItem MSetChannels;
         private System.Windows.Forms.ToolStripMenuItem MHelp;

@@ -51,6 +51,11 @@ namespace CALSAVO
             this.Text = LanguageText("炉温曲线分析", "Temperature profile analysis", "爐溫曲線分析");
             MHelp.Text = LanguageText("帮助", "Help", "幫助");
             MAbout.Text = LanguageText("关于", "About", "關於");
+            MFile.Text = LanguageText("文件", "File", "檔案");
+            MHistoryCurve.Text = LanguageText("历史曲线", "Curves", "歷史曲線");
+            MSaveAs.Text = LanguageText("曲线另存为", "Save curve as", "曲線另存為");
+            MSecondCurve.Text = LanguageText("曲线窗体", "Second curve", "曲線窗體");
+            MModelCurve.Text = LanguageText("模拟板曲线", "Model PCB curve", "模擬板曲線");
             MCurve.Text = LanguageText("曲线", "Curve", "曲線");
             MSetChannels.Text = LanguageText("探头名称", "Name of detector", "探頭名稱");
             CurveGridView.Columns[0].HeaderText = LanguageText("探头", "Detector", "探頭");
@@ -249,6 +254,7 @@ namespace CALSAVO
         public void LoadInit()
         {
             progressBar1.Value = 0;
+            SecondData = new double[0][];
             ReadChannelsMaxXMaxY();
             StepProgress();
             TChartCaption.Text = "温度曲线图—" + Pub.CurveName.Trim();
@@ -279,7 +285,7 @@ namespace CALSAVO
         }
 
         /// <summary>
-        /// 画曲线图：坐标轴、网格和每个显示通道的曲线，x 为时间（秒），y 为温度（℃）。
+        /// 画曲线图：坐标轴、网格和每个显示通道的曲线（第二条曲线为虚线），x 为时间（秒），y 为温度（℃）。
         /// </summary>
         public void DrawView(Graphics g, Rectangle area)
         {
@@ -294,6 +300,7 @@ namespace CALSAVO
             double minY = double.MaxValue;
             double maxY = double.MinValue;
             MeasureCurves(ChannelData, SamplePeriod, ChannelShow, ref maxX, ref minY, ref maxY);
+            MeasureCurves(SecondData, SecondPeriod, SecondShow, ref maxX, ref minY, ref maxY);
             if (maxX <= 0 || minY > maxY)
             {
                 maxX = 300;
@@ -330,6 +337,7 @@ namespace CALSAVO
 
             g.SetClip(plot);
             DrawCurves(g, plot, maxX, minY, maxY, ChannelData, SamplePeriod, ChannelShow, ChannelColor, ChannelWidth, DashStyle.Solid);
+            DrawCurves(g, plot, maxX, minY, maxY, SecondData, SecondPeriod, SecondShow, SecondColor, SecondWidth, DashStyle.Dash);
             g.ResetClip();
             font.Dispose();
             gridPen.Dispose();

@@ -272,8 +272,9 @@ namespace CALSAVO
                 foreach (FileInfo f in fileinfos)
                 {
                     // This matches ".mvt" anywhere in the name after the first character, not only
-                    // as the extension. A name that starts with ".mvt" is not listed.
-                    if (f.Name.IndexOf(".mvt") > 0)
+                    // as the extension; ".mvt.pa" side files are left out. A name that starts with
+                    // ".mvt" is not listed.
+                    if (f.Name.IndexOf(".mvt") > 0 & f.Name.IndexOf(".mvt.pa") < 0)
                     {
                         FileListView.Rows.Add();
                         FileListView.Rows[k].Cells[0].Value = f.Name;
@@ -389,7 +390,7 @@ namespace CALSAVO
                     {
                         // The search is a case-sensitive substring test on the file name. An empty
                         // box lists every profile file, as InitFileToList does.
-                        if (f.Name.IndexOf(".mvt") > 0 & f.Name.IndexOf(sSearch) >= 0)
+                        if (f.Name.IndexOf(".mvt") > 0 & f.Name.IndexOf(".mvt.pa") < 0 & f.Name.IndexOf(sSearch) >= 0)
                         {   
                             FileListView.Rows.Add();
                             FileListView.Rows[k].Cells[0].Value = f.Name;
@@ -400,7 +401,7 @@ namespace CALSAVO
                     }
                     else
                     {
-                        if (f.Name.IndexOf(".mvt") > 0)
+                        if (f.Name.IndexOf(".mvt") > 0 & f.Name.IndexOf(".mvt.pa") < 0)
                         {
                             FileListView.Rows.Add();
                             FileListView.Rows[k].Cells[0].Value = f.Name;
@@ -417,7 +418,33 @@ namespace CALSAVO
         #region Del&Open
         private void BDel_Click(object sender, EventArgs e)
         {
-
+            // As in the history-curve window: confirm with MsgForm, then delete each file whose
+            // name cell is selected, with its .pa file, and list the folder again.
+            Pub.IfShowCancel = true;
+            Pub.MsgboxTitle = SmessageHeader;
+            Pub.MsgboxContent = Smessage1;
+            Pub.MsgboxCancel = Pub.WhichLanguage == 2 ? "Cancel" : "取消";
+            Pub.MsgboxSure = Pub.WhichLanguage == 2 ? "Sure" : Pub.WhichLanguage == 3 ? "確定" : "确定";
+            new MsgForm().ShowDialog();
+            if (Pub.MsgboxResult == "Yes")
+            {
+                foreach (DataGridViewCell dc in FileListView.SelectedCells)
+                {
+                    if (dc.RowIndex >= 0 & dc.ColumnIndex == 0 & dc.Value != null)
+                    {
+                        try
+                        {
+                            File.Delete(TFilePath.Text + "\\" + dc.Value);
+                            File.Delete(TFilePath.Text + "\\" + dc.Value + ".pa");
+                        }
+                        catch
+                        {
+                        }
+                    }
+                }
+                InitFileToList();
+                FileDetail();
+            }
         }
         private void BOpen_Click(object sender, EventArgs e)
         {
@@ -524,7 +551,7 @@ namespace CALSAVO
                     //将文件显示到listview中
                     foreach (FileInfo f in fileinfos)
                     {
-                        if (f.Name.IndexOf(".mvt") > 0)
+                        if (f.Name.IndexOf(".mvt") > 0 & f.Name.IndexOf(".mvt.pa") < 0)
                         {
                             FileListView.Rows.Add();
                             FileListView.Rows[k].Cells[0].Value = f.Name;
@@ -667,6 +694,9 @@ namespace CALSAVO
             // imageList1
             // 
             this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+            // The .resx holds no image art: blank images stand in for the ten named below.
+            for (int i = this.imageList1.Images.Count; i < 10; i++)
+                this.imageList1.Images.Add(new System.Drawing.Bitmap(16, 16));
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList1.Images.SetKeyName(0, "Shell32 035.ico");
             this.imageList1.Images.SetKeyName(1, "folder.ico");

@@ -18,6 +18,8 @@ namespace CALSAVO
         public static Form MCurrentForm;
         public static Form MMainInterface;
         public static Form MBack;
+        public static FCurveDownLoad MCurveDownLoad;
+        public static SPC Mspc;
 
         // 消息框 MsgForm
         public static string MsgboxTitle;
