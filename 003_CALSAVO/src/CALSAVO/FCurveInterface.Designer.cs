@@ -24,6 +24,8 @@ namespace CALSAVO
             this.MModelCurve = new System.Windows.Forms.ToolStripMenuItem();
             this.MCurve = new System.Windows.Forms.ToolStripMenuItem();
             this.MSetChannels = new System.Windows.Forms.ToolStripMenuItem();
+            this.MDownload = new System.Windows.Forms.ToolStripMenuItem();
+            this.MDownloadCurves = new System.Windows.Forms.ToolStripMenuItem();
             this.MHelp = new System.Windows.Forms.ToolStripMenuItem();
             this.MAbout = new System.Windows.Forms.ToolStripMenuItem();
             this.TChartCaption = new System.Windows.Forms.Label();
@@ -46,6 +48,7 @@ namespace CALSAVO
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.MFile,
             this.MCurve,
+            this.MDownload,
             this.MHelp});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
@@ -85,6 +88,18 @@ namespace CALSAVO
             this.MSetChannels.Name = "MSetChannels";
             this.MSetChannels.Text = "探头名称";
             this.MSetChannels.Click += new System.EventHandler(this.MSetChannels_Click);
+            // MDownload
+            // 
+            this.MDownload.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.MDownloadCurves});
+            this.MDownload.Name = "MDownload";
+            this.MDownload.Text = "下载";
+            // 
+            // MDownloadCurves
+            // 
+            this.MDownloadCurves.Name = "MDownloadCurves";
+            this.MDownloadCurves.Text = "曲线下载";
+            this.MDownloadCurves.Click += new System.EventHandler(this.MDownloadCurves_Click);
             // 
             // MHelp
             // 
@@ -188,6 +203,8 @@ namespace CALSAVO
         public System.Windows.Forms.ToolStripMenuItem MModelCurve;
         private System.Windows.Forms.ToolStripMenuItem MCurve;
         private System.Windows.Forms.ToolStripMenuItem MSetChannels;
+        private System.Windows.Forms.ToolStripMenuItem MDownload;
+        private System.Windows.Forms.ToolStripMenuItem MDownloadCurves;
         private System.Windows.Forms.ToolStripMenuItem MHelp;
         private System.Windows.Forms.ToolStripMenuItem MAbout;
         public System.Windows.Forms.Label TChartCaption;
