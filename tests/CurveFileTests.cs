@@ -1,9 +1,12 @@
 namespace CALSAVO.Tests
 {
+    using System;
     using System.IO;
     using System.Linq;
     using System.Reflection;
     using System.Windows.Forms;
+    using NPOI.HSSF.UserModel;
+    using NPOI.SS.UserModel;
     using Xunit;
 
     public class CurveFileTests
@@ -149,6 +152,91 @@ namespace CALSAVO.Tests
             Assert.False(File.Exists(Path.Combine(ProgramFolder.Path, "Pros", "M1.mvt")));
             Assert.False(File.Exists(Path.Combine(ProgramFolder.Path, "Pros", "M1.mvt.pa")));
             Assert.True(File.Exists(Path.Combine(ProgramFolder.Path, "Pros", "M2.mvt.pa")));
+        }
+
+        /// <summary>Runs the action from a timer once the condition holds (a modal dialog may be waiting).</summary>
+        private static Timer When(Func<bool> condition, Action action)
+        {
+            Timer timer = new Timer { Interval = 20 };
+            timer.Tick += (s, e) =>
+            {
+                if (condition())
+                {
+                    timer.Stop();
+                    action();
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private static void SetCell(ISheet sheet, int row, int column, object value)
+        {
+            ICell cell = (sheet.GetRow(row) ?? sheet.CreateRow(row)).CreateCell(column);
+            if (value is string)
+            {
+                cell.SetCellValue((string)value);
+            }
+            else if (value is DateTime)
+            {
+                cell.SetCellValue((DateTime)value);
+            }
+            else
+            {
+                cell.SetCellValue(Convert.ToDouble(value));
+            }
+        }
+
+        [Fact]
+        public void ExcelImportWritesTheCurveFromTheRowsAfterTheTimePointLabel()
+        {
+            ProgramFolder.New();
+            string a = ProgramFolder.WriteCurve("RunA", 1, A);
+            FCurveInterface main = ProgramFolder.Open(a);
+            DateTime time = new DateTime(2024, 5, 6, 7, 8, 9);
+            HSSFWorkbook book = new HSSFWorkbook();
+            ISheet sheet = book.CreateSheet("Run");
+            object[] header = { 4, 2, "Oven", "Craft", "Run", "Product", "-", 1, time };
+            for (int r = 0; r < header.Length; r++)
+            {
+                SetCell(sheet, r, 1, header[r]);
+            }
+            SetCell(sheet, 20, 0, "时间点");
+            for (int n = 0; n < 4; n++)
+            {
+                SetCell(sheet, 21 + n, 0, n);
+                SetCell(sheet, 21 + n, 1, A[n]);
+                SetCell(sheet, 21 + n, 2, B[n]);
+            }
+            string xls = Path.Combine(ProgramFolder.Path, "run.xls");
+            using (FileStream stream = File.Create(xls))
+            {
+                book.Write(stream);
+            }
+
+            // The file dialog is answered as a user would: type the name and press Open; then Save.
+            Func<Form> fileDialog = () => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible);
+            When(() => fileDialog() != null, () =>
+            {
+                Form dialog = fileDialog();
+                dialog.ActiveControl.Text = xls;
+                ((Button)dialog.AcceptButton).PerformClick();
+                When(() => fileDialog() == null, () =>
+                {
+                    // A "wrong format" message would fail the test, not leave it waiting.
+                    Timer message = When(() => Application.OpenForms.OfType<MsgForm>().Any(), () => Application.OpenForms.OfType<MsgForm>().First().Close());
+                    Button(Application.OpenForms.OfType<DORVOVIO.GetExcel>().First(), "Bsure").PerformClick();
+                    message.Stop();
+                });
+            });
+            main.MImportExcel.PerformClick();
+
+            string[] expected = new[] { "4", "2", "Oven", "Craft", "Run", "Product", "-", "1", time.ToString(), "1", "2", "3", "4" }
+                .Concat(A.Concat(B).Select(v => v.ToString())).ToArray();
+            Assert.Equal(string.Join("\r\n", expected) + "\r\n", File.ReadAllText(Pub.strFileName));
+            Assert.Equal(File.ReadAllText(a + ".pa"), File.ReadAllText(Pub.strFileName + ".pa"));
+            Assert.NotEqual(a, Pub.strFileName);
+            Assert.Equal(B, main.ChannelData[1]);
         }
     }
 }

@@ -22,6 +22,7 @@ namespace CALSAVO
             this.MSaveAs = new System.Windows.Forms.ToolStripMenuItem();
             this.MSecondCurve = new System.Windows.Forms.ToolStripMenuItem();
             this.MModelCurve = new System.Windows.Forms.ToolStripMenuItem();
+            this.MImportExcel = new System.Windows.Forms.ToolStripMenuItem();
             this.MCurve = new System.Windows.Forms.ToolStripMenuItem();
             this.MSetChannels = new System.Windows.Forms.ToolStripMenuItem();
             this.MDownload = new System.Windows.Forms.ToolStripMenuItem();
@@ -60,7 +61,8 @@ namespace CALSAVO
             this.MHistoryCurve,
             this.MSaveAs,
             this.MSecondCurve,
-            this.MModelCurve});
+            this.MModelCurve,
+            this.MImportExcel});
             this.MFile.Name = "MFile";
             this.MFile.Text = "文件";
             this.MHistoryCurve.Name = "MHistoryCurve";
@@ -75,6 +77,9 @@ namespace CALSAVO
             this.MModelCurve.Name = "MModelCurve";
             this.MModelCurve.Text = "模拟板曲线";
             this.MModelCurve.Click += new System.EventHandler(this.MModelCurve_Click);
+            this.MImportExcel.Name = "MImportExcel";
+            this.MImportExcel.Text = "导入Excel";
+            this.MImportExcel.Click += new System.EventHandler(this.MImportExcel_Click);
             // 
             // MCurve
             // 
@@ -201,6 +206,7 @@ namespace CALSAVO
         public System.Windows.Forms.ToolStripMenuItem MSaveAs;
         public System.Windows.Forms.ToolStripMenuItem MSecondCurve;
         public System.Windows.Forms.ToolStripMenuItem MModelCurve;
+        public System.Windows.Forms.ToolStripMenuItem MImportExcel;
         private System.Windows.Forms.ToolStripMenuItem MCurve;
         private System.Windows.Forms.ToolStripMenuItem MSetChannels;
         private System.Windows.Forms.ToolStripMenuItem MDownload;

@@ -5,7 +5,7 @@ namespace CALSAVO
     using System.Windows.Forms;
 
     /// <summary>
-    /// 文件菜单：历史曲线、曲线另存为、第二条曲线（曲线窗体、模拟板曲线）。
+    /// 文件菜单：历史曲线、曲线另存为、第二条曲线（曲线窗体、模拟板曲线）、导入 Excel。
     /// 第二条曲线（Pub.SecondFileName）以虚线画在当前曲线上，载入另一条曲线（LoadInit）时清除。
     /// </summary>
     public partial class FCurveInterface
@@ -83,6 +83,12 @@ namespace CALSAVO
         private void MModelCurve_Click(object sender, EventArgs e)
         {
             ShowFileForm(new FMTVModel());
+        }
+
+        private void MImportExcel_Click(object sender, EventArgs e)
+        {
+            Pub.strFileNameBefore = Pub.strFileName;
+            ShowFileForm(new DORVOVIO.GetExcel());
         }
     }
 }

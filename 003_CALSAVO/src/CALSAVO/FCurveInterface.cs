@@ -58,6 +58,7 @@ namespace CALSAVO
             MSaveAs.Text = LanguageText("曲线另存为", "Save curve as", "曲線另存為");
             MSecondCurve.Text = LanguageText("曲线窗体", "Second curve", "曲線窗體");
             MModelCurve.Text = LanguageText("模拟板曲线", "Model PCB curve", "模擬板曲線");
+            MImportExcel.Text = LanguageText("导入Excel", "Import Excel", "導入Excel");
             MCurve.Text = LanguageText("曲线", "Curve", "曲線");
             MSetChannels.Text = LanguageText("探头名称", "Name of detector", "探頭名稱");
             CurveGridView.Columns[0].HeaderText = LanguageText("探头", "Detector", "探頭");

@@ -1209,7 +1209,8 @@ namespace CALSAVO
 
         public class FolderDialog : FolderNameEditor
         {
-            private FolderNameEditor.FolderBrowser fDialog = new FolderNameEditor.FolderBrowser();
+            // FolderBrowserDialog: Mono's FolderNameEditor.FolderBrowser throws NotImplementedException.
+            private FolderBrowserDialog fDialog = new FolderBrowserDialog();
 
             /// <summary>
             /// The description is shown above the folder tree. The parameterless overload supplies
@@ -1230,7 +1231,7 @@ namespace CALSAVO
             {
                 get
                 {
-                    return this.fDialog.DirectoryPath;
+                    return this.fDialog.SelectedPath;
                 }
             }
 

@@ -6,7 +6,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using CALSAVO;
-using JN.FDownTemp;
+using static CALSAVO.FDownTemp;
 namespace DORVOVIO
 {
 	/// <summary>
