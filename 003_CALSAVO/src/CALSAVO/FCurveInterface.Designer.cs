@@ -25,6 +25,9 @@ namespace CALSAVO
             this.MImportExcel = new System.Windows.Forms.ToolStripMenuItem();
             this.MCurve = new System.Windows.Forms.ToolStripMenuItem();
             this.MSetChannels = new System.Windows.Forms.ToolStripMenuItem();
+            this.MParameters = new System.Windows.Forms.ToolStripMenuItem();
+            this.MStovePara = new System.Windows.Forms.ToolStripMenuItem();
+            this.MCraftPara = new System.Windows.Forms.ToolStripMenuItem();
             this.MDownload = new System.Windows.Forms.ToolStripMenuItem();
             this.MDownloadCurves = new System.Windows.Forms.ToolStripMenuItem();
             this.MHelp = new System.Windows.Forms.ToolStripMenuItem();
@@ -50,6 +53,7 @@ namespace CALSAVO
             this.MFile,
             this.MCurve,
             this.MDownload,
+            this.MParameters,
             this.MHelp});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
@@ -93,6 +97,7 @@ namespace CALSAVO
             this.MSetChannels.Name = "MSetChannels";
             this.MSetChannels.Text = "探头名称";
             this.MSetChannels.Click += new System.EventHandler(this.MSetChannels_Click);
+            // 
             // MDownload
             // 
             this.MDownload.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -105,6 +110,26 @@ namespace CALSAVO
             this.MDownloadCurves.Name = "MDownloadCurves";
             this.MDownloadCurves.Text = "曲线下载";
             this.MDownloadCurves.Click += new System.EventHandler(this.MDownloadCurves_Click);
+            // 
+            // MParameters
+            // 
+            this.MParameters.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.MStovePara,
+            this.MCraftPara});
+            this.MParameters.Name = "MParameters";
+            this.MParameters.Text = "参数";
+            // 
+            // MStovePara
+            // 
+            this.MStovePara.Name = "MStovePara";
+            this.MStovePara.Text = "炉子参数";
+            this.MStovePara.Click += new System.EventHandler(this.MStovePara_Click);
+            // 
+            // MCraftPara
+            // 
+            this.MCraftPara.Name = "MCraftPara";
+            this.MCraftPara.Text = "工艺参数";
+            this.MCraftPara.Click += new System.EventHandler(this.MCraftPara_Click);
             // 
             // MHelp
             // 
@@ -209,6 +234,9 @@ namespace CALSAVO
         public System.Windows.Forms.ToolStripMenuItem MImportExcel;
         private System.Windows.Forms.ToolStripMenuItem MCurve;
         private System.Windows.Forms.ToolStripMenuItem MSetChannels;
+        private System.Windows.Forms.ToolStripMenuItem MParameters;
+        private System.Windows.Forms.ToolStripMenuItem MStovePara;
+        private System.Windows.Forms.ToolStripMenuItem MCraftPara;
         private System.Windows.Forms.ToolStripMenuItem MDownload;
         private System.Windows.Forms.ToolStripMenuItem MDownloadCurves;
         private System.Windows.Forms.ToolStripMenuItem MHelp;

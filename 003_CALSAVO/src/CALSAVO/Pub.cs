@@ -19,6 +19,8 @@ namespace CALSAVO
         public static Form MCurrentForm;
         public static Form MMainInterface;
         public static Form MBack;
+        public static StoveParameters MStoveParameters;
+        public static CraftsParameters MCraftsParameters;
         public static FCurveDownLoad MCurveDownLoad;
         public static SPC Mspc;
 
