@@ -27,6 +27,8 @@ namespace CALSAVO
         public static Form MBack;
         public static StoveParameters MStoveParameters;
         public static CraftsParameters MCraftsParameters;
+        public static FCurveDownLoad MCurveDownLoad;
+        public static SPC Mspc;
 
         // 消息框 MsgForm
         public static string MsgboxTitle;
