@@ -750,9 +750,6 @@ namespace CALSAVO
             // imageList1
             // 
             this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
-            // The .resx holds no image art: blank images stand in for the ten named below.
-            for (int i = this.imageList1.Images.Count; i < 10; i++)
-                this.imageList1.Images.Add(new System.Drawing.Bitmap(16, 16));
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList1.Images.SetKeyName(0, "Shell32 035.ico");
             this.imageList1.Images.SetKeyName(1, "folder.ico");
