@@ -17,8 +17,21 @@ namespace CALSAVO
         {
             this.components = new System.ComponentModel.Container();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.MFile = new System.Windows.Forms.ToolStripMenuItem();
+            this.MHistoryCurve = new System.Windows.Forms.ToolStripMenuItem();
+            this.MSaveAs = new System.Windows.Forms.ToolStripMenuItem();
+            this.MSecondCurve = new System.Windows.Forms.ToolStripMenuItem();
+            this.MModelCurve = new System.Windows.Forms.ToolStripMenuItem();
+            this.MImportExcel = new System.Windows.Forms.ToolStripMenuItem();
             this.MCurve = new System.Windows.Forms.ToolStripMenuItem();
             this.MSetChannels = new System.Windows.Forms.ToolStripMenuItem();
+            this.MForecast = new System.Windows.Forms.ToolStripMenuItem();
+            this.MParameters = new System.Windows.Forms.ToolStripMenuItem();
+            this.MStovePara = new System.Windows.Forms.ToolStripMenuItem();
+            this.MCraftPara = new System.Windows.Forms.ToolStripMenuItem();
+            this.MDownload = new System.Windows.Forms.ToolStripMenuItem();
+            this.MDownloadCurves = new System.Windows.Forms.ToolStripMenuItem();
+            this.MTestDownload = new System.Windows.Forms.ToolStripMenuItem();
             this.MReports = new System.Windows.Forms.ToolStripMenuItem();
             this.MSelectReport = new System.Windows.Forms.ToolStripMenuItem();
             this.MSelectModel = new System.Windows.Forms.ToolStripMenuItem();
@@ -30,6 +43,9 @@ namespace CALSAVO
             this.CurveGridView = new System.Windows.Forms.DataGridView();
             this.TestResultView = new System.Windows.Forms.DataGridView();
             this.progressBar1 = new System.Windows.Forms.ProgressBar();
+            this.timer1 = new System.Windows.Forms.Timer(this.components);
+            this.timer2 = new System.Windows.Forms.Timer(this.components);
+            this.Stop = new System.Windows.Forms.Button();
             this.menuStrip1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.CurveView)).BeginInit();
             this.splitContainer1.Panel1.SuspendLayout();
@@ -42,17 +58,47 @@ namespace CALSAVO
             // menuStrip1
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.MFile,
             this.MCurve,
+            this.MDownload,
+            this.MParameters,
             this.MReports,
             this.MHelp});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new System.Drawing.Size(1000, 24);
             // 
+            // MFile
+            // 
+            this.MFile.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.MHistoryCurve,
+            this.MSaveAs,
+            this.MSecondCurve,
+            this.MModelCurve,
+            this.MImportExcel});
+            this.MFile.Name = "MFile";
+            this.MFile.Text = "文件";
+            this.MHistoryCurve.Name = "MHistoryCurve";
+            this.MHistoryCurve.Text = "历史曲线";
+            this.MHistoryCurve.Click += new System.EventHandler(this.MHistoryCurve_Click);
+            this.MSaveAs.Name = "MSaveAs";
+            this.MSaveAs.Text = "曲线另存为";
+            this.MSaveAs.Click += new System.EventHandler(this.MSaveAs_Click);
+            this.MSecondCurve.Name = "MSecondCurve";
+            this.MSecondCurve.Text = "曲线窗体";
+            this.MSecondCurve.Click += new System.EventHandler(this.MSecondCurve_Click);
+            this.MModelCurve.Name = "MModelCurve";
+            this.MModelCurve.Text = "模拟板曲线";
+            this.MModelCurve.Click += new System.EventHandler(this.MModelCurve_Click);
+            this.MImportExcel.Name = "MImportExcel";
+            this.MImportExcel.Text = "导入Excel";
+            this.MImportExcel.Click += new System.EventHandler(this.MImportExcel_Click);
+            // 
             // MCurve
             // 
             this.MCurve.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.MSetChannels});
+            this.MSetChannels,
+            this.MForecast});
             this.MCurve.Name = "MCurve";
             this.MCurve.Text = "曲线";
             // 
@@ -62,6 +108,50 @@ namespace CALSAVO
             this.MSetChannels.Text = "探头名称";
             this.MSetChannels.Click += new System.EventHandler(this.MSetChannels_Click);
             // 
+            // MForecast
+            // 
+            this.MForecast.Name = "MForecast";
+            this.MForecast.Text = "预测曲线";
+            this.MForecast.Click += new System.EventHandler(this.MForecast_Click);
+            // 
+            // MDownload
+            // 
+            this.MDownload.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.MDownloadCurves,
+            this.MTestDownload});
+            this.MDownload.Name = "MDownload";
+            this.MDownload.Text = "下载";
+            // 
+            // MDownloadCurves
+            // 
+            this.MDownloadCurves.Name = "MDownloadCurves";
+            this.MDownloadCurves.Text = "曲线下载";
+            this.MDownloadCurves.Click += new System.EventHandler(this.MDownloadCurves_Click);
+            // 
+            // MParameters
+            // 
+            this.MParameters.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.MStovePara,
+            this.MCraftPara});
+            this.MParameters.Name = "MParameters";
+            this.MParameters.Text = "参数";
+            // 
+            // MStovePara
+            // 
+            this.MStovePara.Name = "MStovePara";
+            this.MStovePara.Text = "炉子参数";
+            this.MStovePara.Click += new System.EventHandler(this.MStovePara_Click);
+            // 
+            // MCraftPara
+            // 
+            this.MCraftPara.Name = "MCraftPara";
+            this.MCraftPara.Text = "工艺参数";
+            this.MCraftPara.Click += new System.EventHandler(this.MCraftPara_Click);
+            // MTestDownload
+            // 
+            this.MTestDownload.Name = "MTestDownload";
+            this.MTestDownload.Text = "测试下载";
+            this.MTestDownload.Click += new System.EventHandler(this.MTestDownload_Click);
             // MReports
             // 
             this.MReports.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -109,6 +199,7 @@ namespace CALSAVO
             this.CurveView.BackColor = System.Drawing.Color.White;
             this.CurveView.Dock = System.Windows.Forms.DockStyle.Fill;
             this.CurveView.Name = "CurveView";
+            this.CurveView.Controls.Add(this.Stop);
             this.CurveView.Paint += new System.Windows.Forms.PaintEventHandler(this.CurveView_Paint);
             this.CurveView.Resize += new System.EventHandler(this.CurveView_Resize);
             // 
@@ -148,6 +239,21 @@ namespace CALSAVO
             this.progressBar1.Size = new System.Drawing.Size(1000, 16);
             this.progressBar1.Visible = false;
             // 
+            // timer1, timer2: real-time recording (timer1 asks the recorder, timer2 takes its reply)
+            // 
+            this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
+            this.timer2.Interval = 100;
+            this.timer2.Tick += new System.EventHandler(this.timer2_Tick);
+            // 
+            // Stop
+            // 
+            this.Stop.Location = new System.Drawing.Point(65, 20);
+            this.Stop.Name = "Stop";
+            this.Stop.Size = new System.Drawing.Size(75, 25);
+            this.Stop.Text = "停止";
+            this.Stop.Visible = false;
+            this.Stop.Click += new System.EventHandler(this.Stop_Click);
+            // 
             // FCurveInterface
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
@@ -177,8 +283,21 @@ namespace CALSAVO
         }
 
         private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem MFile;
+        public System.Windows.Forms.ToolStripMenuItem MHistoryCurve;
+        public System.Windows.Forms.ToolStripMenuItem MSaveAs;
+        public System.Windows.Forms.ToolStripMenuItem MSecondCurve;
+        public System.Windows.Forms.ToolStripMenuItem MModelCurve;
+        public System.Windows.Forms.ToolStripMenuItem MImportExcel;
         private System.Windows.Forms.ToolStripMenuItem MCurve;
         private System.Windows.Forms.ToolStripMenuItem MSetChannels;
+        private System.Windows.Forms.ToolStripMenuItem MForecast;
+        private System.Windows.Forms.ToolStripMenuItem MParameters;
+        private System.Windows.Forms.ToolStripMenuItem MStovePara;
+        private System.Windows.Forms.ToolStripMenuItem MCraftPara;
+        private System.Windows.Forms.ToolStripMenuItem MDownload;
+        private System.Windows.Forms.ToolStripMenuItem MDownloadCurves;
+        private System.Windows.Forms.ToolStripMenuItem MTestDownload;
         private System.Windows.Forms.ToolStripMenuItem MReports;
         private System.Windows.Forms.ToolStripMenuItem MSelectReport;
         private System.Windows.Forms.ToolStripMenuItem MSelectModel;
@@ -190,5 +309,8 @@ namespace CALSAVO
         public System.Windows.Forms.DataGridView CurveGridView;
         public System.Windows.Forms.DataGridView TestResultView;
         public System.Windows.Forms.ProgressBar progressBar1;
+        public System.Windows.Forms.Timer timer1;
+        public System.Windows.Forms.Timer timer2;
+        public System.Windows.Forms.Button Stop;
     }
 }

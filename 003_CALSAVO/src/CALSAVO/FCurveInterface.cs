@@ -49,10 +49,24 @@ namespace CALSAVO
         private void SetLanguage()
         {
             this.Text = LanguageText("炉温曲线分析", "Temperature profile analysis", "爐溫曲線分析");
+            MDownload.Text = LanguageText("下载", "Download", "下載");
+            MDownloadCurves.Text = LanguageText("曲线下载", "Download Curves", "曲線下載");
+            MTestDownload.Text = LanguageText("测试下载", "Test download", "測試下載");
+            Stop.Text = LanguageText("停止", "Stop", "停止");
             MHelp.Text = LanguageText("帮助", "Help", "幫助");
             MAbout.Text = LanguageText("关于", "About", "關於");
+            MFile.Text = LanguageText("文件", "File", "檔案");
+            MHistoryCurve.Text = LanguageText("历史曲线", "Curves", "歷史曲線");
+            MSaveAs.Text = LanguageText("曲线另存为", "Save curve as", "曲線另存為");
+            MSecondCurve.Text = LanguageText("曲线窗体", "Second curve", "曲線窗體");
+            MModelCurve.Text = LanguageText("模拟板曲线", "Model PCB curve", "模擬板曲線");
+            MImportExcel.Text = LanguageText("导入Excel", "Import Excel", "導入Excel");
             MCurve.Text = LanguageText("曲线", "Curve", "曲線");
             MSetChannels.Text = LanguageText("探头名称", "Name of detector", "探頭名稱");
+            MForecast.Text = LanguageText("预测曲线", "Forecast", "預測曲線");
+            MParameters.Text = LanguageText("参数", "Parameters", "參數");
+            MStovePara.Text = LanguageText("炉子参数", "Stove parameters", "爐子參數");
+            MCraftPara.Text = LanguageText("工艺参数", "Craft parameters", "工藝參數");
             MReports.Text = LanguageText("报表", "Report", "報表");
             MSelectReport.Text = LanguageText("输出", "Output Report", "輸出");
             MSelectModel.Text = LanguageText("选择输出项", "Select Items to PDF", "選擇輸出項");
@@ -252,11 +266,14 @@ namespace CALSAVO
         public void LoadInit()
         {
             progressBar1.Value = 0;
+            PredictData = new double[0][];
+            SecondData = new double[0][];
             ReadChannelsMaxXMaxY();
             StepProgress();
             TChartCaption.Text = "温度曲线图—" + Pub.CurveName.Trim();
             ShowSelectLine();
             StepProgress();
+            StoveParameters.ReadStoveFile(Pub.strFileName + ".pa");
             ReadAnalysePara(Pub.strFileName + ".pa");
             CountMax_Min();
             GetAnalyseTogether();
@@ -282,7 +299,7 @@ namespace CALSAVO
         }
 
         /// <summary>
-        /// 画曲线图：坐标轴、网格和每个显示通道的曲线，x 为时间（秒），y 为温度（℃）。
+        /// 画曲线图：坐标轴、网格和每个显示通道的曲线（第二条曲线为虚线），x 为时间（秒），y 为温度（℃）。
         /// </summary>
         public void DrawView(Graphics g, Rectangle area)
         {
@@ -297,6 +314,8 @@ namespace CALSAVO
             double minY = double.MaxValue;
             double maxY = double.MinValue;
             MeasureCurves(ChannelData, SamplePeriod, ChannelShow, ref maxX, ref minY, ref maxY);
+            MeasureCurves(PredictData, PredictPeriod, ChannelShow, ref maxX, ref minY, ref maxY);
+            MeasureCurves(SecondData, SecondPeriod, SecondShow, ref maxX, ref minY, ref maxY);
             if (maxX <= 0 || minY > maxY)
             {
                 maxX = 300;
@@ -333,6 +352,8 @@ namespace CALSAVO
 
             g.SetClip(plot);
             DrawCurves(g, plot, maxX, minY, maxY, ChannelData, SamplePeriod, ChannelShow, ChannelColor, ChannelWidth, DashStyle.Solid);
+            DrawCurves(g, plot, maxX, minY, maxY, PredictData, PredictPeriod, ChannelShow, ChannelColor, ChannelWidth, DashStyle.DashDot);
+            DrawCurves(g, plot, maxX, minY, maxY, SecondData, SecondPeriod, SecondShow, SecondColor, SecondWidth, DashStyle.Dash);
             g.ResetClip();
             font.Dispose();
             gridPen.Dispose();
