@@ -23,7 +23,7 @@ namespace CALSAVO
         public void ReportAndShow()
         {
             string pa = Pub.strFileName + ".pa";
-            string[] lower = ReadStoveForReport(pa);
+            StoveParameters.ReadStoveFile(pa);
             string[] set = ReadBlock(pa, "ReportSet", "Endreportset");
             Pub.Testor = BlockLine(set, 0);
             Pub.TestTeam = BlockLine(set, 1);
@@ -63,7 +63,7 @@ namespace CALSAVO
             lines.Add(speed.ToString());
             lines.Add(Pub.StoveZoneNums.ToString());
             lines.Add(string.Join(" ", Pub.AllStoveUpTemp, 1, Pub.StoveZoneNums));
-            lines.Add(string.Join(" ", lower, 1, Pub.StoveZoneNums));
+            lines.Add(string.Join(" ", StoveParameters.AllStoveDownTemp, 1, Pub.StoveZoneNums));
 
             // 分析结果表：每个探头一行（末尾的新行除外），第 2 列起为各项结果
             List<string> names = new List<string>();
@@ -119,29 +119,6 @@ namespace CALSAVO
                     SavePng(bitmap, Application.StartupPath + "\\Data\\ReportPie.Png");
                 }
             }
-        }
-
-        // TEMPORARY until the parameter windows' Stove reader lands: Stove and StoveParas into Pub,
-        // returns the lower temperatures (index 1..Z).
-        private static string[] ReadStoveForReport(string pa)
-        {
-            string[] stove = ReadBlock(pa, "Stove", "StoveParas");
-            string[] zones = ReadBlock(pa, "StoveParas", "Craft");
-            Pub.StoveName = BlockLine(stove, 0);
-            Pub.StoveZoneNums = zones.Length;
-            int.TryParse(BlockLine(stove, 1), out Pub.StoveZoneNums);
-            Pub.StoveSpeed = BlockLine(stove, 2);
-            Pub.AllStoveName = new string[Pub.StoveZoneNums + 1];
-            Pub.AllStoveUpTemp = new string[Pub.StoveZoneNums + 1];
-            string[] lower = new string[Pub.StoveZoneNums + 1];
-            for (int i = 1; i <= Pub.StoveZoneNums; i++)
-            {
-                string[] words = (BlockLine(zones, i - 1) + "  ").Split(' ');
-                Pub.AllStoveName[i] = words[0];
-                Pub.AllStoveUpTemp[i] = words[1];
-                lower[i] = words[2];
-            }
-            return lower;
         }
 
         private static string BlockLine(string[] block, int index)
