@@ -24,6 +24,7 @@ namespace CALSAVO
             this.MCraftPara = new System.Windows.Forms.ToolStripMenuItem();
             this.MDownload = new System.Windows.Forms.ToolStripMenuItem();
             this.MDownloadCurves = new System.Windows.Forms.ToolStripMenuItem();
+            this.MDownloadModel = new System.Windows.Forms.ToolStripMenuItem();
             this.MHelp = new System.Windows.Forms.ToolStripMenuItem();
             this.MAbout = new System.Windows.Forms.ToolStripMenuItem();
             this.TChartCaption = new System.Windows.Forms.Label();
@@ -68,7 +69,8 @@ namespace CALSAVO
             // MDownload
             // 
             this.MDownload.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.MDownloadCurves});
+            this.MDownloadCurves,
+            this.MDownloadModel});
             this.MDownload.Name = "MDownload";
             this.MDownload.Text = "下载";
             // 
@@ -77,6 +79,12 @@ namespace CALSAVO
             this.MDownloadCurves.Name = "MDownloadCurves";
             this.MDownloadCurves.Text = "曲线下载";
             this.MDownloadCurves.Click += new System.EventHandler(this.MDownloadCurves_Click);
+            // 
+            // MDownloadModel
+            // 
+            this.MDownloadModel.Name = "MDownloadModel";
+            this.MDownloadModel.Text = "测温模型下载";
+            this.MDownloadModel.Click += new System.EventHandler(this.MDownloadModel_Click);
             // 
             // MParameters
             // 
@@ -200,6 +208,7 @@ namespace CALSAVO
         private System.Windows.Forms.ToolStripMenuItem MCraftPara;
         private System.Windows.Forms.ToolStripMenuItem MDownload;
         private System.Windows.Forms.ToolStripMenuItem MDownloadCurves;
+        private System.Windows.Forms.ToolStripMenuItem MDownloadModel;
         private System.Windows.Forms.ToolStripMenuItem MHelp;
         private System.Windows.Forms.ToolStripMenuItem MAbout;
         public System.Windows.Forms.Label TChartCaption;

@@ -17,6 +17,7 @@ namespace CALSAVO
 
         private void MDownloadCurves_Click(object sender, EventArgs e)
         {
+            Pub.IfReplace = 1;
             Pub.MCommunication = new MyUSBHID.FCommunication();
             Pub.MCommunication.Show();
         }
@@ -100,17 +101,37 @@ namespace CALSAVO
             Pub.DownHowChannels = count;
             Pub.NMaxX = samples;
             Pub.strFileNameBefore = Pub.strFileName;
+            if (Pub.IfReplace == 2)
+            {
+                SaveReplaceModel();
+                return;
+            }
             new FDownTemp().ShowDialog();
         }
 
         /// <summary>
-        /// 把下载的采样写成 &lt;Pub.DownTempFilePath&gt;\&lt;Pub.CurveName&gt;.tesd：FDownTemp 选中的通道
-        /// （Pub.DownChannelsNum[i-1] == i），最后一个通道为它们在每个采样的平均值（Avg），
-        /// 与 MidMa.mx 的 Channels 段一致；MidMa.mx 复制为 .tesd.pa。
+        /// 把下载的采样写成 &lt;Pub.DownTempFilePath&gt;\&lt;Pub.CurveName&gt;.tesd（WriteCurve）。
         /// </summary>
         public void SaveDownPros()
         {
-            string file = Pub.DownTempFilePath + "\\" + Pub.CurveName + ".tesd";
+            WriteCurve(Pub.DownTempFilePath + "\\" + Pub.CurveName + ".tesd", Pub.CurveName, DownData);
+        }
+
+        /// <summary>
+        /// 曲线文件头（9 行）：采样数、通道数、炉子、工艺、曲线名、产品、空行、采样周期、时间。
+        /// </summary>
+        private static string CurveHeader(string name, int channels)
+        {
+            return Pub.NMaxX + "\r\n" + channels + "\r\n" + Pub.StoveName + "\r\n" + Pub.CraftsName + "\r\n" + name + "\r\n" + Pub.ProductName + "\r\n\r\n" + Pub.Frequency + "\r\n" + Pub.DownTime + "\r\n";
+        }
+
+        /// <summary>
+        /// 把采样 data（每个通道一组）写成曲线文件 file：FDownTemp 选中的通道
+        /// （Pub.DownChannelsNum[i-1] == i），最后一个通道为它们在每个采样的平均值（Avg），
+        /// 与 MidMa.mx 的 Channels 段一致；MidMa.mx 复制为 file + ".pa"。
+        /// </summary>
+        private void WriteCurve(string file, string name, double[][] data)
+        {
             double[] average = new double[Pub.NMaxX];
             StringBuilder values = new StringBuilder();
             int count = 0;
@@ -121,8 +142,8 @@ namespace CALSAVO
                     count++;
                     for (int s = 0; s < Pub.NMaxX; s++)
                     {
-                        values.Append(DownData[i - 1][s] + "\r\n");
-                        average[s] += DownData[i - 1][s];
+                        values.Append(data[i - 1][s] + "\r\n");
+                        average[s] += data[i - 1][s];
                     }
                 }
             }
@@ -130,8 +151,7 @@ namespace CALSAVO
             {
                 values.Append(Math.Round(average[s] / count, 2) + "\r\n");
             }
-            StringBuilder text = new StringBuilder();
-            text.Append(Pub.NMaxX + "\r\n" + (count + 1) + "\r\n" + Pub.StoveName + "\r\n" + Pub.CraftsName + "\r\n" + Pub.CurveName + "\r\n" + Pub.ProductName + "\r\n\r\n" + Pub.Frequency + "\r\n" + Pub.DownTime + "\r\n");
+            StringBuilder text = new StringBuilder(CurveHeader(name, count + 1));
             for (int s = 1; s <= Pub.NMaxX; s++)
             {
                 text.Append(s + "\r\n");
@@ -141,16 +161,29 @@ namespace CALSAVO
         }
 
         /// <summary>
-        /// 实时记录与替代测试的保存：同样写出 DownData 中的采样。
+        /// 实时记录的保存：同样写出 DownData 中的采样。
         /// </summary>
         public void SaveRealDownPros()
         {
             SaveDownPros();
         }
 
+        /// <summary>
+        /// 替代测试（Pub.IfReplace 3）的保存：FDownTemp.ReadReplaceModule 已把测温模型读入
+        /// Pub.ReplaceData（以及 NMaxX、采样周期和时间），按 SaveDownPros 的方式写出模型的采样。
+        /// </summary>
         public void ReplaceDownPros()
         {
-            SaveDownPros();
+            double[][] data = new double[Pub.channels2][];
+            for (int c = 0; c < Pub.channels2; c++)
+            {
+                data[c] = new double[Pub.NMaxX];
+                for (int s = 0; s < Pub.NMaxX; s++)
+                {
+                    data[c][s] = Pub.ReplaceData[c, s];
+                }
+            }
+            WriteCurve(Pub.DownTempFilePath + "\\" + Pub.CurveName + ".tesd", Pub.CurveName, data);
         }
     }
 }

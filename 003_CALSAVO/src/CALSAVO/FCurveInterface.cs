@@ -51,6 +51,7 @@ namespace CALSAVO
             this.Text = LanguageText("炉温曲线分析", "Temperature profile analysis", "爐溫曲線分析");
             MDownload.Text = LanguageText("下载", "Download", "下載");
             MDownloadCurves.Text = LanguageText("曲线下载", "Download Curves", "曲線下載");
+            MDownloadModel.Text = LanguageText("测温模型下载", "Model download", "測溫模型下載");
             MHelp.Text = LanguageText("帮助", "Help", "幫助");
             MAbout.Text = LanguageText("关于", "About", "關於");
             MCurve.Text = LanguageText("曲线", "Curve", "曲線");

@@ -279,7 +279,7 @@ namespace CALSAVO
                 if (Pub.IfRealOrDown == 1)
                 {
                     Pub.channels = Pub.DownHowChannels;
-                    this.SaveDownChannel();
+                    SaveDownChannel();
                     Pub.MCurveInterface.SaveRealDownPros();
                 }
                 else if (Pub.IfReplace == 3)
@@ -289,12 +289,12 @@ namespace CALSAVO
                     // Pub.NMaxX, Pub.Frequency and Pub.DownTime with the values from the reference
                     // file and points Pub.strFileName at that file.
                     this.ReadReplaceModule();
-                    this.SaveDownChannel();
+                    SaveDownChannel();
                     Pub.MCurveInterface.ReplaceDownPros();
                 }
                 else
                 {
-                    this.SaveDownChannel();
+                    SaveDownChannel();
                     Pub.MCurveInterface.SaveDownPros();
                 }
                 Pub.IfFirstLoad = 1;
@@ -994,7 +994,7 @@ namespace CALSAVO
         /// the result to MidMa.mx in the destination folder, replacing any earlier one.
         /// Pub.channels is recounted here, so a value assigned before the call is replaced.
         /// </summary>
-        private void SaveDownChannel()
+        internal static void SaveDownChannel()
         {
             string str = null;
             Pub.channels = 0;
