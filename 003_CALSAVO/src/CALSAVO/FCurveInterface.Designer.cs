@@ -32,6 +32,7 @@ namespace CALSAVO
             this.MDownload = new System.Windows.Forms.ToolStripMenuItem();
             this.MDownloadCurves = new System.Windows.Forms.ToolStripMenuItem();
             this.MTestDownload = new System.Windows.Forms.ToolStripMenuItem();
+            this.MDownloadModel = new System.Windows.Forms.ToolStripMenuItem();
             this.MReports = new System.Windows.Forms.ToolStripMenuItem();
             this.MSelectReport = new System.Windows.Forms.ToolStripMenuItem();
             this.MSelectModel = new System.Windows.Forms.ToolStripMenuItem();
@@ -118,7 +119,8 @@ namespace CALSAVO
             // 
             this.MDownload.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.MDownloadCurves,
-            this.MTestDownload});
+            this.MTestDownload,
+            this.MDownloadModel});
             this.MDownload.Name = "MDownload";
             this.MDownload.Text = "下载";
             // 
@@ -127,6 +129,12 @@ namespace CALSAVO
             this.MDownloadCurves.Name = "MDownloadCurves";
             this.MDownloadCurves.Text = "曲线下载";
             this.MDownloadCurves.Click += new System.EventHandler(this.MDownloadCurves_Click);
+            // 
+            // MDownloadModel
+            // 
+            this.MDownloadModel.Name = "MDownloadModel";
+            this.MDownloadModel.Text = "测温模型下载";
+            this.MDownloadModel.Click += new System.EventHandler(this.MDownloadModel_Click);
             // 
             // MParameters
             // 
@@ -298,6 +306,7 @@ namespace CALSAVO
         private System.Windows.Forms.ToolStripMenuItem MDownload;
         private System.Windows.Forms.ToolStripMenuItem MDownloadCurves;
         private System.Windows.Forms.ToolStripMenuItem MTestDownload;
+        private System.Windows.Forms.ToolStripMenuItem MDownloadModel;
         private System.Windows.Forms.ToolStripMenuItem MReports;
         private System.Windows.Forms.ToolStripMenuItem MSelectReport;
         private System.Windows.Forms.ToolStripMenuItem MSelectModel;

@@ -13,6 +13,7 @@ namespace CALSAVO
     {
         private void MTestDownload_Click(object sender, EventArgs e)
         {
+            Pub.IfReplace = 1;
             Pub.FDownTempFace = new DownTempFace();
             Pub.CurrentCommunication = Pub.FDownTempFace;
             Pub.FDownTempFace.FindOpenPort();

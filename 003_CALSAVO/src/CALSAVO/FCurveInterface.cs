@@ -53,6 +53,7 @@ namespace CALSAVO
             MDownloadCurves.Text = LanguageText("曲线下载", "Download Curves", "曲線下載");
             MTestDownload.Text = LanguageText("测试下载", "Test download", "測試下載");
             Stop.Text = LanguageText("停止", "Stop", "停止");
+            MDownloadModel.Text = LanguageText("测温模型下载", "Model download", "測溫模型下載");
             MHelp.Text = LanguageText("帮助", "Help", "幫助");
             MAbout.Text = LanguageText("关于", "About", "關於");
             MFile.Text = LanguageText("文件", "File", "檔案");
