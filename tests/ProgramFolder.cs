@@ -26,6 +26,10 @@ namespace CALSAVO.Tests
                 form.Dispose();
             }
             string build = AppDomain.CurrentDomain.BaseDirectory;
+            if (Path != null)
+            {
+                Directory.Delete(Path, true);
+            }
             Path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "calsavo-" + Guid.NewGuid().ToString("N"));
             foreach (string dir in new[] { "Data", "Pros", "Parameters", "ReplaceModle" })
             {
