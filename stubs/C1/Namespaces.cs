@@ -1,14 +1,7 @@
-// Stand-ins for the namespaces C1.Win.C1Chart and C1.Win.C1FlexGrid (ComponentOne chart and grid,
-// not served by any registry). SelectReport only names them in using directives; a namespace
-// exists in C# once it holds a type, so each holds one empty type.
+// Stand-in for the namespace C1.Win.C1Chart (ComponentOne chart, not served by any registry).
+// SelectReport only names it in a using directive; a namespace exists in C# once it holds a
+// type, so it holds one empty type.
 namespace C1.Win.C1Chart
-{
-    internal static class NamespaceStandIn
-    {
-    }
-}
-
-namespace C1.Win.C1FlexGrid
 {
     internal static class NamespaceStandIn
     {
