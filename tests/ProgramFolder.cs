@@ -103,7 +103,11 @@ namespace CALSAVO.Tests
             timer.Tick += (s, e) =>
             {
                 T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (form != null)
+                // Windows that list files fill their grid on a worker thread (ReadFile); act
+                // once it has ended, as a user would, so no abort races it.
+                System.Reflection.FieldInfo worker = typeof(T).GetField("ReadFile", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+                System.Threading.Thread thread = form == null || worker == null ? null : worker.GetValue(form) as System.Threading.Thread;
+                if (form != null && (thread == null || !thread.IsAlive))
                 {
                     timer.Stop();
                     timer.Dispose();
