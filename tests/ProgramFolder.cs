@@ -43,6 +43,9 @@ namespace CALSAVO.Tests
                 }
             }
             mono_runtime_set_main_args(1, new[] { System.IO.Path.Combine(Path, "CALSAVO.exe") });
+            // Mono's file dialogs fall back to the desktop folder and stop at a message box when it
+            // does not exist, as on a machine without a desktop: point the desktop at this folder.
+            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", Path);
             Pub.WhichLanguage = 1;
             Pub.strFileName = null;
             Pub.CurveName = "Sample";
