@@ -10,6 +10,7 @@ namespace HIDInterface
     using System.Collections.Generic;
     using System.Globalization;
     using System.IO;
+    using System.Linq;
 
     public class HIDDevice
     {
@@ -130,9 +131,11 @@ namespace HIDInterface
                 Run run = runs[frame[2] - 1];
                 int count = run.Samples.Count;
                 reply.AddRange(new byte[] { 0xDA, frame[2], (byte)run.Channels.Length, (byte)count, (byte)(count >> 8), (byte)(count >> 16) });
+                // Readings go in the order of the run list's mask: ascending channel number.
+                int[] order = Enumerable.Range(0, run.Channels.Length).OrderBy(c => run.Channels[c]).ToArray();
                 foreach (double[] sample in run.Samples)
                 {
-                    for (int c = 0; c < run.Channels.Length; c++)
+                    foreach (int c in order)
                     {
                         short tenths = (short)Math.Round(sample[c] * 10);
                         reply.Add((byte)tenths);

@@ -103,18 +103,18 @@ namespace CALSAVO
             }
             if (Pub.PieShowAndPrint == 1)
             {
-                // 饼图：PWI 占工艺窗口的比例
-                using (Bitmap bitmap = new Bitmap(270, 200))
+                // 饼图：PWI 占工艺窗口的比例；96 dpi 下 4.7 x 3.5 cm，放得进 FReport 右栏 5.1 x 3.5 cm 的格子
+                using (Bitmap bitmap = new Bitmap(178, 132))
                 {
                     using (Graphics g = Graphics.FromImage(bitmap))
                     {
                         float used = Pub.IfPWI == 1 ? (float)Math.Min(100, Pub.MaxPWI) : 0;
                         g.Clear(Color.White);
                         g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
-                        g.FillEllipse(Brushes.LightGreen, 10, 10, 170, 170);
-                        g.FillPie(Brushes.OrangeRed, 10, 10, 170, 170, -90, used * 3.6f);
-                        g.DrawEllipse(Pens.Gray, 10, 10, 170, 170);
-                        g.DrawString("PWI\r\n" + used.ToString("0") + "%", new Font(FontFamily.GenericSansSerif, 12), Brushes.Black, 190, 80);
+                        g.FillEllipse(Brushes.LightGreen, 6, 6, 120, 120);
+                        g.FillPie(Brushes.OrangeRed, 6, 6, 120, 120, -90, used * 3.6f);
+                        g.DrawEllipse(Pens.Gray, 6, 6, 120, 120);
+                        g.DrawString("PWI\r\n" + used.ToString("0") + "%", new Font(FontFamily.GenericSansSerif, 10), Brushes.Black, 132, 48);
                     }
                     SavePng(bitmap, Application.StartupPath + "\\Data\\ReportPie.Png");
                 }
