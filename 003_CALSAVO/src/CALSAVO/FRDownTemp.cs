@@ -47,9 +47,9 @@ namespace CALSAVO
 
 		private void Bsure_Click(object sender, EventArgs e)
 		{
-			// The character check and the empty check use the untrimmed text, while the file name
-			// is built from the trimmed text.
-			if (PName.Text.IndexOfAny(new char[11]
+			// The character check uses the untrimmed text, while the empty check and the file name
+			// use the trimmed text.
+			if (PName.Text.IndexOfAny(new char[13]
 			{
 				'?',
 				'/',
@@ -61,7 +61,9 @@ namespace CALSAVO
 				'~',
 				'!',
 				'"',
-				'|'
+				'|',
+				':',
+				'\t'
 			}) >= 0)
 			{
 				if (Pub.WhichLanguage == 1)
@@ -87,7 +89,7 @@ namespace CALSAVO
 			}
 			else
 			{
-				if (PName.Text == "")
+				if (PName.Text.Trim() == "")
 				{
 					if (Pub.WhichLanguage == 1)
 					{
