@@ -101,6 +101,33 @@ namespace CALSAVO.Tests
         }
 
         [Fact]
+        public void SaveAsOfACurveWhoseFileIsGoneSaysSoAndStaysOpen()
+        {
+            ProgramFolder.New();
+            string a = ProgramFolder.WriteCurve("RunA", 1, A);
+            FCurveInterface main = ProgramFolder.Open(a);
+            File.Delete(a);
+            string message = null;
+            bool open = false;
+            ProgramFolder.Answer<DORTAVIK.SaveCurvesAs>(f =>
+            {
+                f.Controls.Find("ProNameBox", true)[0].Text = "Copy";
+                ProgramFolder.Answer<MsgForm>(m =>
+                {
+                    message = Pub.MsgboxContent;
+                    m.BSure.PerformClick();
+                });
+                Button(f, "Bsure").PerformClick();
+                open = f.Visible;
+                f.Close();
+            });
+            main.MSaveAs.PerformClick();
+
+            Assert.Equal("文件路径不存在！", message);
+            Assert.True(open);
+        }
+
+        [Fact]
         public void SecondCurveIsDrawnOverTheCurrentOneUntilAnotherIsLoaded()
         {
             ProgramFolder.New();

@@ -146,7 +146,7 @@ namespace DORTAVIK
                 return;
             }
 
-            if (ProNameBox.Text.IndexOfAny(new char[] { '?', '/', '\\', '<', '>', ';', '*', '~', '!', '"', '|' }) >= 0)
+            if (ProNameBox.Text.IndexOfAny(new char[] { '?', '/', '\\', '<', '>', ';', '*', '~', '!', '"', '|', ':', '\t' }) >= 0)
             {
                 if (CALSAVO.Pub.WhichLanguage == 1)
                 {
@@ -223,11 +223,37 @@ namespace DORTAVIK
             try
             {
                 // Both the .tesd file and its .tesd.pa companion are copied, overwriting files of
-                // the same name. A failed copy is swallowed and the dialog still closes.
-                System.IO.File.Copy(Sfilepath + "\\" + CALSAVO.Pub.CurveName + ".tesd", TFilePath.Text + "\\" + ProNameBox.Text + ".tesd", true);
-                System.IO.File.Copy(Sfilepath + "\\" + CALSAVO.Pub.CurveName + ".tesd.pa", TFilePath.Text + "\\" + ProNameBox.Text + ".tesd.pa", true);
+                // the same name. A failed copy shows the path message and the dialog stays open.
+                System.IO.File.Copy(Sfilepath + "\\" + CALSAVO.Pub.CurveName + ".tesd", Filepath + "\\" + ProNameBox.Text + ".tesd", true);
+                System.IO.File.Copy(Sfilepath + "\\" + CALSAVO.Pub.CurveName + ".tesd.pa", Filepath + "\\" + ProNameBox.Text + ".tesd.pa", true);
             }
-            catch { }
+            catch
+            {
+                if (CALSAVO.Pub.WhichLanguage == 1)
+                {
+                    CALSAVO.Pub.MsgboxTitle = SmessageHeader;
+                    CALSAVO.Pub.MsgboxContent = "文件路径不存在！";
+                    CALSAVO.Pub.MsgboxSure = "确定";
+                }
+                else if (CALSAVO.Pub.WhichLanguage == 2)
+                {
+                    CALSAVO.Pub.MsgboxTitle = SmessageHeader;
+                    CALSAVO.Pub.MsgboxContent = "The file path does not exit!";
+                    CALSAVO.Pub.MsgboxSure = "Sure";
+                }
+                else if (CALSAVO.Pub.WhichLanguage == 3)
+                {
+                    CALSAVO.Pub.MsgboxTitle = SmessageHeader;
+                    CALSAVO.Pub.MsgboxContent = "檔路徑不存在!";
+                    CALSAVO.Pub.MsgboxSure = "確定";
+                }
+
+                CALSAVO.MsgForm frm1;
+                frm1 = new CALSAVO.MsgForm();
+                frm1.ShowDialog();
+
+                return;
+            }
 
             this.Close();
         }
