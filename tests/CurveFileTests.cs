@@ -265,5 +265,47 @@ namespace CALSAVO.Tests
             Assert.NotEqual(a, Pub.strFileName);
             Assert.Equal(B, main.ChannelData[1]);
         }
+
+        [Fact]
+        public void ExcelImportOfAFileThatIsNotAWorkbookSaysTheFormatIsWrong()
+        {
+            ProgramFolder.New();
+            string a = ProgramFolder.WriteCurve("RunA", 1, A);
+            FCurveInterface main = ProgramFolder.Open(a);
+            string xls = Path.Combine(ProgramFolder.Path, "run.xls");
+            File.WriteAllText(xls, "TimePoint\t20\t25\r\n");
+            string message = null;
+            Exception error = null;
+            Func<Form> fileDialog = () => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible);
+            When(() => fileDialog() != null, () =>
+            {
+                Form dialog = fileDialog();
+                dialog.ActiveControl.Text = xls;
+                ((Button)dialog.AcceptButton).PerformClick();
+                When(() => fileDialog() == null, () =>
+                {
+                    Form import = Application.OpenForms.OfType<DORVOVIO.GetExcel>().First();
+                    ProgramFolder.Answer<MsgForm>(m =>
+                    {
+                        message = Pub.MsgboxContent;
+                        m.BSure.PerformClick();
+                    });
+                    try
+                    {
+                        Button(import, "Bsure").PerformClick();
+                    }
+                    catch (Exception e)
+                    {
+                        error = e;
+                        import.Close();
+                    }
+                });
+            });
+            main.MImportExcel.PerformClick();
+
+            Assert.Null(error);
+            Assert.Equal("文件格式不对！", message);
+            Assert.Equal(a, Pub.strFileName);
+        }
     }
 }

@@ -129,7 +129,7 @@ namespace DORVOVIO
 			
 			try
 			{
-				StreamReader sr = new StreamReader(Application.StartupPath+ "\\Data\\LastFile.las",Encoding.Default); 
+				StreamReader sr = new StreamReader(Application.StartupPath+ "\\Data\\LastFile.las",Encoding.UTF8); 
 				this.TFilePath.Text=sr.ReadLine();
 				this.TFilePath.Text=sr.ReadLine();
 				this.TFilePath.Text=sr.ReadLine();
@@ -183,7 +183,7 @@ namespace DORVOVIO
 			
 			// The name becomes part of the output file names, so path separators and other listed
 			// characters are rejected before anything is written.
-			if(this.ProNameBox.Text.IndexOfAny(new char[]{'?', '/', '\\', '<', '>', ';', '*', '~', '!','\"', '|'})>=0)
+			if(this.ProNameBox.Text.IndexOfAny(new char[]{'?', '/', '\\', '<', '>', ';', '*', '~', '!','\"', '|', ':', '\t'})>=0)
 			{
                 if (Pub.WhichLanguage == 1)
                 {
@@ -243,6 +243,9 @@ namespace DORVOVIO
 
 
 
+			StreamWriter swa = null;
+			try
+			{
             ExcelLibrary.SpreadSheet.Workbook book1;
             ExcelLibrary.SpreadSheet.Worksheet sheet1;
             book1 = ExcelLibrary.SpreadSheet.Workbook.Load(FileName);
@@ -255,11 +258,7 @@ namespace DORVOVIO
 			{
 				File.Delete(strtemp1);
 			}
-			try
-		
-			
-			{
-				StreamWriter swa = new StreamWriter(strtemp1,true);
+				swa = new StreamWriter(strtemp1,true);
 
 			 
 			  ALLS=ALLS+sheet1.Cells[0,1].Value.ToString()+"\r\n";
@@ -411,6 +410,13 @@ namespace DORVOVIO
 
              
                 MsgForm.ShowDialog();
+			}
+			finally
+			{
+				if(swa!=null)
+				{
+					swa.Close();
+				}
 			}
 
 
