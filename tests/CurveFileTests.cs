@@ -1,6 +1,7 @@
 namespace CALSAVO.Tests
 {
     using System;
+    using System.Collections.Generic;
     using System.IO;
     using System.Linq;
     using System.Reflection;
@@ -81,6 +82,86 @@ namespace CALSAVO.Tests
             Assert.Equal("温度曲线图—RunA", main.TChartCaption.Text);
         }
 
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void ExitAfterARejectedCurveRestoresThePreviousOne(bool doubleClick)
+        {
+            ProgramFolder.New();
+            FCurveInterface main = ProgramFolder.Open(ProgramFolder.WriteCurve("RunA", 1, A));
+            string b = ProgramFolder.WriteCurve("RunB", 2, B);
+            File.WriteAllText(b + ".pa", File.ReadAllText(b + ".pa").Replace("ReportSet\r\n", ""));
+            ProgramFolder.Answer<FCurveDownLoad>(f =>
+            {
+                ClickRow(f, "RunB.tesd");
+                // The "wrong format" message is answered as the user does.
+                Func<Form> message = () => Application.OpenForms.Cast<Form>().FirstOrDefault(m => m.GetType().Name == "MessageBoxForm" && m.Visible);
+                When(() => message() != null, () => message().Close());
+                if (doubleClick)
+                {
+                    DataGridView grid = (DataGridView)f.Controls.Find("FileListView", true)[0];
+                    typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, grid.CurrentCell.RowIndex) });
+                }
+                else
+                {
+                    Button(f, "BOpen").PerformClick();
+                }
+                Button(f, "Bquit").PerformClick();
+            });
+            main.MHistoryCurve.PerformClick();
+
+            Assert.Equal(A, main.ChannelData[0]);
+            Assert.EndsWith("RunA.tesd", Pub.strFileName);
+            Assert.Equal("温度曲线图—RunA", main.TChartCaption.Text);
+        }
+
+        /// <summary>Opens a file-listing window and checks that every grid cell, the file details included, was written on the window's thread.</summary>
+        internal static void AssertGridFilledOnItsThread<T>() where T : Form, new()
+        {
+            T window = new T();
+            DataGridView grid = (DataGridView)window.Controls.Find("FileListView", true)[0];
+            List<int> writers = new List<int>();
+            grid.CellValueChanged += (s, e) => { lock (writers) writers.Add(System.Threading.Thread.CurrentThread.ManagedThreadId); };
+            string oven = null;
+            ProgramFolder.Answer<T>(f =>
+            {
+                oven = (string)grid.Rows.Cast<DataGridViewRow>().First(r => "RunA.tesd".Equals(r.Cells[0].Value)).Cells[4].Value;
+                f.Close();
+            });
+            window.ShowDialog();
+
+            Assert.Equal("Oven", oven);
+            Assert.All(writers, id => Assert.Equal(System.Threading.Thread.CurrentThread.ManagedThreadId, id));
+        }
+
+        /// <summary>Expands, collapses and expands again the My Computer node: each drive lists its subfolders once.</summary>
+        internal static void AssertExpandAgainAddsNoDuplicates<T>() where T : Form, new()
+        {
+            string[][] children = null;
+            ProgramFolder.Answer<T>(f =>
+            {
+                TreeNode computer = ((TreeView)f.Controls.Find("treeView1", true)[0]).Nodes[0].Nodes["ndMyComputer"];
+                computer.Expand();
+                computer.Collapse();
+                computer.Expand();
+                children = computer.Nodes.Cast<TreeNode>().Select(n => n.Nodes.Cast<TreeNode>().Select(c => c.Text).ToArray()).ToArray();
+                f.Close();
+            });
+            new T().ShowDialog();
+
+            Assert.Contains(children, c => c.Length > 0);
+            Assert.All(children, c => Assert.Equal(c.Distinct().Count(), c.Length));
+        }
+
+        [Fact]
+        public void CurveWindowsFillTheirGridOnTheWindowThread()
+        {
+            ProgramFolder.New();
+            ProgramFolder.Open(ProgramFolder.WriteCurve("RunA", 1, A));
+            AssertGridFilledOnItsThread<FCurveDownLoad>();
+            AssertGridFilledOnItsThread<FSCurveInterface>();
+        }
+
         [Fact]
         public void SaveAsCopiesTheCurveAndItsParameters()
         {
@@ -123,6 +204,13 @@ namespace CALSAVO.Tests
             Assert.Equal(a, Pub.strFileName);
             main.LoadInit();
             Assert.Empty(main.SecondData);
+        }
+
+        [Fact]
+        public void SecondCurveTreeListsEachFolderOnceAfterExpandingAgain()
+        {
+            ProgramFolder.New();
+            AssertExpandAgainAddsNoDuplicates<FSCurveInterface>();
         }
 
         [Fact]

@@ -54,6 +54,15 @@ namespace CALSAVO.Tests
         }
 
         [Fact]
+        public void OpenFileFillsItsGridOnTheWindowThreadAndListsEachFolderOnce()
+        {
+            ProgramFolder.New();
+            ProgramFolder.WriteCurve("RunA", 1, new double[] { 20, 120, 200, 80 });
+            CurveFileTests.AssertGridFilledOnItsThread<OpenFile>();
+            CurveFileTests.AssertExpandAgainAddsNoDuplicates<OpenFile>();
+        }
+
+        [Fact]
         public void UncheckingAColumnHidesItAndIsSavedOnClose()
         {
             string folder = ProgramFolder.New();

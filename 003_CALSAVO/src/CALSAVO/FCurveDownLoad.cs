@@ -68,7 +68,8 @@ namespace CALSAVO
         public string ScharHead;
         public string Sfile;
         /// <summary>
-        /// Worker that fills the detail columns. It is kept in a field so the Open, SPC, Exit and
+        /// Worker that starts the first fill of the detail columns; FileDetail hands the fill to the UI
+        /// thread and the worker waits for it. It is kept in a field so the Open, SPC, Exit and
         /// double-click handlers can abort it before the dialog closes.
         /// </summary>
         private Thread ReadFile;
@@ -179,8 +180,8 @@ namespace CALSAVO
             // Row 0 exists even when no file is listed, because the grid always keeps its new-row
             // placeholder at the end.
             FileListView.Rows[0].Selected = false;
-            // The first pass over the file headers runs off the UI thread, so the dialog appears
-            // before every file has been read.
+            // The first pass over the file headers is started from a worker thread, which hands it
+            // to the UI thread (see FileDetail), so Load returns before any file has been read.
             ReadFile = new Thread(FileDetail);
             ReadFile.Start();
         }
@@ -189,6 +190,12 @@ namespace CALSAVO
         /// </summary>
         public void FileDetail()
         {
+            // Only the UI thread may touch the grid: the worker runs the pass there and waits.
+            if (FileListView.InvokeRequired)
+            {
+                FileListView.Invoke(new MethodInvoker(FileDetail));
+                return;
+            }
             string s = null;
             int intRow = 0;
             // RowCount - 1 leaves out the trailing placeholder row, which has no file name.
@@ -241,9 +248,8 @@ namespace CALSAVO
                         FileListView.Columns[3].HeaderCell.SortGlyphDirection = SortOrder.Descending;
                         FileListView.Columns[4].HeaderCell.SortGlyphDirection = SortOrder.Descending;
                         FileListView.Columns[1].HeaderCell.SortGlyphDirection = SortOrder.Descending;
-                        // When this runs on ReadFile, the thread ends itself here, because the
-                        // abort exception is raised again after the catch. When it runs on the UI
-                        // thread, it stops the worker if the worker is still running.
+                        // This runs on the UI thread. It ends the worker, which is still waiting
+                        // for the pass it handed over, or does nothing if the worker has ended.
                         ReadFile.Abort();
                     }
                     catch
@@ -588,7 +594,7 @@ namespace CALSAVO
                 }
             }
 
-            // Unlike the first load, this pass runs on the UI thread.
+            // Unlike the first load, this pass is called directly, without the worker.
             FileDetail();
         }
         /// <summary>
@@ -948,10 +954,8 @@ namespace CALSAVO
             catch
             { }
             Pub.IfAlignment = false;  //停止Pub.strOldprogammeName作用对象,保持电脑工艺对象不变
-            // The opened curve becomes the one Exit restores. The folder is saved before
-            // validation, so a rejected file still updates LastFile.las.
-            Pub.strOldprogammeName = Pub.CurveName;
-            Pub.strOldFileName = Pub.strFileName;
+            // Only a curve that passes validation becomes the one Exit restores. The folder is
+            // saved before validation, so a rejected file still updates LastFile.las.
             SaveFilePath(); //保存路径
             JustFile();
             if (OK1 == 1 &&
@@ -970,6 +974,8 @@ namespace CALSAVO
                 OK14 == 1 &&
                 OK15 == 1)
             {
+                Pub.strOldprogammeName = Pub.CurveName;
+                Pub.strOldFileName = Pub.strFileName;
                 Pub.MCurveInterface.LoadInit();
             }
             else
@@ -1033,11 +1039,9 @@ namespace CALSAVO
             }
             catch
             { }
-             // Same steps as the double click: remember the clicked curve as the one to restore,
-             // save the folder, then check the .pa file before loading.
+             // Same steps as the double click: save the folder, check the .pa file, and only then
+             // remember the clicked curve as the one to restore and load it.
              Pub.IfAlignment = false;  //停止Pub.strOldprogammeName作用对象,保持电脑工艺对象不变
-            Pub.strOldprogammeName = Pub.CurveName;
-            Pub.strOldFileName = Pub.strFileName;
             SaveFilePath(); //保存路径
             JustFile();
             if (OK1 == 1 &&
@@ -1056,6 +1060,8 @@ namespace CALSAVO
                 OK14 == 1 &&
                 OK15 == 1)
             {
+                Pub.strOldprogammeName = Pub.CurveName;
+                Pub.strOldFileName = Pub.strFileName;
                 Pub.MCurveInterface.LoadInit();
             }
             else

@@ -114,8 +114,8 @@ namespace CALSAVO
             FileListView.Columns[2].Visible = false;
             FileListView.Rows[0].Selected = false;
 
-            // The header columns are filled on a separate thread after the list is built, so the
-            // dialog opens before every file has been read.
+            // The header columns are filled after the list is built, by a pass that a separate thread
+            // hands to the UI thread (see FileDetail), so Load returns before any file has been read.
             ReadFile = new Thread(new ThreadStart(FileDetail));
             ReadFile.Start();
 
@@ -126,6 +126,12 @@ namespace CALSAVO
        //检查当然存储的文档里面 去读所有的文档
        public void FileDetail()
         {
+            // Only the UI thread may touch the grid: the worker runs the pass there and waits.
+            if (FileListView.InvokeRequired)
+            {
+                FileListView.Invoke(new MethodInvoker(FileDetail));
+                return;
+            }
             string strFileName1 = null;
 
             int i = 0;
@@ -188,8 +194,7 @@ namespace CALSAVO
                 { }
             }
 
-            // When FileDetail is called from a UI handler, this lets the grid repaint between
-            // files.
+            // This lets the grid repaint between files.
             Application.DoEvents();
             
             }
@@ -525,9 +530,10 @@ namespace CALSAVO
 
             // Expanding a node loads the subfolders of each child, one level ahead, so those
             // children show an expand mark.
+            // A child that already has its subfolders (an earlier expand) is not loaded again.
             foreach (TreeNode node in e.Node.Nodes)
             {
-                if (node.Tag != null)
+                if (node.Tag != null && node.Nodes.Count == 0)
                 {
                     DirectoryInfo curDir = new DirectoryInfo(node.Tag.ToString());
                     DirectoryInfo[] dirSubs = null;

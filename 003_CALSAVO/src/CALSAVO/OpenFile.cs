@@ -121,12 +121,18 @@ namespace CALSAVO
         }
 
         /// <summary>
-        /// Fills the detail columns from each listed file's header, row by row. It runs on the
-        /// ReadFile thread started in Load, and again on the UI thread after a folder is picked.
+        /// Fills the detail columns from each listed file's header, row by row, always on the UI
+        /// thread: the ReadFile thread started in Load hands the pass over and waits, and a picked
+        /// folder calls it directly.
         /// The last grid row is skipped because it is the empty new-row placeholder.
         /// </summary>
         public void FileDetail()
         {
+            if (this.FileListView.InvokeRequired)
+            {
+                this.FileListView.Invoke(new MethodInvoker(this.FileDetail));
+                return;
+            }
             string str = null;
             int index = 0;
             while ((this.FileListView.RowCount > 0) && ((this.FileListView.RowCount - 1) > index))
@@ -386,7 +392,8 @@ namespace CALSAVO
             }
             foreach (TreeNode node in e.Node.Nodes)
             {
-                if (node.Tag != null)
+                // A child that already has its subfolders (an earlier expand) is not loaded again.
+                if ((node.Tag != null) && (node.Nodes.Count == 0))
                 {
                     DirectoryInfo info = new DirectoryInfo(node.Tag.ToString());
                     DirectoryInfo[] directories = null;
