@@ -317,17 +317,21 @@ namespace CALSAVO
         /// </summary>
         private void ReadChannelsMaxXMaxY()///从一个数据文件中获得曲线有多少个点
         {
+            StreamReader sr1 = null;
             try
             {
-                StreamReader sr1 = new StreamReader(Pub.strFileName, System.Text.Encoding.Default);
+                sr1 = new StreamReader(Pub.strFileName, System.Text.Encoding.Default);
                 Pub.NMaxX = Convert.ToInt32(sr1.ReadLine());
                 Pub.channels = Convert.ToInt32(sr1.ReadLine());
                 Pub.StoveName = sr1.ReadLine();
-                sr1.Close();
             }
             catch
             {
                 Pub.NMaxX = 0;
+            }
+            finally
+            {
+                if (sr1 != null) sr1.Close();
             }
 
         }
@@ -350,7 +354,9 @@ namespace CALSAVO
                 sr.Close();
             }
             catch
-            { }
+            {
+                TFilePath.Text = Application.StartupPath + @"\Pros";
+            }
         }
 
         /// <summary>

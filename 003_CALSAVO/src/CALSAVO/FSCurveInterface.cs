@@ -279,9 +279,10 @@ namespace CALSAVO
 
             foreach (FileInfo fir in FileSubs)
             {
-              // The name must contain ".tesd" after its first character, and ".tesd.pa" side files
-              // are left out. For example, "a.tesd" is listed and "a.tesd.pa" is not.
-              if (fir.Name.IndexOf(".tesd") > 0 & fir.Name.IndexOf(".tesd.pa") <= 0)
+              // The name must contain ".tesd" after its first character, and ".tesd.pa" and
+              // ".tesd.pra" side files are left out. For example, "a.tesd" is listed and
+              // "a.tesd.pa" is not.
+              if (fir.Name.IndexOf(".tesd") > 0 & fir.Name.IndexOf(".tesd.pa") <= 0 & fir.Name.IndexOf(".tesd.pra") < 0)
               {
            
                 FileListView.Rows.Add();
@@ -337,10 +338,11 @@ namespace CALSAVO
         //读取曲线文件头中的最大X值、通道数和炉子名称
         private void ReadChannelsMaxXMaxY()
         {
+            System.IO.StreamReader Reader = null;
             try
             {
 
-                System.IO.StreamReader Reader = new System.IO.StreamReader(Pub.strFileName, System.Text.Encoding.Default);
+                Reader = new System.IO.StreamReader(Pub.strFileName, System.Text.Encoding.Default);
 
                 Pub.NMaxX = Convert.ToInt32(Reader.ReadLine());
                Pub.channels = Convert.ToInt32(Reader.ReadLine());
@@ -348,11 +350,13 @@ namespace CALSAVO
                 
                 //读取炉子名称
                 Pub.StoveName = Reader.ReadLine();
-
-                Reader.Close();
             }
             catch
             { }
+            finally
+            {
+                if (Reader != null) Reader.Close();
+            }
 
         }
 
@@ -362,8 +366,8 @@ namespace CALSAVO
           try
             {
                 // Only the third line of LastFile.las holds the folder, and the first two reads
-                // are overwritten. If that folder no longer exists, the Pros folder under the
-                // program directory is used instead.
+                // are overwritten. If that folder no longer exists, or LastFile.las cannot be
+                // read, the Pros folder under the program directory is used instead.
                 System.IO.StreamReader strLastFile = new System.IO.StreamReader(Application.StartupPath + "\\Data\\LastFile.las", System.Text.Encoding.Default);
                 TFilePath.Text = strLastFile.ReadLine();
                 TFilePath.Text = strLastFile.ReadLine();
@@ -378,6 +382,7 @@ namespace CALSAVO
             }
             catch
              {
+                TFilePath.Text = Application.StartupPath + "\\Pros";
             }
          }
 
@@ -479,7 +484,8 @@ namespace CALSAVO
         private void FileListView_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             // A double-click also raises CellClick on its first click, so Pub.SecondFileName
-            // already points at this row.
+            // already points at this row. A header double-click (RowIndex -1) chooses no file.
+            if (e.RowIndex < 0) { return; }
             Pub.MCurveInterface.LoadSecondCurves();
             this.Close();
         }

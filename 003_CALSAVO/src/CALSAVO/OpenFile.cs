@@ -260,8 +260,8 @@ namespace CALSAVO
                 foreach (FileInfo info3 in files)
                 {
                     // Lists names containing ".tesd" after the first character, except those
-                    // containing ".tesd.pa".
-                    if ((info3.Name.IndexOf(".tesd") > 0) & (info3.Name.IndexOf(".tesd.pa") <= 0))
+                    // containing ".tesd.pa" or ".tesd.pra".
+                    if (((info3.Name.IndexOf(".tesd") > 0) & (info3.Name.IndexOf(".tesd.pa") <= 0)) && (info3.Name.IndexOf(".tesd.pra") < 0))
                     {
                         this.FileListView.Rows.Add();
                         this.FileListView.Rows[num].Cells[0].Value = info3.Name;
@@ -326,8 +326,8 @@ namespace CALSAVO
 
         /// <summary>
         /// LastFile.las holds the folder on its third line; the first two lines are skipped. If
-        /// that folder is gone, the Pros folder under the program directory is used. On any read
-        /// error the label keeps its previous text.
+        /// that folder is gone, or LastFile.las cannot be read, the Pros folder under the program
+        /// directory is used.
         /// </summary>
         private void FilePathInit()
         {
@@ -345,6 +345,7 @@ namespace CALSAVO
             }
             catch
             {
+                this.TFilePath.Text = Application.StartupPath + @"\Pros";
             }
         }
 
@@ -484,8 +485,7 @@ namespace CALSAVO
                     this.FileListView.Rows.Clear();
                     foreach (FileInfo info4 in files)
                     {
-                        // This filter also drops ".tesd.pra" names, which InitFileToList does not
-                        // do.
+                        // Like InitFileToList, this filter drops ".tesd.pa" and ".tesd.pra" names.
                         if (((info4.Name.IndexOf(".tesd") > 0) & (info4.Name.IndexOf(".tesd.pa") < 0)) && (info4.Name.IndexOf(".tesd.pra") < 0))
                         {
                             this.FileListView.Rows.Add();
