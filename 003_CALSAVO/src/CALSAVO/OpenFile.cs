@@ -121,12 +121,18 @@ namespace CALSAVO
         }
 
         /// <summary>
-        /// Fills the detail columns from each listed file's header, row by row. It runs on the
-        /// ReadFile thread started in Load, and again on the UI thread after a folder is picked.
+        /// Fills the detail columns from each listed file's header, row by row, always on the UI
+        /// thread: the ReadFile thread started in Load hands the pass over and waits, and a picked
+        /// folder calls it directly.
         /// The last grid row is skipped because it is the empty new-row placeholder.
         /// </summary>
         public void FileDetail()
         {
+            if (this.FileListView.InvokeRequired)
+            {
+                this.FileListView.Invoke(new MethodInvoker(this.FileDetail));
+                return;
+            }
             string str = null;
             int index = 0;
             while ((this.FileListView.RowCount > 0) && ((this.FileListView.RowCount - 1) > index))
@@ -254,8 +260,8 @@ namespace CALSAVO
                 foreach (FileInfo info3 in files)
                 {
                     // Lists names containing ".tesd" after the first character, except those
-                    // containing ".tesd.pa".
-                    if ((info3.Name.IndexOf(".tesd") > 0) & (info3.Name.IndexOf(".tesd.pa") <= 0))
+                    // containing ".tesd.pa" or ".tesd.pra".
+                    if (((info3.Name.IndexOf(".tesd") > 0) & (info3.Name.IndexOf(".tesd.pa") <= 0)) && (info3.Name.IndexOf(".tesd.pra") < 0))
                     {
                         this.FileListView.Rows.Add();
                         this.FileListView.Rows[num].Cells[0].Value = info3.Name;
@@ -320,8 +326,8 @@ namespace CALSAVO
 
         /// <summary>
         /// LastFile.las holds the folder on its third line; the first two lines are skipped. If
-        /// that folder is gone, the Pros folder under the program directory is used. On any read
-        /// error the label keeps its previous text.
+        /// that folder is gone, or LastFile.las cannot be read, the Pros folder under the program
+        /// directory is used.
         /// </summary>
         private void FilePathInit()
         {
@@ -339,6 +345,7 @@ namespace CALSAVO
             }
             catch
             {
+                this.TFilePath.Text = Application.StartupPath + @"\Pros";
             }
         }
 
@@ -386,7 +393,8 @@ namespace CALSAVO
             }
             foreach (TreeNode node in e.Node.Nodes)
             {
-                if (node.Tag != null)
+                // A child that already has its subfolders (an earlier expand) is not loaded again.
+                if ((node.Tag != null) && (node.Nodes.Count == 0))
                 {
                     DirectoryInfo info = new DirectoryInfo(node.Tag.ToString());
                     DirectoryInfo[] directories = null;
@@ -477,8 +485,7 @@ namespace CALSAVO
                     this.FileListView.Rows.Clear();
                     foreach (FileInfo info4 in files)
                     {
-                        // This filter also drops ".tesd.pra" names, which InitFileToList does not
-                        // do.
+                        // Like InitFileToList, this filter drops ".tesd.pa" and ".tesd.pra" names.
                         if (((info4.Name.IndexOf(".tesd") > 0) & (info4.Name.IndexOf(".tesd.pa") < 0)) && (info4.Name.IndexOf(".tesd.pra") < 0))
                         {
                             this.FileListView.Rows.Add();
