@@ -82,6 +82,24 @@ namespace CALSAVO.Tests
             Assert.Equal("温度曲线图—RunA", main.TChartCaption.Text);
         }
 
+        [Fact]
+        public void HistoryCurvesDeleteWithNoRowChosenKeepsTheOpenCurve()
+        {
+            ProgramFolder.New();
+            string a = ProgramFolder.WriteCurve("RunA", 1, A);
+            FCurveInterface main = ProgramFolder.Open(a);
+            ProgramFolder.Answer<FCurveDownLoad>(f =>
+            {
+                ((DataGridView)f.Controls.Find("FileListView", true)[0]).ClearSelection();
+                ProgramFolder.Answer<MsgForm>(m => m.BSure.PerformClick());
+                Button(f, "BDel").PerformClick();
+                Button(f, "Bquit").PerformClick();
+            });
+            main.MHistoryCurve.PerformClick();
+
+            Assert.True(File.Exists(a));
+        }
+
         [Theory]
         [InlineData(false)]
         [InlineData(true)]

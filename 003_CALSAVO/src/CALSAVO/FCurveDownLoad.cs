@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -640,9 +640,15 @@ namespace CALSAVO
             {
                 try
                 {
-                    // The curve last chosen with a click is deleted even if its row is not
-                    // selected.
-                    System.IO.File.Delete(Pub.strFileName);
+                    // The curve last chosen with a click is deleted while a cell of its row is
+                    // selected, even one outside the name column.
+                    foreach (DataGridViewCell dc in FileListView.SelectedCells)
+                    {
+                        if (Pub.strFileName == TFilePath.Text + "\\" + FileListView.Rows[dc.RowIndex].Cells[0].Value)
+                        {
+                            System.IO.File.Delete(Pub.strFileName);
+                        }
+                    }
                 }
                 catch
                 { }
