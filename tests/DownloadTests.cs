@@ -81,6 +81,25 @@ namespace CALSAVO.Tests
             Assert.Equal(expected, main.ChannelData);
         }
 
+        [Theory]
+        [InlineData(false)] // no recorder answers
+        [InlineData(true)]  // the recorder's reply ends before the analysis fields
+        public void AnalysisShowsNoValuesOfAnEarlierReply(bool recorder)
+        {
+            OpenDownload(recorder ? Recording() : null);
+            for (int i = 1; i <= 64; i++)
+            {
+                Pub.ReceiveDataGroup[i] = "01"; // an earlier analysis reply
+            }
+            Pub.DownWhichTime = "1";
+            AnalyseDownResult form = new AnalyseDownResult();
+            form.Show();
+            Assert.False(form.IsDisposed); // Mono closes a window whose Load throws
+
+            DataGridView grid = Find<DataGridView>(form, "CurveGridView");
+            Assert.All(Enumerable.Range(4, 3), r => Assert.Null(grid.Rows[r].Cells[1].Value ?? grid.Rows[r].Cells[0].Value));
+        }
+
         [Fact]
         public void WithoutRecordingTheDownloadShowsNotConnected()
         {

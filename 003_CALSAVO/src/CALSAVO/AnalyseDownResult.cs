@@ -136,14 +136,16 @@ namespace CALSAVO
         //读取数据-同步方式
         public void useSynchronousOperation()
         {
+            // Fields that no reply fills read as not set (FF), not as an earlier reply's bytes.
+            for (int i = 1; i <= 64; i++) Pub.ReceiveDataGroup[i] = "FF";
             // This array is replaced by the list that getConnectedDevices returns.
             HIDInterface.HIDDevice.interfaceDetails[] Devices = new HIDInterface.HIDDevice.interfaceDetails[30];
             Devices = HIDInterface.HIDDevice.getConnectedDevices();
 
-            int deviceNumber = 0;
+            int deviceNumber = -1;
             ushort VID, PID;
-            // Picks the first of the first 30 entries that matches this VID/PID pair.
-            for (int i = 0; i < 30; i++)
+            // Picks the first listed entry that matches this VID/PID pair; with none, nothing is sent.
+            for (int i = 0; i < Devices.Length; i++)
             {
                 VID = Devices[i].VID;
                 PID = Devices[i].PID;
@@ -153,6 +155,7 @@ namespace CALSAVO
                     break;
                 }              
             }
+            if (deviceNumber == -1) return;
             VID = Devices[deviceNumber].VID;
             PID = Devices[deviceNumber].PID;
             string mySN = Devices[deviceNumber].serialNumber;
@@ -174,7 +177,7 @@ namespace CALSAVO
                 writeBuffer[i] = Convert.ToByte(mySplit[i], 16);
             int ji = 0;
             // Makes up to five write attempts. Each failure waits one second and reopens the
-            // device before retrying.
+            // device before retrying. When all five fail, no reply is read.
             while (ji < 5)
             {
                 try
@@ -193,41 +196,51 @@ namespace CALSAVO
                     continue;
                 }
             }
+            if (ji == 5)
+            {
+                myDevice.close();
+                return;
+            }
             // A short pause between the write and the first read.
             Thread.Sleep(10);
-            byte[] readBuffer = myDevice.read();
-            // Replies of 20 bytes or fewer are ignored, and ReceiveDataGroup keeps whatever it
-            // held before.
-            if (readBuffer.Length > 20)
+            try
             {
-                Pub.GroupLen = 0;
-                bool DataDone = false;
-                while(readBuffer.Length>10)
+                byte[] readBuffer = myDevice.read();
+                // Replies of 20 bytes or fewer are ignored, and the fields stay not set.
+                if (readBuffer.Length > 20)
                 {
-                     Pub.GroupLen = Pub.GroupLen + 1;
-                    // Uses readBuffer[1..32] and skips index 0. Packet n fills
-                    // ReceiveDataGroup[(n-1)*32+1 .. n*32], so the first packet fills 1..32 and
-                    // the second fills 33..64.
-                    for (int i = 1; i <= 32; i++)
+                    Pub.GroupLen = 0;
+                    bool DataDone = false;
+                    while(readBuffer.Length>10)
                     {
-                        Pub.ReceiveDataGroup[(Pub.GroupLen - 1) * 32 + i] = readBuffer[i].ToString("X");
-                        // Pads to two digits so that joined pairs form four-digit hex. 0x05
-                        // becomes "05", and joining it with "2C" gives "052C", not "52C".
-                        if (Pub.ReceiveDataGroup[(Pub.GroupLen - 1) * 32 + i].Length == 1) Pub.ReceiveDataGroup[(Pub.GroupLen - 1) * 32 + i] = "0" + Pub.ReceiveDataGroup[(Pub.GroupLen - 1) * 32 + i];
-                        // Two consecutive 0x7D bytes mark the last packet. The i <= 31 check keeps
-                        // readBuffer[i + 1] at index 32 or below.
-                        if (i <= 31 && readBuffer[i].ToString("X") == "7D" & readBuffer[i + 1].ToString("X") == "7D")
-                            DataDone = true;
+                         Pub.GroupLen = Pub.GroupLen + 1;
+                        // Uses readBuffer[1..32] and skips index 0. Packet n fills
+                        // ReceiveDataGroup[(n-1)*32+1 .. n*32], so the first packet fills 1..32 and
+                        // the second fills 33..64.
+                        for (int i = 1; i <= 32; i++)
+                        {
+                            Pub.ReceiveDataGroup[(Pub.GroupLen - 1) * 32 + i] = readBuffer[i].ToString("X");
+                            // Pads to two digits so that joined pairs form four-digit hex. 0x05
+                            // becomes "05", and joining it with "2C" gives "052C", not "52C".
+                            if (Pub.ReceiveDataGroup[(Pub.GroupLen - 1) * 32 + i].Length == 1) Pub.ReceiveDataGroup[(Pub.GroupLen - 1) * 32 + i] = "0" + Pub.ReceiveDataGroup[(Pub.GroupLen - 1) * 32 + i];
+                            // Two consecutive 0x7D bytes mark the last packet. The i <= 31 check keeps
+                            // readBuffer[i + 1] at index 32 or below.
+                            if (i <= 31 && readBuffer[i].ToString("X") == "7D" & readBuffer[i + 1].ToString("X") == "7D")
+                                DataDone = true;
+                        }
+                        // Otherwise reading continues packet by packet while each reply is longer than
+                        // 10 bytes.
+                        if (DataDone == true)
+                            break;
+                        else
+                            readBuffer = myDevice.read();
                     }
-                    // Otherwise reading continues packet by packet while each reply is longer than
-                    // 10 bytes.
-                    if (DataDone == true)
-                        break;
-                    else
-                        readBuffer = myDevice.read();
                 }
             }
-            myDevice.close();
+            finally
+            {
+                myDevice.close();
+            }
         }
     }
 }
