@@ -66,6 +66,22 @@ namespace CALSAVO.Tests
             Assert.Equal(tokens.Skip(2).Take(7).Sum(t => Convert.ToInt32(t, 16)) % 256, Convert.ToInt32(tokens[9], 16));
         }
 
+        [Theory]
+        [InlineData(false)] // no recorder: nothing is sent
+        [InlineData(true)]  // a frame written with spaces, as this window builds them
+        public void UsbExchangeSendsSpacedFramesToTheRecorderOnly(bool recorder)
+        {
+            string file = Path.Combine(ProgramFolder.New(), "recording.txt");
+            File.WriteAllText(file, "2026-11-20 09:15:30\n1\n1\n20\n");
+            Environment.SetEnvironmentVariable("CALSAVO_RECORDING", recorder ? file : null);
+            Pub.ReceiveDataGroup[2] = Pub.ReceiveDataGroup[3] = "00";
+            Pub.OrderString = "ED AA AA";
+
+            new DownTempFace().useSynchronousOperation();
+
+            Assert.Equal(recorder ? new[] { "ED", "01" } : new[] { "00", "00" }, Pub.ReceiveDataGroup.Skip(2).Take(2));
+        }
+
         /// <summary>Puts a 103-byte run-header reply where the serial receive handler puts it.</summary>
         private static void Reply(params int[] readings)
         {

@@ -332,12 +332,11 @@ namespace CALSAVO
         public void useSynchronousOperation()
         {
             // Sends Pub.OrderString as one 32-byte HID report and, when Pub.IfWirte is 0, reads
-            // 32-byte blocks into Pub.ReceiveDataGroup until the end marker appears. Only the
-            // first 30 device entries are scanned; with no match devicenum stays 0 and the first
-            // device is opened.
+            // 32-byte blocks into Pub.ReceiveDataGroup until the end marker appears. The first
+            // listed device that matches is used; with no match nothing is sent.
             HIDInterface.HIDDevice.interfaceDetails[] devices = HIDInterface.HIDDevice.getConnectedDevices();
-            int devicenum = 0;
-            for (int i = 0; i < 30; i++)
+            int devicenum = -1;
+            for (int i = 0; i < devices.Length; i++)
             {
                 ushort vid = devices[i].VID;
                 ushort pid = devices[i].PID;
@@ -347,65 +346,83 @@ namespace CALSAVO
                     break;
                 }
             }
+            if (devicenum == -1)
+            {
+                return;
+            }
             ushort vidd = devices[devicenum].VID;
             ushort pidd = devices[devicenum].PID;
             string serialNumberr = devices[devicenum].serialNumber;
             string readPathr = devices[devicenum].devicePath;
             HIDDevice writer = new HIDDevice(readPathr, false);
-
-            string[] STemp = new string[32];
+            try
+            {
+                string[] STemp = new string[32];
 			
-            byte[] byteOrder = new Byte[32];
-            string TempOrder = null;
-            for (int i = 1; i < Pub.OrderString.Length; i = i + 2)
-            {
-                TempOrder = TempOrder + Pub.OrderString.Substring(i - 1, 2) + " ";
-            }
-            TempOrder = Pub.StartString1 + TempOrder + "F0 00 00 " + Pub.StartString2 + " 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 ";
-            STemp = TempOrder.Split(' ');
-
-            // Only the first 32 space-separated tokens are sent; the trailing zeros pad the report
-            // out to that count.
-            for (int i = 0; i < 32; i++)
-			{
-                byteOrder[i] = Convert.ToByte(STemp[i], 16);
-			}//把字符串转换成字符
-            
-            writer.write(byteOrder);
-            Thread.Sleep(10);
-            //接收数据
-            byte[] ReceiveDataBuffer = writer.read();
-            if ((ReceiveDataBuffer.Length > 10) && Pub.IfWirte == 0)
-            {
-                Pub.GroupLen = 0;
-                bool Stop = false;
-                while (ReceiveDataBuffer.Length > 10)
+                byte[] byteOrder = new Byte[32];
+                string TempOrder = null;
+                // A frame built with spaces ("80 07 01 01 00 00 02") is taken token by token; one
+                // without ("EDAAAA") is read as hex pairs.
+                if (Pub.OrderString.Contains(" "))
                 {
-                    Pub.GroupLen++;
-                    for (int i = 1; i <= 32; i++)
+                    TempOrder = Pub.OrderString.Trim() + " ";
+                }
+                else
+                {
+                    for (int i = 1; i < Pub.OrderString.Length; i = i + 2)
                     {
-                        // Index 0 of each read buffer is skipped; indexes 1 to 32 are copied as
-                        // two-digit upper-case hex.
-                        Pub.ReceiveDataGroup[ (Pub.GroupLen - 1)*32 + i] = ReceiveDataBuffer[i].ToString("X");
-                        if (Pub.ReceiveDataGroup[(Pub.GroupLen - 1) * 32 + i].Length == 1)
-                        {
-                            Pub.ReceiveDataGroup[(Pub.GroupLen - 1) * 32 + i] = "0" + Pub.ReceiveDataGroup[(Pub.GroupLen - 1) * 32 + i];
-                        }
-                        // ToString("X") has no leading zero, so zero bytes compare as "0". The
-                        // marker is F0 00 00 7D 7D; i <= 28 keeps i + 4 within the 32 indexes
-                        // copied. The block holding the marker is still stored before the loop
-                        // stops.
-                        if (i > 3 && i <= 28 && ReceiveDataBuffer[i].ToString("X") == "F0" && ReceiveDataBuffer[i + 1].ToString("X") == "0" && ReceiveDataBuffer[i + 2].ToString("X") == "0" && ReceiveDataBuffer[i + 3].ToString("X") == "7D" && ReceiveDataBuffer[i + 4].ToString("X") == "7D")
-                        {
-                            Stop = true;
-                        }
+                        TempOrder = TempOrder + Pub.OrderString.Substring(i - 1, 2) + " ";
                     }
-                    if (Stop)
-                    { break; }
-                    ReceiveDataBuffer = writer.read();
+                }
+                TempOrder = Pub.StartString1 + TempOrder + "F0 00 00 " + Pub.StartString2 + " 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 ";
+                STemp = TempOrder.Split(' ');
+
+                // Only the first 32 space-separated tokens are sent; the trailing zeros pad the report
+                // out to that count.
+                for (int i = 0; i < 32; i++)
+    			{
+                    byteOrder[i] = Convert.ToByte(STemp[i], 16);
+    			}//把字符串转换成字符
+            
+                writer.write(byteOrder);
+                Thread.Sleep(10);
+                //接收数据
+                byte[] ReceiveDataBuffer = writer.read();
+                if ((ReceiveDataBuffer.Length > 10) && Pub.IfWirte == 0)
+                {
+                    Pub.GroupLen = 0;
+                    bool Stop = false;
+                    while (ReceiveDataBuffer.Length > 10)
+                    {
+                        Pub.GroupLen++;
+                        for (int i = 1; i <= 32; i++)
+                        {
+                            // Index 0 of each read buffer is skipped; indexes 1 to 32 are copied as
+                            // two-digit upper-case hex.
+                            Pub.ReceiveDataGroup[ (Pub.GroupLen - 1)*32 + i] = ReceiveDataBuffer[i].ToString("X");
+                            if (Pub.ReceiveDataGroup[(Pub.GroupLen - 1) * 32 + i].Length == 1)
+                            {
+                                Pub.ReceiveDataGroup[(Pub.GroupLen - 1) * 32 + i] = "0" + Pub.ReceiveDataGroup[(Pub.GroupLen - 1) * 32 + i];
+                            }
+                            // ToString("X") has no leading zero, so zero bytes compare as "0". The
+                            // marker is F0 00 00 7D 7D; i <= 28 keeps i + 4 within the 32 indexes
+                            // copied. The block holding the marker is still stored before the loop
+                            // stops.
+                            if (i > 3 && i <= 28 && ReceiveDataBuffer[i].ToString("X") == "F0" && ReceiveDataBuffer[i + 1].ToString("X") == "0" && ReceiveDataBuffer[i + 2].ToString("X") == "0" && ReceiveDataBuffer[i + 3].ToString("X") == "7D" && ReceiveDataBuffer[i + 4].ToString("X") == "7D")
+                            {
+                                Stop = true;
+                            }
+                        }
+                        if (Stop)
+                        { break; }
+                        ReceiveDataBuffer = writer.read();
+                    }
                 }
             }
-            writer.close();
+            finally
+            {
+                writer.close();
+            }
         }
 
         private void ChannelsGridView_CellClick(object sender, DataGridViewCellEventArgs e)//点击后单独读这个通道的信息
