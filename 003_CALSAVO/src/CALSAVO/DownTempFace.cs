@@ -141,6 +141,11 @@ namespace CALSAVO
             {
                 m = Convert.ToInt32(Pub.ReceiveDataGroup[6].Trim(), 16);
             }
+            else
+            {
+                // A reply with a wrong checksum gives no run count, so no run is listed.
+                m = 0;
+            }
             try//接下来建立界面,接收通道采集信息,并显示出来
             {
                 for (int i = 1; i <= m; i++)
@@ -195,6 +200,14 @@ namespace CALSAVO
                     Pub.OrderString = Pub.OrderString + Convert.ToString(Convert.ToInt32(i) + 2,16);
                 }
                 Pub.ReceiveLen = 0;
+                // The port was closed after the status reply, so it is opened again for this query.
+                try
+                {
+                    serialPort.Open();
+                }
+                catch
+                {
+                }
                 SerialPortSend();
                 for (int j = 1; j < 60000000; j++) { }
                 // ReceiveLen is set by serialPort_DataReceived on another thread; more than 13
@@ -429,9 +442,16 @@ namespace CALSAVO
         {
             if (e.RowIndex == -1)
             { return; }
-            // Open throws if the port is already open; serialPort_DataReceived closes the port
-            // after each reply, which is what lets each click open it again.
-            this.serialPort.Open();
+            // serialPort_DataReceived closes the port after each reply, so each click opens it
+            // again. When no reply closed it, it is still open: Open throws and the open port is
+            // used.
+            try
+            {
+                this.serialPort.Open();
+            }
+            catch
+            {
+            }
             Pub.DownWhichTimes = e.RowIndex + 1;
             // Only the clicked row stays ticked, so the check column marks the run that Download
             // will use.
@@ -468,9 +488,10 @@ namespace CALSAVO
             {
                 m += Convert.ToInt32(Pub.ReceiveDataGroup[i].Trim(),16);
             }
-            // Cells are refreshed only on a matching checksum, but Pub is filled from the row
-            // either way, so a failed reply leaves the row's earlier values in use.
-            if (m % 256 == Convert.ToInt32(Pub.ReceiveDataGroup[Pub.ReceiveLen - 1].Trim(),16))
+            // Cells are refreshed only on a reply of more than 13 bytes with a matching checksum,
+            // but Pub is filled from the row either way, so a missing or failed reply leaves the
+            // row's earlier values in use.
+            if (Pub.ReceiveLen > 13 && m % 256 == Convert.ToInt32(Pub.ReceiveDataGroup[Pub.ReceiveLen - 1].Trim(),16))
             {
                 ChannelsGridView.Rows[e.RowIndex].Cells[4].Value = Convert.ToInt32(Pub.ReceiveDataGroup[10].Trim() + Pub.ReceiveDataGroup[11].Trim() + Pub.ReceiveDataGroup[12].Trim() + Pub.ReceiveDataGroup[13].Trim(), 16).ToString();
                 ChannelsGridView.Rows[e.RowIndex].Cells[3].Value = (Convert.ToInt32(Pub.ReceiveDataGroup[8].Trim() + Pub.ReceiveDataGroup[9].Trim(), 16) / 20.0).ToString();
@@ -589,7 +610,14 @@ namespace CALSAVO
                 // message.
                 if (Pub.ReceiveLen != 103)
                 {
-                    serialPort.Open();
+                    // Still open when no reply came, as above.
+                    try
+                    {
+                        serialPort.Open();
+                    }
+                    catch
+                    {
+                    }
                     SerialPortSend();
                     for (int i = 1; i < 300000000; i++) { }
                 }
@@ -762,9 +790,11 @@ namespace CALSAVO
                 uint i;
 
                 StringBuilder canInfo = new StringBuilder(1000);
+                bool found = false;
 
                 // canInfo is reused for each property, so after the loop it holds the friendly
-                // name only when a match broke out; otherwise it holds the last property read.
+                // name only when a match broke out (found); otherwise it holds the last property
+                // read, which is not used.
                 for (i = 0; HardWareLib.SetupDiEnumDeviceInfo(device, i, DeviceInfo); i++)//枚举设备
                 {
                     HardWareLib.SetupDiGetDeviceRegistryProperty(device, DeviceInfo, (int)HardWareLib.SPDRP.SPDRP_CLASS, 0, canInfo, (uint)canInfo.Capacity, IntPtr.Zero); //检索设备的总线号
@@ -774,6 +804,7 @@ namespace CALSAVO
                         if (canInfo.ToString().ToLower().Contains(vid.ToLower()) && canInfo.ToString().ToLower().Contains(pid.ToLower()))
                         {
                             HardWareLib.SetupDiGetDeviceRegistryProperty(device, DeviceInfo, (int)HardWareLib.SPDRP.SPDRP_FRIENDLYNAME, 0, canInfo, (uint)canInfo.Capacity, IntPtr.Zero);
+                            found = true;
                             break;
                         }
                     }
@@ -783,7 +814,7 @@ namespace CALSAVO
                 string selectItem = canInfo.ToString();
                 string pattern = @"COM";
 
-                if (Regex.IsMatch(selectItem, pattern, RegexOptions.IgnoreCase))
+                if (found && Regex.IsMatch(selectItem, pattern, RegexOptions.IgnoreCase))
                 {
                     string selected = null, RealCom = null;
                     // Friendly names end in "(COMn)". "USB Serial Port (COM3)" has 'C' five from
@@ -854,25 +885,33 @@ namespace CALSAVO
         /// </summary>
         private void serialPort_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
-            // Raised on a thread-pool thread. Each event replaces ReceiveDataGroup with only the
-            // bytes then waiting, each stored as "XX " with a trailing space, which is why readers
-            // call Trim.
+            // Raised on a thread-pool thread. A reply can come in several events: each event's
+            // bytes are added after the ReceiveLen bytes already received (senders set ReceiveLen
+            // to 0 first), each stored as "XX " with a trailing space, which is why readers call
+            // Trim.
             Pub.IFreceiveOver = false;
             try
             {
                 //初始化byte数组大小
                 byte[] ReceiveDataBuffer = new byte[serialPort.BytesToRead];
-                Pub.ReceiveDataGroup = new string[serialPort.BytesToRead];
+                int Start = Pub.ReceiveLen;
+                string[] Received = new string[Start + ReceiveDataBuffer.Length];
+                Array.Copy(Pub.ReceiveDataGroup, Received, Start);
                 serialPort.Read(ReceiveDataBuffer, 0, ReceiveDataBuffer.Length);
                 for (int i = 0; i < ReceiveDataBuffer.Length; i++)
                 {
-                    Pub.ReceiveDataGroup[i] = string.Format("{0:X2} ", ReceiveDataBuffer[i]);
+                    Received[Start + i] = string.Format("{0:X2} ", ReceiveDataBuffer[i]);
                 }
+                Pub.ReceiveDataGroup = Received;
                 // ReceiveLen is set after the array is filled, so code polling it sees complete
                 // data.
-                Pub.ReceiveLen = ReceiveDataBuffer.Length;
-                // Closing after each reply means every send must reopen the port first.
-                serialPort.Close();
+                Pub.ReceiveLen = Received.Length;
+                // Closing after each reply, once byte 1 (its length) is reached, means every send
+                // must reopen the port first.
+                if (Received.Length > 1 && Received.Length >= Convert.ToInt32(Received[1].Trim(), 16))
+                {
+                    serialPort.Close();
+                }
             }
             catch (System.Exception)
             {
