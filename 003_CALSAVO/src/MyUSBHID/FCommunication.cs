@@ -564,10 +564,10 @@ namespace MyUSBHID
                           CALSAVO.Pub.DownWhichTime = "0" + CALSAVO.Pub.DownWhichTime;
                       }
 
-                      ShowReceiveMessage.Rows[Convert.ToInt32(CALSAVO.Pub.DownWhichTime)].Selected = true;
-                      // This runs after the selection above, so when the chosen row is row 0 it
-                      // ends up unselected.
+                      // Row 0, selected by default, is cleared before the chosen row is selected,
+                      // so a chosen row 0 stays selected.
                       ShowReceiveMessage.Rows[0].Selected = false;
+                      ShowReceiveMessage.Rows[Convert.ToInt32(CALSAVO.Pub.DownWhichTime)].Selected = true;
 
 
                       CALSAVO.Pub.DownWhichTime = (Convert.ToInt32(CALSAVO.Pub.DownWhichTime) + 1).ToString();
@@ -740,8 +740,8 @@ namespace MyUSBHID
                         CALSAVO.Pub.DownWhichTime = "0" + CALSAVO.Pub.DownWhichTime;
                     }
 
-                    ShowReceiveMessage.Rows[Convert.ToInt32(CALSAVO.Pub.DownWhichTime)].Selected = true;
                     ShowReceiveMessage.Rows[0].Selected = false;
+                    ShowReceiveMessage.Rows[Convert.ToInt32(CALSAVO.Pub.DownWhichTime)].Selected = true;
 
 
                     CALSAVO.Pub.DownWhichTime = (Convert.ToInt32(CALSAVO.Pub.DownWhichTime) + 1).ToString();
@@ -888,9 +888,9 @@ namespace MyUSBHID
                 HIDDevice.interfaceDetails[] myinterface = new HIDDevice.interfaceDetails[30];
                 myinterface = HIDDevice.getConnectedDevices();
 
-                int MyCount = 0;
+                int MyCount = -1;
                 statusStrip1.Items[0].Text = DisConnecteString2;
-                for (int i = 0; i < 30; i++)
+                for (int i = 0; i < myinterface.Length; i++)
                 {
                     int vid = myinterface[i].VID;
                     int pid = myinterface[i].PID;
@@ -904,6 +904,7 @@ namespace MyUSBHID
                     statusStrip1.Items[0].Text = DisConnecteString2;
 
                 }
+                if (MyCount == -1) return;
 
 
                 string device_sn = myinterface[MyCount].serialNumber;
@@ -938,6 +939,12 @@ namespace MyUSBHID
                         catch { System.Threading.Thread.Sleep(1000); USB_HID_DEVICE.close(); tryCount++; device_path = myinterface[MyCount].devicePath; USB_HID_DEVICE = new HIDDevice(device_path, false); continue; } 
                         break;
                     }
+                   if (tryCount == 5)
+                   {
+                       statusStrip1.Items[0].Text = DisConnecteString2;
+                       USB_HID_DEVICE.close();
+                       return;
+                   }
                
                    System.Threading.Thread.Sleep(10);
 
@@ -990,12 +997,11 @@ namespace MyUSBHID
             HIDDevice.interfaceDetails[] myinterface = new HIDDevice.interfaceDetails[30];
             myinterface = HIDDevice.getConnectedDevices();
 
-            int MyCount = 0;
+            int MyCount = -1;
             statusStrip1.Items[0].Text = DisConnecteString2;
-            // Takes the first of 30 listed entries whose VID is 0x15D9 and PID is 0xAA33. With no
-            // match, MyCount stays 0, so entry 0 is opened anyway while the status strip shows the
-            // disconnected text.
-            for (int i = 0; i < 30; i++)
+            // Takes the first listed entry whose VID is 0x15D9 and PID is 0xAA33. With no match,
+            // nothing is sent and the status strip shows the disconnected text.
+            for (int i = 0; i < myinterface.Length; i++)
             {
                 int vid = myinterface[i].VID;
                 int pid = myinterface[i].PID;
@@ -1009,6 +1015,7 @@ namespace MyUSBHID
                 statusStrip1.Items[0].Text = DisConnecteString2;
 
             }
+            if (MyCount == -1) return;
 
 
             string device_sn = myinterface[MyCount].serialNumber;
@@ -1046,14 +1053,20 @@ namespace MyUSBHID
             }
             int tryCount = 0;
                // Up to five write attempts. Each failure waits one second and reopens the same
-               // device path. After the fifth failure the method goes on to read without a
-               // successful write.
+               // device path. After the fifth failure nothing is read and the status strip shows
+               // the disconnected text.
                while (tryCount < 5)
                 {
                     try { USB_HID_DEVICE.write(sendData); }
                     catch { System.Threading.Thread.Sleep(1000); USB_HID_DEVICE.close(); tryCount++; device_path = myinterface[MyCount].devicePath; USB_HID_DEVICE = new HIDDevice(device_path, false); continue; } 
                     break;
                 }
+               if (tryCount == 5)
+               {
+                   statusStrip1.Items[0].Text = DisConnecteString2;
+                   USB_HID_DEVICE.close();
+                   return;
+               }
            
                System.Threading.Thread.Sleep(10);
 
@@ -1073,6 +1086,8 @@ namespace MyUSBHID
                 }
                 catch
                 {
+                    // The watchdog is stopped here too, or it would end the program.
+                    thread1.Abort();
                     mispersion = true;
                     USB_HID_DEVICE.close();
                     return; 
@@ -1086,6 +1101,8 @@ namespace MyUSBHID
           
             bool breakTrue;
             
+            try
+            {
                 // Replies are stored only while IfWirte is 0 and the first reply is longer than 10
                 // bytes. Otherwise ReceiveDataGroup keeps the "0" entries the callers cleared,
                 // which parse as zero records.
@@ -1167,11 +1184,11 @@ namespace MyUSBHID
                         
                     }
                 }
-
-
-
+            }
+            finally
+            {
                 USB_HID_DEVICE.close();
-            
+            }
         }
 
         #endregion
