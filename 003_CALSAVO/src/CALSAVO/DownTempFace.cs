@@ -393,9 +393,9 @@ namespace CALSAVO
                 // Only the first 32 space-separated tokens are sent; the trailing zeros pad the report
                 // out to that count.
                 for (int i = 0; i < 32; i++)
-    			{
+                {
                     byteOrder[i] = Convert.ToByte(STemp[i], 16);
-    			}//把字符串转换成字符
+                }//把字符串转换成字符
             
                 writer.write(byteOrder);
                 Thread.Sleep(10);
