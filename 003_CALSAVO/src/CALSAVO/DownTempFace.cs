@@ -610,7 +610,9 @@ namespace CALSAVO
                 // message.
                 if (Pub.ReceiveLen != 103)
                 {
-                    // Still open when no reply came, as above.
+                    // Still open when no reply came, as above. The resent request's reply is
+                    // received from the start again.
+                    Pub.ReceiveLen = 0;
                     try
                     {
                         serialPort.Open();
