@@ -68,12 +68,13 @@ public partial class FReport : Form
         {
             MyFReader = new StreamReader(FileNameStr, System.Text.Encoding.UTF8);
             line = MyFReader.ReadLine();
-            // The notes block runs up to a line that is exactly "OK", and each note line is kept
-            // with a CRLF appended. The fixed fields follow in this order: logo path, report mode,
-            // one int and two doubles that are parsed and then dropped, zone count, upper zone
-            // temperatures, lower zone temperatures, probe count, row count, probe names, probe
-            // values. A line added or removed shifts every field after it.
-            while (line != "OK")
+            // The notes block runs up to a line that is exactly "OK" (or to the end of the file),
+            // and each note line is kept with a CRLF appended. The fixed fields follow in this
+            // order: logo path, report mode, one int and two doubles that are parsed and then
+            // dropped, zone count, upper zone temperatures, lower zone temperatures, probe count,
+            // row count, probe names, probe values. A line added or removed shifts every field
+            // after it.
+            while (line != null && line != "OK")
             {
                 reportNotes += (line + "\r\n");
                 line = MyFReader.ReadLine();              
@@ -94,26 +95,31 @@ public partial class FReport : Form
             probeNameLine = MyFReader.ReadLine();
             
             probeValueLine = MyFReader.ReadLine();
+            MyFReader.Close();
         }
-        MyFReader.Close();
         
         string[] nTemperature = new string[zoneCount];
         string[] yTemperature = new string[zoneCount];
         string[] ahMaxTemp = new string[probeCount];
         string[] allTemp = new string[rowCount];
-        string TempStr1 = upperTempLine;
-        // Zone temperatures are separated by single spaces. A doubled space yields an empty entry
-        // and shifts every later zone one column to the right.
-        nTemperature = TempStr1.Split(' ');
-        string TempStr2 = lowerTempLine;
-        yTemperature = TempStr2.Split(' ');
-      //探头名称
-        string TempStr3 = probeNameLine;
-        // Probe names and probe values are both separated by '+'.
-        ahMaxTemp = TempStr3.Split('+');
-      //文字
-        string TempStr4 = probeValueLine;
-        allTemp = TempStr4.Split('+');
+        // Without Report.ort the arrays keep the sizes of the defaults above: no zones, no probes
+        // and rowCount empty rows.
+        if (MyFReader != null)
+        {
+            string TempStr1 = upperTempLine;
+            // Zone temperatures are separated by single spaces. A doubled space yields an empty
+            // entry and shifts every later zone one column to the right.
+            nTemperature = TempStr1.Split(' ');
+            string TempStr2 = lowerTempLine;
+            yTemperature = TempStr2.Split(' ');
+          //探头名称
+            string TempStr3 = probeNameLine;
+            // Probe names and probe values are both separated by '+'.
+            ahMaxTemp = TempStr3.Split('+');
+          //文字
+            string TempStr4 = probeValueLine;
+            allTemp = TempStr4.Split('+');
+        }
 
         c1PrintPreview1.Document = PrintDocument1;
         // WhichLanguage sets the window title, table labels and tooltips. The report title and
@@ -295,8 +301,8 @@ public partial class FReport : Form
         }
         catch
         {
-            fstreammy.Dispose();
-            bitmapmy.Dispose();
+            if (fstreammy != null) fstreammy.Dispose();
+            if (bitmapmy != null) bitmapmy.Dispose();
         }
 
 
@@ -388,10 +394,14 @@ public partial class FReport : Form
         TableRight.Body.Cell(0, 0).StyleTableCell.TextAlignVert = AlignVertEnum.Bottom;
         ((RenderText)TableRight.Body.Cell(0, 0).RenderText).Text="\r\n";
         TableRight.Body.Cell(0, 0).RenderObject = MyImgmy;
-        MyImgmy.Image.Dispose(); 
-        pictureBox4.Image.Dispose();
-        bitmapmy.Dispose();
-        fstreammy.Dispose();
+        // Without Data\LOGO1.png the top row stays empty.
+        if (MyImgmy.Image != null)
+        {
+            MyImgmy.Image.Dispose();
+            pictureBox4.Image.Dispose();
+            bitmapmy.Dispose();
+            fstreammy.Dispose();
+        }
         if (CALSAVO.Pub.PieShowAndPrint == 1 && pieLogo)
         {
              TableRight.Body.Cell(2, 0).RenderObject = MyImgF1;
@@ -940,7 +950,7 @@ public partial class FReport : Form
         {
             MyFReader = new StreamReader(FileNameStr, System.Text.Encoding.UTF8);
             line = MyFReader.ReadLine();
-            while (line != "OK")
+            while (line != null && line != "OK")
             {
                 reportNotes += (line + "\r\n");
                 line = MyFReader.ReadLine();
@@ -959,23 +969,26 @@ public partial class FReport : Form
             probeNameLine = MyFReader.ReadLine();
 
             probeValueLine = MyFReader.ReadLine();
+            MyFReader.Close();
         }
-        MyFReader.Close();
 
         string[] nTemperature = new string[zoneCount];
         string[] yTemperature = new string[zoneCount];
         string[] ahMaxTemp = new string[probeCount];
         string[] allTemp = new string[rowCount];
-        string TempStr1 = upperTempLine;
-        nTemperature = TempStr1.Split(' ');
-        string TempStr2 = lowerTempLine;
-        yTemperature = TempStr2.Split(' ');
-        //探头名称
-        string TempStr3 = probeNameLine;
-        ahMaxTemp = TempStr3.Split('+');
-        //文字
-        string TempStr4 = probeValueLine;
-        allTemp = TempStr4.Split('+');
+        if (MyFReader != null)
+        {
+            string TempStr1 = upperTempLine;
+            nTemperature = TempStr1.Split(' ');
+            string TempStr2 = lowerTempLine;
+            yTemperature = TempStr2.Split(' ');
+            //探头名称
+            string TempStr3 = probeNameLine;
+            ahMaxTemp = TempStr3.Split('+');
+            //文字
+            string TempStr4 = probeValueLine;
+            allTemp = TempStr4.Split('+');
+        }
 
         c1PrintPreview1.Document = PrintDocument1;
         if (CALSAVO.Pub.WhichLanguage == 1)
@@ -1139,8 +1152,8 @@ public partial class FReport : Form
         }
         catch
         {
-            fstreammy.Dispose();
-            bitmapmy.Dispose();
+            if (fstreammy != null) fstreammy.Dispose();
+            if (bitmapmy != null) bitmapmy.Dispose();
         }
 
 
@@ -1222,10 +1235,13 @@ public partial class FReport : Form
         TableRight.Body.Cell(0, 0).StyleTableCell.TextAlignVert = AlignVertEnum.Bottom;
         ((RenderText)TableRight.Body.Cell(0, 0).RenderText).Text = "\r\n";
         TableRight.Body.Cell(0, 0).RenderObject = MyImgmy;
-        MyImgmy.Image.Dispose();
-        pictureBox4.Image.Dispose();
-        bitmapmy.Dispose();
-        fstreammy.Dispose();
+        if (MyImgmy.Image != null)
+        {
+            MyImgmy.Image.Dispose();
+            pictureBox4.Image.Dispose();
+            bitmapmy.Dispose();
+            fstreammy.Dispose();
+        }
         if (CALSAVO.Pub.PieShowAndPrint == 1 && pieLogo)
         {
             TableRight.Body.Cell(2, 0).RenderObject = MyImgF1;
@@ -1233,6 +1249,17 @@ public partial class FReport : Form
             pictureBox2.Image.Dispose();
             bitmap.Dispose();
             fstreamF.Dispose();
+        }
+        if (djbLogo)
+        {
+            if (!pieLogo)
+                TableRight.Body.Cell(2, 0).RenderObject = MyImgF;
+            else
+                TableRight.Body.Cell(3, 0).RenderObject = MyImgF;
+            pictureBox1.Image.Dispose();
+            fstreamF1.Dispose();
+            bitmapF.Dispose();
+            MyImgF.Image.Dispose();
         }
 
 
@@ -1497,7 +1524,9 @@ public partial class FReport : Form
             RenderTable2Su.Body.Rows[0].HeightStr = "1.2cm";
             for (int i = 1; i <= rowCount; i++)
             {
-                RenderTable2Su.Body.Rows[i].HeightStr = (ctianju / rowCount).ToString() + "cm";
+                // With a lower table the rows share 7.18cm as in Channels17, so this table ends
+                // at 4.30 where the lower one starts.
+                RenderTable2Su.Body.Rows[i].HeightStr = ((probeCount > 31 ? 7.18 : ctianju) / rowCount).ToString() + "cm";
             }
 
             //字体大小
@@ -1675,6 +1704,7 @@ public partial class FReport : Form
     /// <summary>
     /// Runs this preview form as the whole application.
     /// </summary>
+    [STAThread]
     private static void Main()
     {
         Application.Run(new FReport());
