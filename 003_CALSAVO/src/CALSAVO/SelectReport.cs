@@ -148,7 +148,7 @@ namespace CALSAVO
             {
                 s = new System.IO.StreamReader(LockFile, System.Text.Encoding.UTF8);
                 sLine = s.ReadLine();
-                while (sLine != "OK")
+                while (sLine != null && sLine != "OK")
                 {
                     ReportTitle = ReportTitle + sLine + "\r\n";
                     sLine = s.ReadLine();
@@ -166,14 +166,9 @@ namespace CALSAVO
                 UpString = s.ReadLine();
                 DownString = s.ReadLine();
             }
-            // The zone table always has at least 3 zone columns. UpTemp and DownTemp must then
-            // hold at least MakeTable space-separated fields, or the indexing in the zone table
-            // throws.
-            if (MakeTable < 3)
-            {
-                MakeTable = 3;
-            }
             s.Close();
+            // The zone table always has at least 3 zone columns: below 3 zones each temperature
+            // line first gets one space per missing zone, so Split(' ') yields 3 fields.
             if (MakeTable < 3)
             {
                 for (int i0 = MakeTable; i0 < 3; i0++)
@@ -269,7 +264,7 @@ namespace CALSAVO
             table.AddCell(cell);
             for (int i2 = 1; i2 < MakeTable + 1; i2++)
             {
-                cell = new PdfPCell(new Phrase(Pub.AllStoveName[i2], headFont)) { MinimumHeight = horizontalHeight, BorderWidthTop = 0f, BorderWidthRight = 0f };
+                cell = new PdfPCell(new Phrase(i2 < Pub.AllStoveName.Length ? Pub.AllStoveName[i2] : "", headFont)) { MinimumHeight = horizontalHeight, BorderWidthTop = 0f, BorderWidthRight = 0f };
                 cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                 cell.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                 cell.UseAscender = true;
@@ -414,7 +409,7 @@ namespace CALSAVO
                 leftTable.WidthPercentage = 100;
                 int[] leftWidths = new int[2];
                 leftWidths[0] = MakeTable;
-                leftWidths[1] =  15-MakeTable;
+                leftWidths[1] = Math.Max(15 - MakeTable, 0);
                 leftTable.SetWidths(leftWidths);
                 cell1 = new PdfPCell(table);
                 cell1.BorderWidth = 0f;
@@ -499,7 +494,7 @@ namespace CALSAVO
                     leftTable.WidthPercentage = 100;
                     int[] leftWidths = new int[2];
                     leftWidths[0] = MakeTable;
-                    leftWidths[1] = 15 - MakeTable;
+                    leftWidths[1] = Math.Max(15 - MakeTable, 0);
                     leftTable.SetWidths(leftWidths);
                     cell1 = new PdfPCell(table);
                     cell1.BorderWidth = 0f;
@@ -689,7 +684,7 @@ namespace CALSAVO
 
 
 
-            if (TableListCount > 16)
+            if (TableListCount > 17)
             {
                 // The second page repeats the row names in its first column. Item columns start at
                 // tempRateTemps[16].
@@ -838,14 +833,13 @@ namespace CALSAVO
                 // OK; then the image path kept as TestTitle; the report language; three values
                 // that are parsed and dropped; the zone count; the up and down set temperatures,
                 // space-separated; the measurement count; the row count; the '+'-separated
-                // measurement names; and the '+'-separated cells. The file must contain the OK
-                // line.
+                // measurement names; and the '+'-separated cells.
                 s = new System.IO.StreamReader(LockFile, System.Text.Encoding.UTF8);
                 sLine = s.ReadLine();
                 // Each title line keeps its own \r\n, so the title cell shows the lines as
                 // written. ReportTitle starts null, and concatenating null in C# gives an empty
                 // string.
-                while (sLine != "OK")
+                while (sLine != null && sLine != "OK")
                 {
                     ReportTitle = ReportTitle + sLine + "\r\n";
                     sLine = s.ReadLine();
@@ -981,11 +975,11 @@ namespace CALSAVO
             cell.UseAscender = true;
             cell.UseDescender = true;
             table.AddCell(cell);
-            // Zone names are read from Pub.AllStoveName index 1 up to MakeTable, so that array
-            // needs MakeTable + 1 entries. Index 0 is not shown.
+            // Zone names are read from Pub.AllStoveName index 1 up to MakeTable; the columns that
+            // pad an oven of fewer than 3 zones stay blank. Index 0 is not shown.
             for (int i2 = 1; i2 < MakeTable + 1; i2++)
             {
-                cell = new PdfPCell(new Phrase(Pub.AllStoveName[i2], headFont)) { MinimumHeight = horizontalHeight, BorderWidthTop = 0f, BorderWidthRight = 0f };
+                cell = new PdfPCell(new Phrase(i2 < Pub.AllStoveName.Length ? Pub.AllStoveName[i2] : "", headFont)) { MinimumHeight = horizontalHeight, BorderWidthTop = 0f, BorderWidthRight = 0f };
                 cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                 cell.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                 cell.UseAscender = true;
@@ -1165,15 +1159,15 @@ namespace CALSAVO
             PdfPTable tuBabelBigTable = new PdfPTable(1);
             tuBabelBigTable.WidthPercentage = 100;
             // The zone table takes MakeTable parts out of 15 and a blank cell takes the rest, so
-            // it widens with the zone count: 8 zones give 8 : 7. MakeTable must stay below 15 for
-            // the blank cell to keep a positive width.
+            // it widens with the zone count: 8 zones give 8 : 7. From 15 zones the blank cell's
+            // share is 0 and the zone table takes the whole width.
             if (Pub.SelecPDFModel[0] == 1)
             {
                 PdfPTable leftTable = new PdfPTable(2);
                 leftTable.WidthPercentage = 100;
                 int[] leftWidths = new int[2];
                 leftWidths[0] = MakeTable;
-                leftWidths[1] = 15 - MakeTable;
+                leftWidths[1] = Math.Max(15 - MakeTable, 0);
                 leftTable.SetWidths(leftWidths);
                 cell1 = new PdfPCell(table);
                 cell1.BorderWidth = 0f;
@@ -1271,7 +1265,7 @@ namespace CALSAVO
                     leftTable.WidthPercentage = 100;
                     int[] leftWidths = new int[2];
                     leftWidths[0] = MakeTable;
-                    leftWidths[1] = 15 - MakeTable;
+                    leftWidths[1] = Math.Max(15 - MakeTable, 0);
                     leftTable.SetWidths(leftWidths);
                     cell1 = new PdfPCell(table);
                     cell1.BorderWidth = 0f;
@@ -1480,7 +1474,7 @@ namespace CALSAVO
 
 
 
-            if (TableListCount > 16)
+            if (TableListCount > 17)
             {
                 // Measurements from index 16 onward continue on a second page. Tables added after
                 // NewPage flow down from the top margin of that page.
@@ -1687,7 +1681,7 @@ namespace CALSAVO
             {
                 s = new System.IO.StreamReader(LockFile, System.Text.Encoding.UTF8);
                 sLine = s.ReadLine();
-                while (sLine != "OK")
+                while (sLine != null && sLine != "OK")
                 {
                     ReportTitle = ReportTitle + sLine + "\r\n";
                     sLine = s.ReadLine();
@@ -1704,10 +1698,6 @@ namespace CALSAVO
                 TableTopCount = Convert.ToInt32(s.ReadLine());
                 UpString = s.ReadLine();
                 DownString = s.ReadLine();
-            }
-            if (MakeTable < 3)
-            {
-                MakeTable = 3;
             }
             s.Close();
             if (MakeTable < 3)
@@ -1803,7 +1793,7 @@ namespace CALSAVO
             table.AddCell(cell);
             for (int i2 = 1; i2 < MakeTable + 1; i2++)
             {
-                cell = new PdfPCell(new Phrase(Pub.AllStoveName[i2], headFont)) { MinimumHeight = horizontalHeight, BorderWidthTop = 0f, BorderWidthRight = 0f };
+                cell = new PdfPCell(new Phrase(i2 < Pub.AllStoveName.Length ? Pub.AllStoveName[i2] : "", headFont)) { MinimumHeight = horizontalHeight, BorderWidthTop = 0f, BorderWidthRight = 0f };
                 cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                 cell.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                 cell.UseAscender = true;
@@ -1945,7 +1935,7 @@ namespace CALSAVO
                 leftTable.WidthPercentage = 100;
                 int[] leftWidths = new int[2];
                 leftWidths[0] = MakeTable;
-                leftWidths[1] =  15-MakeTable;
+                leftWidths[1] = Math.Max(15 - MakeTable, 0);
                 leftTable.SetWidths(leftWidths);
                 cell1 = new PdfPCell(table);
                 cell1.BorderWidth = 0f;
@@ -2023,7 +2013,7 @@ namespace CALSAVO
                     leftTable.WidthPercentage = 100;
                     int[] leftWidths = new int[2];
                     leftWidths[0] = MakeTable;
-                    leftWidths[1] = 15 - MakeTable;
+                    leftWidths[1] = Math.Max(15 - MakeTable, 0);
                     leftTable.SetWidths(leftWidths);
                     cell1 = new PdfPCell(table);
                     cell1.BorderWidth = 0f;
@@ -2209,7 +2199,7 @@ namespace CALSAVO
 
 
 
-            if (TableListCount > 16)
+            if (TableListCount > 17)
             {
                 // Continuation page for measurements 16 and up, with at most 29 item columns
                 // (indices 16 to 44).
@@ -2357,7 +2347,7 @@ namespace CALSAVO
             {
                 s = new System.IO.StreamReader(LockFile, System.Text.Encoding.UTF8);
                 sLine = s.ReadLine();
-                while (sLine != "OK")
+                while (sLine != null && sLine != "OK")
                 {
                     ReportTitle = ReportTitle + sLine + "\r\n";
                     sLine = s.ReadLine();
@@ -2477,7 +2467,7 @@ namespace CALSAVO
             table.AddCell(cell);
             for (int i2 = 1; i2 < MakeTable + 1; i2++)
             {
-                cell = new PdfPCell(new Phrase(Pub.AllStoveName[i2], headFont)) { MinimumHeight = horizontalHeight, BorderWidthTop = 0f, BorderWidthRight = 0f };
+                cell = new PdfPCell(new Phrase(i2 < Pub.AllStoveName.Length ? Pub.AllStoveName[i2] : "", headFont)) { MinimumHeight = horizontalHeight, BorderWidthTop = 0f, BorderWidthRight = 0f };
                 cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                 cell.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                 cell.UseAscender = true;
@@ -2633,7 +2623,7 @@ namespace CALSAVO
                 leftTable.WidthPercentage = 100;
                 int[] leftWidths = new int[2];
                 leftWidths[0] = MakeTable;
-                leftWidths[1] = 15 - MakeTable;
+                leftWidths[1] = Math.Max(15 - MakeTable, 0);
                 leftTable.SetWidths(leftWidths);
                 cell1 = new PdfPCell(table);
                 cell1.BorderWidth = 0f;
@@ -2712,7 +2702,7 @@ namespace CALSAVO
                     leftTable.WidthPercentage = 100;
                     int[] leftWidths = new int[2];
                     leftWidths[0] = MakeTable;
-                    leftWidths[1] = 15 - MakeTable;
+                    leftWidths[1] = Math.Max(15 - MakeTable, 0);
                     leftTable.SetWidths(leftWidths);
                     cell1 = new PdfPCell(table);
                     cell1.BorderWidth = 0f;
@@ -2890,7 +2880,7 @@ namespace CALSAVO
 
 
 
-            if (TableListCount > 16)
+            if (TableListCount > 17)
             {
                 document.NewPage();
                 int Width = 2;
@@ -3033,7 +3023,7 @@ namespace CALSAVO
             {
                 s = new System.IO.StreamReader(LockFile, System.Text.Encoding.UTF8);
                 sLine = s.ReadLine();
-                while (sLine != "OK")
+                while (sLine != null && sLine != "OK")
                 {
                     ReportTitle = ReportTitle + sLine + "\r\n";
                     sLine = s.ReadLine();
@@ -3138,7 +3128,7 @@ namespace CALSAVO
             table.AddCell(cell);
             for (int i2 = 1; i2 < MakeTable + 1; i2++)
             {
-                cell = new PdfPCell(new Phrase(Pub.AllStoveName[i2], headFont)) { MinimumHeight = horizontalHeight, BorderWidthTop = 0f, BorderWidthRight = 0f };
+                cell = new PdfPCell(new Phrase(i2 < Pub.AllStoveName.Length ? Pub.AllStoveName[i2] : "", headFont)) { MinimumHeight = horizontalHeight, BorderWidthTop = 0f, BorderWidthRight = 0f };
                 cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                 cell.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                 cell.UseAscender = true;
@@ -3294,7 +3284,7 @@ namespace CALSAVO
                 leftTable.WidthPercentage = 100;
                 int[] leftWidths = new int[2];
                 leftWidths[0] = MakeTable;
-                leftWidths[1] = 15 - MakeTable;
+                leftWidths[1] = Math.Max(15 - MakeTable, 0);
                 leftTable.SetWidths(leftWidths);
                 cell1 = new PdfPCell(table);
                 cell1.BorderWidth = 0f;
@@ -3371,7 +3361,7 @@ namespace CALSAVO
                     leftTable.WidthPercentage = 100;
                     int[] leftWidths = new int[2];
                     leftWidths[0] = MakeTable;
-                    leftWidths[1] = 15 - MakeTable;
+                    leftWidths[1] = Math.Max(15 - MakeTable, 0);
                     leftTable.SetWidths(leftWidths);
                     cell1 = new PdfPCell(table);
                     cell1.BorderWidth = 0f;
@@ -3537,7 +3527,7 @@ namespace CALSAVO
             cb.EndText();
             //----------------------------------
 
-            if (TableListCount > 16)
+            if (TableListCount > 17)
             {
                 document.NewPage();
                 int Width = 2;
@@ -3663,14 +3653,16 @@ namespace CALSAVO
         }
 
         /// <summary>
-        /// Swaps in the highlighted button image from Pic under the startup path. If the file
-        /// cannot be loaded, the current image stays.
+        /// Swaps in the highlighted button image from Pic under the startup path and disposes the
+        /// one it replaces. If the file cannot be loaded, the current image stays.
         /// </summary>
         private void BReport_MouseEnter(object sender, EventArgs e)
         {
             try
             {
+                System.Drawing.Image old = BReport.Image;
                 BReport.Image = System.Drawing.Image.FromFile(Application.StartupPath + @"\Pic\8_b.png");
+                if (old != null) old.Dispose();
             }
             catch
             { }
@@ -3684,7 +3676,9 @@ namespace CALSAVO
         {
             try
             {
+                System.Drawing.Image old = BReport.Image;
                 BReport.Image = System.Drawing.Image.FromFile(Application.StartupPath + @"\Pic\8.png");
+                if (old != null) old.Dispose();
             }
             catch
             { }
@@ -3698,7 +3692,9 @@ namespace CALSAVO
         {
             try
             {
+                System.Drawing.Image old = button1.Image;
                 button1.Image = System.Drawing.Image.FromFile(Application.StartupPath + @"\Pic\9_b.png");
+                if (old != null) old.Dispose();
             }
             catch
             { }
@@ -3708,7 +3704,9 @@ namespace CALSAVO
         {
             try
             {
+                System.Drawing.Image old = button1.Image;
                 button1.Image = System.Drawing.Image.FromFile(Application.StartupPath + @"\Pic\9.png");
+                if (old != null) old.Dispose();
             }
             catch
             { }
@@ -3718,7 +3716,9 @@ namespace CALSAVO
         {
             try
             {
+                System.Drawing.Image old = button2.Image;
                 button2.Image = System.Drawing.Image.FromFile(Application.StartupPath + @"\Pic\7_b.png");
+                if (old != null) old.Dispose();
             }
             catch
             { }
@@ -3728,7 +3728,9 @@ namespace CALSAVO
         {
             try
             {
+                System.Drawing.Image old = button2.Image;
                 button2.Image = System.Drawing.Image.FromFile(Application.StartupPath + @"\Pic\7.png");
+                if (old != null) old.Dispose();
             }
             catch
             { }
@@ -3780,7 +3782,9 @@ namespace CALSAVO
         {
             try
             {
+                System.Drawing.Image old = button3.Image;
                 button3.Image = System.Drawing.Image.FromFile(Application.StartupPath + @"\Pic\11_b.png");
+                if (old != null) old.Dispose();
             }
             catch
             { }
@@ -3790,7 +3794,9 @@ namespace CALSAVO
         {
             try
             {
+                System.Drawing.Image old = button3.Image;
                 button3.Image = System.Drawing.Image.FromFile(Application.StartupPath + @"\Pic\11.png");
+                if (old != null) old.Dispose();
             }
             catch
             { }
