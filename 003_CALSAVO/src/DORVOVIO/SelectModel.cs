@@ -29,8 +29,9 @@ namespace DORVOVIO
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
-            // Non-numeric text throws here, before any flag is set or any file is touched.
-            CALSAVO.Pub.VVVV = Convert.ToDouble(textBox1.Text);
+            // Text that is not a number leaves Pub.VVVV as it was; the reports read past that line.
+            double value;
+            if (double.TryParse(textBox1.Text, out value)) CALSAVO.Pub.VVVV = value;
             // Flags are reset on every click because JN.Pub keeps them between exports. Index 0 is
             // the zone table, 1 remarks and signatures, 2 the product picture; 1 means selected.
             CALSAVO.Pub.SelecPDFModel[0] = 0;
@@ -74,10 +75,10 @@ namespace DORVOVIO
             string reportTitle = "曲  线  分  析  报  告";
             string Productname = null;
             string imgPics = null;
-            string dnLimitText = null;
-            string upLimitText = null;
-            string stoveNamesText = null;
-            string limitsText = null;
+            string dnLimitText = "";
+            string upLimitText = "";
+            string stoveNamesText = "";
+            string limitsText = "";
             int NumOfStoves = 0;
             int Remindname = 1;
             int nForward = 0;
@@ -92,31 +93,32 @@ namespace DORVOVIO
             // cells. Adding or removing a read shifts every later field.
             if (System.IO.File.Exists(reportFile))
             {
-                reader = new System.IO.StreamReader(reportFile, System.Text.Encoding.UTF8);
-                line = reader.ReadLine();
-                while (line != null && line != "OK")
+                using (reader = new System.IO.StreamReader(reportFile, System.Text.Encoding.UTF8))
                 {
-                    // Every line, the last one included, gets a trailing CRLF. The text fills the
-                    // product name cell beside the chart.
-                    Productname = Productname + line + "\r\n";
                     line = reader.ReadLine();
+                    while (line != null && line != "OK")
+                    {
+                        // Every line, the last one included, gets a trailing CRLF. The text fills
+                        // the product name cell beside the chart.
+                        Productname = Productname + line + "\r\n";
+                        line = reader.ReadLine();
+                    }
+                    imgPics = reader.ReadLine();
+                    Remindname = Convert.ToInt32(reader.ReadLine());
+                    // Both reads are discarded, but they are needed to move the reader past those
+                    // two lines.
+                    Convert.ToInt32(reader.ReadLine());
+                    Convert.ToDouble(reader.ReadLine());
+                    speed = Convert.ToDouble(reader.ReadLine());
+                    NumOfStoves = Convert.ToInt32(reader.ReadLine());
+                    upLimitText = reader.ReadLine();
+                    dnLimitText = reader.ReadLine();
+                    nForward = Convert.ToInt32(reader.ReadLine());
+                    CurveSizeX = Convert.ToInt32(reader.ReadLine());
+                    stoveNamesText = reader.ReadLine();
+                    limitsText = reader.ReadLine();
                 }
-                imgPics = reader.ReadLine();
-                Remindname = Convert.ToInt32(reader.ReadLine());
-                // Both reads are discarded, but they are needed to move the reader past those two
-                // lines.
-                Convert.ToInt32(reader.ReadLine());
-                Convert.ToDouble(reader.ReadLine());
-                speed = Convert.ToDouble(reader.ReadLine());
-                NumOfStoves = Convert.ToInt32(reader.ReadLine());
-                upLimitText = reader.ReadLine();
-                dnLimitText = reader.ReadLine();
-                nForward = Convert.ToInt32(reader.ReadLine());
-                CurveSizeX = Convert.ToInt32(reader.ReadLine());
-                stoveNamesText = reader.ReadLine();
-                limitsText = reader.ReadLine();
             }
-            reader.Close();
             // Limits are split on single spaces, so a doubled space yields an empty token and
             // shifts the remaining zone values one column right.
             string[] dnLimit = dnLimitText.Split(new char[] { ' ' });
@@ -416,9 +418,9 @@ namespace DORVOVIO
                 iTextSharp.text.pdf.PdfPTable mtable = new iTextSharp.text.pdf.PdfPTable(2);
                 mtable.WidthPercentage = 100;
                 // The zone table gets NumOfStoves / 15 of the row and a blank bordered cell takes
-                // the rest. Example: 8 zones take 8/15. The blank share stays positive only while
-                // NumOfStoves is under 15.
-                int[] widths3 = new int[2]{ NumOfStoves,15 - NumOfStoves };
+                // the rest. Example: 8 zones take 8/15. From 15 zones the blank share is 0 and the
+                // zone table takes the whole row.
+                int[] widths3 = new int[2]{ NumOfStoves, Math.Max(15 - NumOfStoves, 0) };
                 mtable.SetWidths(widths3);
                 iTextSharp.text.pdf.PdfPCell mtbcell = new iTextSharp.text.pdf.PdfPCell(Table);
                 mtbcell.BorderWidth = 0;
@@ -502,7 +504,7 @@ namespace DORVOVIO
                 {
                     iTextSharp.text.pdf.PdfPTable mtable = new iTextSharp.text.pdf.PdfPTable(2);
                     mtable.WidthPercentage = 100;
-                    int[] widths3 = new int[2] { NumOfStoves, 15 - NumOfStoves };
+                    int[] widths3 = new int[2] { NumOfStoves, Math.Max(15 - NumOfStoves, 0) };
                     mtable.SetWidths(widths3);
                     iTextSharp.text.pdf.PdfPCell mtbcell = new iTextSharp.text.pdf.PdfPCell(Table);
                     mtbcell.BorderWidth = 0;
@@ -775,9 +777,10 @@ namespace DORVOVIO
             }
 
 
-            // More names continue on a second page from Stovenames[16], with at most 30 columns.
-            // Example: nForward 20 gives 20 − 16 + 1 = 5 columns, the label plus names 16 to 19.
-            if (nForward > 16)
+            // Beyond the 17 names that fit on page one, more names continue on a second page from
+            // Stovenames[16], with at most 30 columns. Example: nForward 20 gives 20 − 16 + 1 = 5
+            // columns, the label plus names 16 to 19.
+            if (nForward > 17)
             {
                 SchThes.NewPage();
                 if (nForward > 44)
