@@ -154,6 +154,56 @@ namespace CALSAVO.Tests
             Assert.True(File.Exists(Path.Combine(ProgramFolder.Path, "Pros", "M2.mvt.pa")));
         }
 
+        [Fact]
+        public void ModelBoardTreeListsEachSubfolderOnceWhenExpandedAgain()
+        {
+            ProgramFolder.New();
+            FCurveInterface main = ProgramFolder.Open(ProgramFolder.WriteCurve("RunA", 1, A));
+            int first = 0, again = 0;
+            ProgramFolder.Answer<FMTVModel>(f =>
+            {
+                TreeNode computer = ((TreeView)f.Controls.Find("treeView1", true)[0]).Nodes[0].Nodes["ndMyComputer"];
+                computer.Expand();
+                first = computer.Nodes.Cast<TreeNode>().Sum(n => n.Nodes.Count);
+                computer.Collapse();
+                computer.Expand();
+                again = computer.Nodes.Cast<TreeNode>().Sum(n => n.Nodes.Count);
+                Button(f, "Bquit").PerformClick();
+            });
+            main.MModelCurve.PerformClick();
+
+            Assert.True(first > 0);
+            Assert.Equal(first, again);
+        }
+
+        [Fact]
+        public void ModelBoardEmptyLastRowClickedLoadsNothing()
+        {
+            ProgramFolder.New();
+            FCurveInterface main = ProgramFolder.Open(ProgramFolder.WriteCurve("RunA", 1, A));
+            Pub.SecondFileName = null;
+            Exception error = null;
+            ProgramFolder.Answer<FMTVModel>(f =>
+            {
+                DataGridView grid = (DataGridView)f.Controls.Find("FileListView", true)[0];
+                int last = grid.Rows.Count - 1;
+                grid.CurrentCell = grid[0, last];
+                try
+                {
+                    typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, last) });
+                }
+                catch (TargetInvocationException e)
+                {
+                    error = e.InnerException;
+                }
+                Button(f, "Bquit").PerformClick();
+            });
+            main.MModelCurve.PerformClick();
+
+            Assert.Null(error);
+            Assert.Null(Pub.SecondFileName);
+        }
+
         /// <summary>Runs the action from a timer once the condition holds (a modal dialog may be waiting).</summary>
         private static Timer When(Func<bool> condition, Action action)
         {

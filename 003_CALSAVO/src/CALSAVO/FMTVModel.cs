@@ -203,11 +203,12 @@ namespace CALSAVO
             string fileName = null;
             if (FileListView.RowCount > 0)
             {
-                try
+                // The bound is RowCount - 1, so rows are read from index 0 through the second
+                // to last.
+                for (int i = 0; i < FileListView.RowCount - 1; i++)
                 {
-                    // The bound is RowCount - 1, so rows are read from index 0 through the second
-                    // to last.
-                    for (int i = 0; i < FileListView.RowCount - 1; i++)
+                    StreamReader objReader = null;
+                    try
                     {
                         fileName = FileListView.Rows[i].Cells[0].Value.ToString();
                         fileName = TFilePath.Text + "\\" + fileName;
@@ -217,11 +218,10 @@ namespace CALSAVO
                             // listing dates.
                             return;
                         }
-                        StreamReader objReader = null;
                         objReader = new StreamReader(fileName, Encoding.UTF8);
                         // The profile file starts with two integer lines. Converting them makes a
-                        // file with a non-numeric header throw, and the catch below then stops
-                        // filling the remaining rows.
+                        // file with a non-numeric header throw, and the catch below then leaves
+                        // that row with its listing dates and goes on with the next.
                         Convert.ToInt32(objReader.ReadLine());
                         Convert.ToInt32(objReader.ReadLine());
                         FileListView.Rows[i].Cells[4].Value = objReader.ReadLine();
@@ -234,11 +234,14 @@ namespace CALSAVO
                         // The date is written without zero padding, so month 3 shows as "3", not
                         // "03". This overwrites the short date that the listing put in column 1.
                         FileListView.Rows[i].Cells[1].Value = date.Year + "-" + date.Month + "-" + date.Day;
-                        objReader.Close();
                     }
-                }
-                catch (Exception ex)
-                {
+                    catch (Exception ex)
+                    {
+                    }
+                    finally
+                    {
+                        if (objReader != null) objReader.Close();
+                    }
                 }
             }
         }
@@ -322,17 +325,21 @@ namespace CALSAVO
         }
         private void ReadChannelsMaxXMaxY()
         {   
+            StreamReader objReader = null;
             try
             {
-                StreamReader objReader = new StreamReader(Pub.strFileName, Encoding.Default);
+                objReader = new StreamReader(Pub.strFileName, Encoding.Default);
                 // The first three lines use the same header layout that FileDetail reads. If
                 // reading fails, the Pub values keep whatever they held before.
                 Pub.NMaxX = Convert.ToInt32(objReader.ReadLine());
                 Pub.channels = Convert.ToInt32(objReader.ReadLine());
                 Pub.StoveName = objReader.ReadLine();
-                objReader.Close();
             }
             catch { }
+            finally
+            {
+                if (objReader != null) objReader.Close();
+            }
         }
         private void FilePathInit()
         {
@@ -462,11 +469,11 @@ namespace CALSAVO
         }
         private void FileListView_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex >= 0)
+            if (e.RowIndex >= 0 & e.RowIndex < FileListView.Rows.Count - 1)
             {
                 // The name is cut at the first ".mvt" and the extension is added back. For
-                // example, "a.mvt.bak" becomes "a.mvt". RowIndex -1 is the header row and is
-                // ignored.
+                // example, "a.mvt.bak" becomes "a.mvt". RowIndex -1 is the header row and the
+                // last row is the empty placeholder; both are ignored.
                 Pub.SecondFileName = FileListView.Rows[e.RowIndex].Cells[0].Value.ToString().Substring(0, FileListView.Rows[e.RowIndex].Cells[0].Value.ToString().IndexOf(".mvt"));
                 Pub.SecondFileName = TFilePath.Text + "\\" + Pub.SecondFileName.Trim() + ".mvt";
                 // A single click already loads the file as the second curve for preview. Open and
@@ -572,7 +579,8 @@ namespace CALSAVO
             //现在的策略是根据路径来判断，所以根本就不用加空格节点
             foreach (TreeNode nd in e.Node.Nodes)
             {
-                if (nd.Tag == null) continue;  //对于userhome没有附加路径信息，所以不进行填充
+                // A child that already has nodes was filled on an earlier expand.
+                if (nd.Tag == null || nd.Nodes.Count > 0) continue;  //对于userhome没有附加路径信息，所以不进行填充
 
                 DirectoryInfo myDir = new DirectoryInfo(nd.Tag.ToString());
 
