@@ -100,6 +100,9 @@ namespace CALSAVO
             StreamReader oStreamReader = new StreamReader(Pub.strFileName + ".pa");
 
             string aa = oStreamReader.ReadToEnd();
+            // Closed before the count is converted, so a file without a readable count does not
+            // stay open.
+            oStreamReader.Close();
             // Lines are split on CRLF only, and the match below is exact with no trimming.
             string[] yy = Regex.Split(aa, "\r\n");
 
@@ -163,8 +166,6 @@ namespace CALSAVO
 
                 n++;
             }
-
-            oStreamReader.Close();
         }
 
         /// <summary>
@@ -232,9 +233,10 @@ namespace CALSAVO
                     }
                     continue;
                 }
+                // The last piece is what follows the file's last line break, so it gets none.
                 for (int i = conLineEnd; i < yy.Length; i++)
                 {
-                    strTemp = strTemp + yy[i] + "\r\n";
+                    strTemp = strTemp + yy[i] + (i < yy.Length - 1 ? "\r\n" : "");
                 }
             }
             // The reader is closed before the writer opens the same path, which it could not do
@@ -273,7 +275,8 @@ namespace CALSAVO
 
         private void ChannelsGridView_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == 1)
+            // The header row gives -1 and has no row to index.
+            if (e.ColumnIndex == 1 && e.RowIndex >= 0)
             {
                 // Any of these three names may edit the probe label. Other users have the
                 // selection moved to the name column.
@@ -392,7 +395,8 @@ namespace CALSAVO
 
         private void ChannelsGridView_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (e.ColumnIndex == 1)
+            // The header row gives -1 and has no row to index.
+            if (e.ColumnIndex == 1 && e.RowIndex >= 0)
             {
                 if (Pub.UserName == "管理员" | Pub.UserName == "Administor" | Pub.UserName == "管理員")
                 {
@@ -406,7 +410,8 @@ namespace CALSAVO
 
         private void ChannelsGridView_CellContentDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == 1)
+            // The header row gives -1 and has no row to index.
+            if (e.ColumnIndex == 1 && e.RowIndex >= 0)
             {
                 if (Pub.UserName == "管理员" | Pub.UserName == "Administor" | Pub.UserName == "管理員")
                 {
