@@ -30,6 +30,18 @@ namespace CALSAVO.Tests
             Assert.Equal(main.SamplePeriod, main.PredictPeriod);
         }
 
+        [Theory]
+        [InlineData("abc")]
+        [InlineData(null)]
+        public void NonNumericOrClearedZonePredictsItsOriginalTemperature(string temp)
+        {
+            Forecast forecast;
+            FCurveInterface main = Predict(1, temp, "80", out forecast);
+
+            Assert.Equal(main.ChannelData, main.PredictData);
+            Assert.Equal("160", ((DataGridView)forecast.Controls.Find("ModelDataView", true)[0]).Rows[3].Cells[1].Value.ToString());
+        }
+
         [Fact]
         public void HigherZoneRaisesOnlyItsStretchAndNormalRestores()
         {

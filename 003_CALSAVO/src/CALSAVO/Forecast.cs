@@ -327,6 +327,13 @@ namespace CALSAVO
             }
             for (int i = 1; i < this.ModelDataView.ColumnCount; i++)
             {
+                // A cleared or non-numeric predicted cell falls back to the original value and
+                // shows it again, as an empty speed box does.
+                double temp;
+                if (!double.TryParse(Convert.ToString(this.ModelDataView.Rows[3].Cells[i].Value), out temp))
+                {
+                    this.ModelDataView.Rows[3].Cells[i].Value = this.ModelDataView.Rows[2].Cells[i].Value;
+                }
                 Pub.ForecastDate[index] = Convert.ToDouble(this.ModelDataView.Rows[2].Cells[i].Value.ToString());
                 index++;
                 Pub.ForecastDate[index] = Convert.ToDouble(this.ModelDataView.Rows[3].Cells[i].Value.ToString());
