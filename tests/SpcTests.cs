@@ -72,7 +72,7 @@ namespace CALSAVO.Tests
 
             Assert.False(Pub.Mspc.ResultGridView.Columns[3].Visible);
             Assert.True(Pub.Mspc.ResultGridView.Columns[2].Visible);
-            Assert.Equal("1\r\n1\r\n1\r\n1\r\n0\r\n1\r\n1\r\n1\r\n1\r\n1\r\n1\r\n1\r\n1\r\n1\r\nend\r\n", File.ReadAllText(Path.Combine(folder, "SPCSelection.las")));
+            Assert.Equal("1\r\n1\r\n1\r\n1\r\n0\r\n1\r\n1\r\n1\r\n1\r\n1\r\n1\r\n1\r\n1\r\n1\r\n1\r\nend\r\n", File.ReadAllText(Path.Combine(folder, "SPCSelection.las")));
         }
     }
 }

@@ -27,10 +27,10 @@ namespace CALSAVO
         private void SaveData()
         {
             string tmpStr = null;
-            for (int i = 1; i <= 14; i++)
+            for (int i = 1; i <= 15; i++)
             {
-                // Each line holds the numeric check state of rows 1 to 14, the "select all" row
-                // first; AfterEdit treats 1 as checked.
+                // Each line holds the numeric check state of rows 1 to 15, the "select all" row
+                // first and then the rows of grid columns 0 to 13; AfterEdit treats 1 as checked.
                 tmpStr = tmpStr + Convert.ToInt32(_flex.GetCellCheck(i, 1)) + "\r\n";
             }
 
