@@ -139,7 +139,7 @@ namespace CALSAVO
                 {
                     // The stove named by Pub.StoveName is left out. IndexOf > 0 rejects a name
                     // that starts with ".sto".
-                    if (mf.Name.IndexOf(".sto") > 0 & mf.Name != Pub.StoveName + ".sto")
+                    if (mf.Name.IndexOf(".sto") > 0 & mf.Name.EndsWith(".sto") & mf.Name != Pub.StoveName + ".sto")
                     {
                         // The grid was just cleared, so n is the index of each row that Rows.Add
                         // appends.
@@ -188,7 +188,7 @@ namespace CALSAVO
                     {
                         // The match is case-sensitive and uses the full file name, extension
                         // included. Unlike StoveInit, the current stove is not left out.
-                        if (mf.Name.ToString().Length >= str.Length && mf.Name.ToString().IndexOf(str) >= 0 & mf.Name.IndexOf(".sto") > 0)
+                        if (mf.Name.ToString().Length >= str.Length && mf.Name.ToString().IndexOf(str) >= 0 & mf.Name.IndexOf(".sto") > 0 & mf.Name.EndsWith(".sto"))
                         {
                             StoveGridView.Rows.Add();
                             StoveGridView.Rows[i].Cells[0].Value = mf.Name.Substring(0, mf.Name.Length - 4);
@@ -204,7 +204,7 @@ namespace CALSAVO
                     foreach (FileInfo mf in mFile)
                     {
                         // An empty search lists every .sto file, the current stove included.
-                        if (mf.Name.IndexOf(".sto") > 0)
+                        if (mf.Name.IndexOf(".sto") > 0 & mf.Name.EndsWith(".sto"))
                         {
                             StoveGridView.Rows.Add();
                             StoveGridView.Rows[i].Cells[0].Value = mf.Name.Substring(0, mf.Name.Length - 4);
