@@ -91,23 +91,22 @@ namespace CALSAVO
                 PModel.Items.Clear();
                 foreach (System.IO.FileInfo info5 in fileInfo)
                 {
-                    // The extension is matched anywhere after the first character, and the last
-                    // four characters are stripped regardless, so "a.sto.bak" is listed as
-                    // "a.sto". The checks are independent, so one name can appear in several
-                    // lists.
-                    if (info5.Name.IndexOf(".sto") > 0)
+                    // The extension must follow the first character and end the name, and the last
+                    // four characters are stripped, so "a.sto" is listed as "a" and "a.sto.bak"
+                    // is not listed.
+                    if (info5.Name.IndexOf(".sto") > 0 & info5.Name.EndsWith(".sto"))
                     {
                         StoveComboBox.Items.Add(info5.Name.Substring(0, info5.Name.Length - 4));
                     }
-                    if (info5.Name.IndexOf(".cra") > 0)
+                    if (info5.Name.IndexOf(".cra") > 0 & info5.Name.EndsWith(".cra"))
                     {
                         CraftCombox.Items.Add(info5.Name.Substring(0, info5.Name.Length - 4));
                     }
-                    if (info5.Name.IndexOf(".pro") > 0)
+                    if (info5.Name.IndexOf(".pro") > 0 & info5.Name.EndsWith(".pro"))
                     {
                         PName.Items.Add(info5.Name.Substring(0, info5.Name.Length - 4));
                     }
-                    if (info5.Name.IndexOf(".rep") > 0)
+                    if (info5.Name.IndexOf(".rep") > 0 & info5.Name.EndsWith(".rep"))
                     {
                         PModel.Items.Add(info5.Name.Substring(0, info5.Name.Length - 4));
                     }
@@ -298,7 +297,7 @@ namespace CALSAVO
                     Pub.MCurveInterface.SaveDownPros();
                 }
                 Pub.IfFirstLoad = 1;
-                Pub.CurveName = this.ProNameBox.Text + this.AddDate;
+                Pub.CurveName = this.ProNameBox.Text.Trim() + this.AddDate;
                 // Mode 2 names the recording with the .mvt extension. All other modes use .tesd.
                 if (Pub.IfReplace == 2)
                 {
@@ -1115,9 +1114,9 @@ namespace CALSAVO
         }
 
         /// <summary>
-        /// Fills one level ahead. When a node expands, each child with a path in Tag receives its
-        /// own subfolders, so those children show an expand sign before they are opened. Folders
-        /// that cannot be listed are left without children.
+        /// Fills one level ahead. When a node expands, each child with a path in Tag and no nodes
+        /// yet receives its own subfolders, so those children show an expand sign before they are
+        /// opened. Folders that cannot be listed are left without children.
         /// </summary>
         private void treeView1_AfterExpand(object sender, TreeViewEventArgs e)
         {
@@ -1125,7 +1124,7 @@ namespace CALSAVO
             {
                 foreach (TreeNode node in e.Node.Nodes)
                 {
-                    if (node.Tag != null)
+                    if (node.Tag != null && node.Nodes.Count == 0)
                     {
                         DirectoryInfo info = new DirectoryInfo(node.Tag.ToString());
                         DirectoryInfo[] directories = null;
