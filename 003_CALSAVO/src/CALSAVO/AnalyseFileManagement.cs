@@ -91,7 +91,7 @@ namespace CALSAVO
             {
                 foreach (FileInfo info in new DirectoryInfo(Application.StartupPath + "\\Parameters").GetFiles())
                 {
-                    if (info.Name.IndexOf(text) >= 0 && info.Name.IndexOf(".cra") > 0)
+                    if (info.Name.IndexOf(text) >= 0 && info.Name.IndexOf(".cra") > 0 && info.Name.EndsWith(".cra"))
                     {
                         this.ProcessingGridView.Rows.Add(info.Name.Substring(0, info.Name.Length - 4), info.CreationTime);
                     }

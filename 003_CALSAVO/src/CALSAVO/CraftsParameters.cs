@@ -85,15 +85,15 @@ namespace CALSAVO
             foreach (FileInfo file in files)
             {
                 string name = file.Name.Substring(0, Math.Max(0, file.Name.Length - 4));
-                if (file.Name.IndexOf(".pro") > 0)
+                if (file.Name.IndexOf(".pro") > 0 & file.Name.EndsWith(".pro"))
                 {
                     ProductCombox.Items.Add(name);
                 }
-                if (file.Name.IndexOf(".rep") > 0)
+                if (file.Name.IndexOf(".rep") > 0 & file.Name.EndsWith(".rep"))
                 {
                     ReplaceCombox.Items.Add(name);
                 }
-                if (file.Name.IndexOf(".cra") > 0)
+                if (file.Name.IndexOf(".cra") > 0 & file.Name.EndsWith(".cra"))
                 {
                     AnalyseCombox.Items.Add(name);
                 }

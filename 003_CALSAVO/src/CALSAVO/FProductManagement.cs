@@ -126,9 +126,9 @@ namespace CALSAVO
 				FileInfo[] array = files;
 				foreach (FileInfo fileInfo in array)
 				{
-					// Any name holding ".pro" after its first character is listed. The last four
+					// Any name ending in ".pro" after its first character is listed. The last four
 					// characters are cut for display, e.g. "BoardA.pro" shows as "BoardA".
-					if (fileInfo.Name.IndexOf(".pro") > 0)
+					if (fileInfo.Name.IndexOf(".pro") > 0 & fileInfo.Name.EndsWith(".pro"))
 					{
 						// num is the index of the row just added, counted from the Clear above.
 						ProcessingGridView.Rows.Add();
@@ -270,7 +270,7 @@ namespace CALSAVO
 					FileInfo[] array2 = array;
 					foreach (FileInfo fileInfo in array2)
 					{
-						if (fileInfo.Name.ToString().Length >= text.Length && fileInfo.Name.ToString().IndexOf(text) >= 0 && fileInfo.Name.IndexOf(".pro") > 0)
+						if (fileInfo.Name.ToString().Length >= text.Length && fileInfo.Name.ToString().IndexOf(text) >= 0 && fileInfo.Name.IndexOf(".pro") > 0 && fileInfo.Name.EndsWith(".pro"))
 						{
 							ProcessingGridView.Rows.Add();
 							ProcessingGridView.Rows[num].Cells[0].Value = fileInfo.Name.Substring(0, fileInfo.Name.Length - 4);
@@ -284,7 +284,7 @@ namespace CALSAVO
 				FileInfo[] array3 = array;
 				foreach (FileInfo fileInfo2 in array3)
 				{
-					if (fileInfo2.Name.IndexOf(".pro") > 0)
+					if (fileInfo2.Name.IndexOf(".pro") > 0 & fileInfo2.Name.EndsWith(".pro"))
 					{
 						ProcessingGridView.Rows.Add();
 						ProcessingGridView.Rows[num].Cells[0].Value = fileInfo2.Name.Substring(0, fileInfo2.Name.Length - 4);

@@ -112,10 +112,11 @@ namespace CALSAVO
                 ProcessingGridView.Rows.Clear();
                 foreach (FileInfo f in mAllFile)
                 {
-                    // Position 0 is excluded, so a file named only ".rep" is skipped. The shown
-                    // name drops the last four characters, e.g. "Board1.rep" becomes "Board1".
+                    // Only names ending in ".rep" are listed, and position 0 is excluded, so a
+                    // file named only ".rep" is skipped. The shown name drops the last four
+                    // characters, e.g. "Board1.rep" becomes "Board1".
                     // Delete appends ".rep" again to rebuild the path.
-                    if (f.Name.IndexOf(".rep") > 0)
+                    if (f.Name.IndexOf(".rep") > 0 & f.Name.EndsWith(".rep"))
                     {
                         // Row k is the row just added only because the grid was cleared first.
                         ProcessingGridView.Rows.Add();
@@ -152,7 +153,7 @@ namespace CALSAVO
                     {
                         // The match is a case-sensitive substring test on the full file name
                         // including the extension.
-                        if (f.Name.ToString().Length >= m_Str.Length && f.Name.ToString().IndexOf(m_Str) >= 0 & f.Name.IndexOf(".rep") > 0)
+                        if (f.Name.ToString().Length >= m_Str.Length && f.Name.ToString().IndexOf(m_Str) >= 0 & f.Name.IndexOf(".rep") > 0 & f.Name.EndsWith(".rep"))
                         {
                             ProcessingGridView.Rows.Add();
                             ProcessingGridView.Rows[k].Cells[0].Value = f.Name.Substring(0,f.Name.Length-4); 
@@ -166,7 +167,7 @@ namespace CALSAVO
                     ProcessingGridView.Rows.Clear();
                     foreach (FileInfo f in mAllFile)
                     {
-                        if (f.Name.IndexOf(".rep") > 0)
+                        if (f.Name.IndexOf(".rep") > 0 & f.Name.EndsWith(".rep"))
                         {
                             ProcessingGridView.Rows.Add();
                             ProcessingGridView.Rows[k].Cells[0].Value = f.Name.Substring(0,f.Name.Length-4); 

@@ -87,7 +87,7 @@ namespace CALSAVO
             StoveCombox.Items.Clear();
             foreach (FileInfo file in files)
             {
-                if (file.Name.IndexOf(".sto") > 0)
+                if (file.Name.IndexOf(".sto") > 0 & file.Name.EndsWith(".sto"))
                 {
                     StoveCombox.Items.Add(file.Name.Substring(0, file.Name.Length - 4));
                 }
