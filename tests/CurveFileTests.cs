@@ -353,6 +353,19 @@ namespace CALSAVO.Tests
             return timer;
         }
 
+        /// <summary>Answers the import's file dialog with the file, then runs the next step once it has closed.</summary>
+        private static void ChooseExcelFile(string xls, Action then)
+        {
+            Func<Form> fileDialog = () => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible);
+            When(() => fileDialog() != null, () =>
+            {
+                Form dialog = fileDialog();
+                dialog.ActiveControl.Text = xls;
+                ((Button)dialog.AcceptButton).PerformClick();
+                When(() => fileDialog() == null, then);
+            });
+        }
+
         private static void SetCell(ISheet sheet, int row, int column, object value)
         {
             ICell cell = (sheet.GetRow(row) ?? sheet.CreateRow(row)).CreateCell(column);
@@ -398,19 +411,12 @@ namespace CALSAVO.Tests
             }
 
             // The file dialog is answered as a user would: type the name and press Open; then Save.
-            Func<Form> fileDialog = () => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible);
-            When(() => fileDialog() != null, () =>
+            ChooseExcelFile(xls, () =>
             {
-                Form dialog = fileDialog();
-                dialog.ActiveControl.Text = xls;
-                ((Button)dialog.AcceptButton).PerformClick();
-                When(() => fileDialog() == null, () =>
-                {
-                    // A "wrong format" message would fail the test, not leave it waiting.
-                    Timer message = When(() => Application.OpenForms.OfType<MsgForm>().Any(), () => Application.OpenForms.OfType<MsgForm>().First().Close());
-                    Button(Application.OpenForms.OfType<DORVOVIO.GetExcel>().First(), "Bsure").PerformClick();
-                    message.Stop();
-                });
+                // A "wrong format" message would fail the test, not leave it waiting.
+                Timer message = When(() => Application.OpenForms.OfType<MsgForm>().Any(), () => Application.OpenForms.OfType<MsgForm>().First().Close());
+                Button(Application.OpenForms.OfType<DORVOVIO.GetExcel>().First(), "Bsure").PerformClick();
+                message.Stop();
             });
             main.MImportExcel.PerformClick();
 
@@ -432,30 +438,23 @@ namespace CALSAVO.Tests
             File.WriteAllText(xls, "TimePoint\t20\t25\r\n");
             string message = null;
             Exception error = null;
-            Func<Form> fileDialog = () => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible);
-            When(() => fileDialog() != null, () =>
+            ChooseExcelFile(xls, () =>
             {
-                Form dialog = fileDialog();
-                dialog.ActiveControl.Text = xls;
-                ((Button)dialog.AcceptButton).PerformClick();
-                When(() => fileDialog() == null, () =>
+                Form import = Application.OpenForms.OfType<DORVOVIO.GetExcel>().First();
+                ProgramFolder.Answer<MsgForm>(m =>
                 {
-                    Form import = Application.OpenForms.OfType<DORVOVIO.GetExcel>().First();
-                    ProgramFolder.Answer<MsgForm>(m =>
-                    {
-                        message = Pub.MsgboxContent;
-                        m.BSure.PerformClick();
-                    });
-                    try
-                    {
-                        Button(import, "Bsure").PerformClick();
-                    }
-                    catch (Exception e)
-                    {
-                        error = e;
-                        import.Close();
-                    }
+                    message = Pub.MsgboxContent;
+                    m.BSure.PerformClick();
                 });
+                try
+                {
+                    Button(import, "Bsure").PerformClick();
+                }
+                catch (Exception e)
+                {
+                    error = e;
+                    import.Close();
+                }
             });
             main.MImportExcel.PerformClick();
 
