@@ -1,5 +1,6 @@
 namespace CALSAVO.Tests
 {
+    using System;
     using System.Drawing;
     using System.IO;
     using System.Linq;
@@ -89,9 +90,25 @@ namespace CALSAVO.Tests
             FCurveInterface main = OpenWithCraft();
             Assert.True(RedPixels(main) > 0);
 
+            Color colour = Pub.GradeColor[1];
             ProgramFolder.Answer<FSetChannels>(f =>
             {
                 DataGridView grid = (DataGridView)f.Controls.Find("ChannelsGridView", true)[0];
+                // a press on the probe header by a user who may not edit labels selects no row
+                Call(f, "ChannelsGridView_CellMouseDown", new DataGridViewCellMouseEventArgs(1, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                // a colour dialog cancelled keeps the channel's colour
+                Timer cancel = new Timer { Interval = 20 };
+                cancel.Tick += (s, e) =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(d => d.Visible && d.GetType().Name == "DialogForm");
+                    if (dialog != null)
+                    {
+                        cancel.Stop();
+                        dialog.Controls.OfType<Button>().First(b => b.Text == "Cancel").PerformClick();
+                    }
+                };
+                cancel.Start();
+                Call(f, "ChannelsGridView_CellClick", new DataGridViewCellEventArgs(3, 0));
                 grid.Rows[0].Cells[0].Value = false;
                 grid.Rows[1].Cells[2].Value = "Renamed";
                 ((Button)f.Controls.Find("Bsure", true)[0]).PerformClick();
@@ -104,6 +121,12 @@ namespace CALSAVO.Tests
             Assert.Equal("Renamed", Cell(main, 0, 1));
             Assert.Equal(0, RedPixels(main));
             Assert.Contains("Channels\r\n2\r\n0\r\n#1\r\n", File.ReadAllText(Pub.strFileName + ".pa"));
+            Assert.Equal(colour, Pub.GradeColor[1]);
+        }
+
+        private static void Call(Form form, string handler, EventArgs e)
+        {
+            form.GetType().GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { null, e });
         }
     }
 }
