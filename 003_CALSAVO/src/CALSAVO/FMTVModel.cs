@@ -346,9 +346,9 @@ namespace CALSAVO
             try
             {
                 // Only the third line of LastFile.las is kept as the folder. If that folder does
-                // not exist, the Pros folder under the startup path is used. If the file cannot be
-                // read, the label keeps its designer text.
-                StreamReader objReader = new StreamReader(Application.StartupPath + "\\Data\\LastFile.las", Encoding.Default);
+                // not exist, or the file cannot be read, the Pros folder under the startup path is
+                // used. EditFile writes the file as UTF-8.
+                StreamReader objReader = new StreamReader(Application.StartupPath + "\\Data\\LastFile.las", Encoding.UTF8);
                 TFilePath.Text = objReader.ReadLine();
                 TFilePath.Text = objReader.ReadLine();
                 TFilePath.Text = objReader.ReadLine();
@@ -360,6 +360,7 @@ namespace CALSAVO
             }
             catch
             {
+                TFilePath.Text = Application.StartupPath + "\\Pros";
             }
         }
         #endregion

@@ -368,7 +368,7 @@ namespace CALSAVO
                 // Only the third line of LastFile.las holds the folder, and the first two reads
                 // are overwritten. If that folder no longer exists, or LastFile.las cannot be
                 // read, the Pros folder under the program directory is used instead.
-                System.IO.StreamReader strLastFile = new System.IO.StreamReader(Application.StartupPath + "\\Data\\LastFile.las", System.Text.Encoding.Default);
+                System.IO.StreamReader strLastFile = new System.IO.StreamReader(Application.StartupPath + "\\Data\\LastFile.las", System.Text.Encoding.UTF8);
                 TFilePath.Text = strLastFile.ReadLine();
                 TFilePath.Text = strLastFile.ReadLine();
                 TFilePath.Text = strLastFile.ReadLine();

@@ -333,7 +333,7 @@ namespace CALSAVO
         {
             try
             {
-                StreamReader reader = new StreamReader(Application.StartupPath + @"\Data\LastFile.las", Encoding.Default);
+                StreamReader reader = new StreamReader(Application.StartupPath + @"\Data\LastFile.las", Encoding.UTF8);
                 this.TFilePath.Text = reader.ReadLine();
                 this.TFilePath.Text = reader.ReadLine();
                 this.TFilePath.Text = reader.ReadLine();
