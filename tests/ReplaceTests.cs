@@ -58,6 +58,7 @@ namespace CALSAVO.Tests
         {
             FCurveInterface main = Start();
             Pub.MCraftsParameters = new CraftsParameters();
+            Pub.ReceiveDataGroup = new string[23]; // as a serial reply leaves it
             NameModel(main);
 
             string rep = Path.Combine(ProgramFolder.Path, "Parameters", "Board1.rep");
