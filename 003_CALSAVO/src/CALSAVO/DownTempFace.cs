@@ -210,11 +210,12 @@ namespace CALSAVO
                 }
                 SerialPortSend();
                 for (int j = 1; j < 60000000; j++) { }
-                // ReceiveLen is set by serialPort_DataReceived on another thread; more than 13
-                // bytes are needed before bytes 8 to 13 are read below.
+                // ReceiveLen is set by serialPort_DataReceived on another thread; the whole 23-byte
+                // reply, which may come in several chunks, is waited for before bytes 8 to 21 are
+                // read below.
                 for (int j = 1; j < 600000000; j++)
                 {
-                    if (Pub.ReceiveLen > 13)
+                    if (Pub.ReceiveLen > 22)
                         break;
                 }
                 // Bytes 10 to 13 form one big-endian count: "00 00 01 F4" gives 500.
@@ -478,9 +479,10 @@ namespace CALSAVO
             }
             Pub.ReceiveLen = 0;
             SerialPortSend();
+            // The whole 23-byte reply is waited for, as it may come in several chunks.
             for (int j = 1; j < 600000000; j++)
             {
-                if (Pub.ReceiveLen > 13)
+                if (Pub.ReceiveLen > 22)
                     break;
             }
             long m = 0;
