@@ -42,10 +42,16 @@ namespace CALSAVO.Tests
                     peaks = spc.ResultGridView.Rows.Cast<DataGridViewRow>().ToDictionary(r => (string)r.Cells[0].Value, r => new[] { (double)r.Cells[1].Value, (double)r.Cells[2].Value });
                     spc.Close();
                 });
+                // a curve previewed first is not left on show under the open one's name
+                DataGridView list = (DataGridView)f.Controls.Find("FileListView", true)[0];
+                list.CurrentCell = list[0, list.Rows.Cast<DataGridViewRow>().First(r => "RunB.tesd".Equals(r.Cells[0].Value)).Index];
+                typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(list, new object[] { new DataGridViewCellEventArgs(0, list.CurrentCell.RowIndex) });
                 Button(f, "BSPC").PerformClick();
             });
             main.MHistoryCurve.PerformClick();
 
+            Assert.Equal(new double[] { 20, 120, 200, 80 }, main.ChannelData[0]);
+            Assert.Equal("温度曲线图—RunA", main.TChartCaption.Text);
             Assert.Equal(3, peaks.Count);
             Assert.Equal(new double[] { 260, 200 }, peaks["RunA.tesd"]);
             Assert.Equal(new double[] { 240, 240 }, peaks["RunB.tesd"]);

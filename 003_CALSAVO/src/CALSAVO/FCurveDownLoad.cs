@@ -485,7 +485,9 @@ namespace CALSAVO
             catch
             {
             }
-            // The shared dialog instance is closed before the SPC window is shown modally.
+            // The curve shown before any preview is restored, as Exit does, and the shared dialog
+            // instance is closed before the SPC window is shown modally.
+            Bquit_Click(sender, e);
             Pub.MCurveDownLoad.Close();
             Pub.Mspc = new SPC();
             Pub.Mspc.ShowDialog();
