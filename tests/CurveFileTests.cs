@@ -249,6 +249,15 @@ namespace CALSAVO.Tests
             Assert.Equal(a, Pub.strFileName);
             main.LoadInit();
             Assert.Empty(main.SecondData);
+
+            // Open with no curve chosen since then brings none back and leaves the window open
+            ProgramFolder.Answer<FSCurveInterface>(f =>
+            {
+                Button(f, "BOpen").PerformClick();
+                f.Close();
+            });
+            main.MSecondCurve.PerformClick();
+            Assert.Empty(main.SecondData);
         }
 
         [Fact]

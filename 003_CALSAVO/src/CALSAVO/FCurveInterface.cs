@@ -269,6 +269,7 @@ namespace CALSAVO
             progressBar1.Value = 0;
             PredictData = new double[0][];
             SecondData = new double[0][];
+            Pub.SecondFileName = null;
             ReadChannelsMaxXMaxY();
             StepProgress();
             TChartCaption.Text = "温度曲线图—" + Pub.CurveName.Trim();

@@ -484,6 +484,8 @@ namespace CALSAVO
         }
         private void FileListView_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            // A header double-click (RowIndex -1) chooses no file.
+            if (e.RowIndex < 0) { return; }
             Pub.IfSelectModelLine = true;
             Pub.MCurveInterface.LoadSecondCurves();
             this.Close();
