@@ -78,6 +78,8 @@ namespace CALSAVO.Tests
             Assert.Equal(Year + "-06-07  08:09:10", File.ReadAllLines(file)[8]);
             Assert.Equal(new[] { "4", "1", "#2" }, FCurveInterface.ReadBlock(file + ".pa", "Channels", "Endchannels").Take(3));
             Assert.Equal(file.Replace('/', '\\'), Pub.strFileName.Replace('/', '\\'));
+            // the download folder is the last opened one, where history and save as look
+            Assert.EndsWith("Pros", File.ReadAllLines(Path.Combine(ProgramFolder.Path, "Data", "LastFile.las"))[2]);
             Assert.Equal(expected, main.ChannelData);
         }
 

@@ -273,6 +273,8 @@ namespace CALSAVO
                 Pub.DownTempFilePath = this.TFilePath.Text;
                 Pub.CurveName = this.ProNameBox.Text.Trim() + this.AddDate;
                 this.SaveLastDownLoadPath();
+                // The saved curve is opened below, so its folder is the last opened one.
+                this.SaveFilePath();
                 // A real-time download (IfRealOrDown 1) takes precedence over the mode held in
                 // IfReplace.
                 if (Pub.IfRealOrDown == 1)
