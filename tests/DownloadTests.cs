@@ -83,6 +83,30 @@ namespace CALSAVO.Tests
             Assert.Equal(expected, main.ChannelData);
         }
 
+        [Fact]
+        public void DownloadNamedWithSpacesOnlyOrClosedUnsavedKeepsTheOpenCurve()
+        {
+            OpenDownload(Recording());
+            string open = Pub.strFileName;
+            string message = null;
+            ProgramFolder.Answer<FDownTemp>(f =>
+            {
+                Find<TextBox>(f, "ProNameBox").Text = "  ";
+                ProgramFolder.Answer<MsgForm>(m =>
+                {
+                    message = Pub.MsgboxContent;
+                    m.BSure.PerformClick();
+                });
+                Find<Button>(f, "Bsure").PerformClick();
+                f.Close(); // the title bar's close, not Exit
+            });
+            Find<Button>(Pub.MCommunication, "Bsure").PerformClick();
+
+            Assert.Equal("制程名称不能为空,请先输入制程名称!", message);
+            Assert.False(File.Exists(Path.Combine(ProgramFolder.Path, "Pros", ".tesd")));
+            Assert.Equal(open, Pub.strFileName);
+        }
+
         [Theory]
         [InlineData(false)] // no recorder answers
         [InlineData(true)]  // the recorder's reply ends before the analysis fields

@@ -143,7 +143,8 @@ namespace CALSAVO
                 SaveReplaceModel();
                 return;
             }
-            new FDownTemp().ShowDialog();
+            // 与其他文件窗体一样：标题栏关闭时 Pub.strFileName 不会停在 FDownTemp 的 Pros\a.txt 上
+            ShowFileForm(new FDownTemp());
         }
 
         /// <summary>

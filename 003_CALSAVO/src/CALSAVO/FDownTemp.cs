@@ -188,7 +188,7 @@ namespace CALSAVO
                 // outside 1 to 3 they keep their earlier contents.
                 new MsgForm().ShowDialog();
             }
-            else if (this.ProNameBox.Text.IndexOfAny(new char[] { '?', '/', '\\', '<', '>', ';', '*', '~', '!', '"', '|' }) >= 0)
+            else if (this.ProNameBox.Text.IndexOfAny(new char[] { '?', '/', '\\', '<', '>', ';', '*', '~', '!', '"', '|', ':', '\t' }) >= 0)
             {
                 if (Pub.WhichLanguage == 1)
                 {
@@ -210,7 +210,7 @@ namespace CALSAVO
                 }
                 new MsgForm().ShowDialog();
             }
-            else if (this.ProNameBox.Text == "")
+            else if (this.ProNameBox.Text.Trim() == "")
             {
                 if (Pub.WhichLanguage == 1)
                 {
