@@ -17,9 +17,17 @@ namespace CALSAVO
 
         private void MDownloadCurves_Click(object sender, EventArgs e)
         {
-            // 串口窗体每次收到回复都把 Pub.ReceiveDataGroup 换成回复大小的数组，USB 的运行列表和下载需要大数组
+            ShowCommunication(1);
+        }
+
+        /// <summary>
+        /// 以 Pub.IfReplace = mode 打开 USB 下载窗体。串口窗体每次收到回复都把 Pub.ReceiveDataGroup
+        /// 换成回复大小的数组，USB 的运行列表和下载需要大数组。
+        /// </summary>
+        private void ShowCommunication(int mode)
+        {
             Pub.ReceiveDataGroup = new string[1000000];
-            Pub.IfReplace = 1;
+            Pub.IfReplace = mode;
             Pub.MCommunication = new MyUSBHID.FCommunication();
             Pub.MCommunication.Show();
         }

@@ -23,11 +23,7 @@ namespace CALSAVO
         public void FirstReplaceDownPros()
         {
             AddComBox();
-            // 同 MDownloadCurves_Click：串口窗体会把 Pub.ReceiveDataGroup 换成回复大小的数组
-            Pub.ReceiveDataGroup = new string[1000000];
-            Pub.IfReplace = 2;
-            Pub.MCommunication = new MyUSBHID.FCommunication();
-            Pub.MCommunication.Show();
+            ShowCommunication(2);
         }
 
         /// <summary>
