@@ -10,7 +10,7 @@ namespace PIC_20108017
     /// wrong member or fail.
     /// </summary>
     [Guid("235D5119-F415-4535-8936-010A56ED202B")]
-    [TypeLibType(4304)]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     [ComImport()]
     public interface _UserControl1
     {

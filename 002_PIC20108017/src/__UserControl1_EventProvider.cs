@@ -10,11 +10,11 @@ namespace PIC_20108017 {
 
         private void Init() {
             IConnectionPoint pCP = null;
-            Guid CLSID_ConnectionPoint = new System.Guid(new byte[] { 244, 116, 144, 45, 168, 176, 22, 68, 133, 23, 208, 248, 16, 79, 47, 195 });
+            Guid eventInterfaceId = typeof(__UserControl1).GUID;
             // Throws a COMException if the control has no connection point for this event
             // interface.
-            m_ConnectionPointContainer.FindConnectionPoint(ref CLSID_ConnectionPoint, out pCP);
-            m_ConnectionPoint = ((IConnectionPoint)(pCP));
+            m_ConnectionPointContainer.FindConnectionPoint(ref eventInterfaceId, out pCP);
+            m_ConnectionPoint = pCP;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
