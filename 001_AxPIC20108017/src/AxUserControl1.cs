@@ -207,8 +207,7 @@ namespace AxPIC_20108017 {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("get_x1", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object ret = this.ocx.get_x1();
-            return ret;
+            return this.ocx.get_x1();
         }
         
         /// <summary>
@@ -226,8 +225,7 @@ namespace AxPIC_20108017 {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("get_y1", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object ret = this.ocx.get_y1();
-            return ret;
+            return this.ocx.get_y1();
         }
         
         public virtual void let_y1(ref object y1) {
@@ -241,8 +239,7 @@ namespace AxPIC_20108017 {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("get_x2", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object ret = this.ocx.get_x2();
-            return ret;
+            return this.ocx.get_x2();
         }
         
         public virtual void let_x2(ref object x2) {
@@ -256,8 +253,7 @@ namespace AxPIC_20108017 {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("get_mousex", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object ret = this.ocx.get_mousex();
-            return ret;
+            return this.ocx.get_mousex();
         }
         
         public virtual void let_mousex(ref object mousex) {
@@ -271,8 +267,7 @@ namespace AxPIC_20108017 {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("get_mx1", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object ret = this.ocx.get_mx1();
-            return ret;
+            return this.ocx.get_mx1();
         }
         
         public virtual void let_mx1(ref object mx1) {
@@ -286,8 +281,7 @@ namespace AxPIC_20108017 {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("get_my1", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object ret = this.ocx.get_my1();
-            return ret;
+            return this.ocx.get_my1();
         }
         
         public virtual void let_my1(ref object my1) {
@@ -301,8 +295,7 @@ namespace AxPIC_20108017 {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("get_mx2", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object ret = this.ocx.get_mx2();
-            return ret;
+            return this.ocx.get_mx2();
         }
         
         public virtual void let_mx2(ref object mx2) {
@@ -316,8 +309,7 @@ namespace AxPIC_20108017 {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("get_my2", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object ret = this.ocx.get_my2();
-            return ret;
+            return this.ocx.get_my2();
         }
         
         public virtual void let_my2(ref object my2) {
@@ -331,8 +323,7 @@ namespace AxPIC_20108017 {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("get_mx3", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object ret = this.ocx.get_mx3();
-            return ret;
+            return this.ocx.get_mx3();
         }
         
         public virtual void let_mx3(ref object mx3) {
@@ -361,8 +352,7 @@ namespace AxPIC_20108017 {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("FetchManyPic", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object ret = this.ocx.FetchManyPic();
-            return ret;
+            return this.ocx.FetchManyPic();
         }
         
         public virtual void FetchOnePic() {
