@@ -364,11 +364,8 @@ namespace CALSAVO
             {
                 return;
             }
-            ushort vidd = devices[devicenum].VID;
-            ushort pidd = devices[devicenum].PID;
-            string serialNumberr = devices[devicenum].serialNumber;
-            string readPathr = devices[devicenum].devicePath;
-            HIDDevice writer = new HIDDevice(readPathr, false);
+            string devicePath = devices[devicenum].devicePath;
+            HIDDevice writer = new HIDDevice(devicePath, false);
             try
             {
                 string[] STemp = new string[32];
