@@ -817,7 +817,7 @@ namespace CALSAVO
 
                 if (found && Regex.IsMatch(selectItem, pattern, RegexOptions.IgnoreCase))
                 {
-                    string selected = null, RealCom = null;
+                    string selected = null;
                     // Friendly names end in "(COMn)". "USB Serial Port (COM3)" has 'C' five from
                     // the end and yields "COM3"; "(COM12)" is taken six from the end and yields
                     // "COM12".
@@ -830,9 +830,7 @@ namespace CALSAVO
                         selected = selectItem.Substring(selectItem.Length - 6, 5);
                     }
 
-                    RealCom = selected.Trim();
-
-                    return RealCom;
+                    return selected.Trim();
                 }
                 return null;
             }
