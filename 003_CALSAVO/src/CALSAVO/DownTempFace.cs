@@ -482,15 +482,15 @@ namespace CALSAVO
                 if (Pub.ReceiveLen > 22)
                     break;
             }
-            long m = 0;
+            long sum = 0;
             for (int i = 2; i < Pub.ReceiveLen - 1; i++)
             {
-                m += Convert.ToInt32(Pub.ReceiveDataGroup[i].Trim(),16);
+                sum += Convert.ToInt32(Pub.ReceiveDataGroup[i].Trim(),16);
             }
             // Cells are refreshed only on a reply of more than 13 bytes with a matching checksum,
             // but Pub is filled from the row either way, so a missing or failed reply leaves the
             // row's earlier values in use.
-            if (Pub.ReceiveLen > 13 && m % 256 == Convert.ToInt32(Pub.ReceiveDataGroup[Pub.ReceiveLen - 1].Trim(),16))
+            if (Pub.ReceiveLen > 13 && sum % 256 == Convert.ToInt32(Pub.ReceiveDataGroup[Pub.ReceiveLen - 1].Trim(),16))
             {
                 ChannelsGridView.Rows[e.RowIndex].Cells[4].Value = Convert.ToInt32(Pub.ReceiveDataGroup[10].Trim() + Pub.ReceiveDataGroup[11].Trim() + Pub.ReceiveDataGroup[12].Trim() + Pub.ReceiveDataGroup[13].Trim(), 16).ToString();
                 ChannelsGridView.Rows[e.RowIndex].Cells[3].Value = (Convert.ToInt32(Pub.ReceiveDataGroup[8].Trim() + Pub.ReceiveDataGroup[9].Trim(), 16) / 20.0).ToString();
@@ -626,14 +626,14 @@ namespace CALSAVO
                 {
                     return;
                 }
-                long m = 0;
+                long sum = 0;
                 for (int i = 2; i < Pub.ReceiveLen - 1; i++)
                 {
-                    m += Convert.ToInt32(Pub.ReceiveDataGroup[i].Trim(), 16);
+                    sum += Convert.ToInt32(Pub.ReceiveDataGroup[i].Trim(), 16);
                 }
                 // A checksum mismatch skips only the channel scan; the download still starts with
                 // whatever DownChannels and DownChannelsNum already hold.
-                if (m % 256 == Convert.ToInt32(Pub.ReceiveDataGroup[Pub.ReceiveLen - 1].Trim(), 16))
+                if (sum % 256 == Convert.ToInt32(Pub.ReceiveDataGroup[Pub.ReceiveLen - 1].Trim(), 16))
                 {
                     Pub.DownChannels = 0;
                     // Ten big-endian 16-bit values at bytes 6 to 25, one per channel 1 to 10. A
