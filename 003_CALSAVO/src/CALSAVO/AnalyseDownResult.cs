@@ -175,10 +175,10 @@ namespace CALSAVO
             mySplit = writeString.Split(' ');
             for (int i = 0; i < 32; i++)
                 writeBuffer[i] = Convert.ToByte(mySplit[i], 16);
-            int ji = 0;
+            int tryCount = 0;
             // Makes up to five write attempts. Each failure waits one second and reopens the
             // device before retrying. When all five fail, no reply is read.
-            while (ji < 5)
+            while (tryCount < 5)
             {
                 try
                 {
@@ -189,14 +189,14 @@ namespace CALSAVO
                 {
                     Thread.Sleep(1000);
                     myDevice.close();
-                    ji++;
+                    tryCount++;
                     myDevicePath = Devices[deviceNumber].devicePath;
                     //Create the HID.
                     myDevice = new HIDInterface.HIDDevice(myDevicePath, false);
                     continue;
                 }
             }
-            if (ji == 5)
+            if (tryCount == 5)
             {
                 myDevice.close();
                 return;
