@@ -888,7 +888,7 @@ namespace MyUSBHID
                 HIDDevice.interfaceDetails[] myinterface = new HIDDevice.interfaceDetails[30];
                 myinterface = HIDDevice.getConnectedDevices();
 
-                int MyCount = -1;
+                int deviceIndex = -1;
                 statusStrip1.Items[0].Text = DisConnecteString2;
                 for (int i = 0; i < myinterface.Length; i++)
                 {
@@ -896,7 +896,7 @@ namespace MyUSBHID
                     int pid = myinterface[i].PID;
                     if (vid == 0x15D9 & pid == 0xAA33)
                     {
-                        MyCount = i;
+                        deviceIndex = i;
                         statusStrip1.Items[0].Text = ConnecteString2;
                         break;
                     }
@@ -904,11 +904,11 @@ namespace MyUSBHID
                     statusStrip1.Items[0].Text = DisConnecteString2;
 
                 }
-                if (MyCount == -1) return;
+                if (deviceIndex == -1) return;
 
 
-                string device_sn = myinterface[MyCount].serialNumber;
-                string device_path = myinterface[MyCount].devicePath;
+                string device_sn = myinterface[deviceIndex].serialNumber;
+                string device_path = myinterface[deviceIndex].devicePath;
                                 HIDDevice USB_HID_DEVICE = new HIDDevice(device_path, false);//
                 string[] tmpStrGroup = new string[32];
 
@@ -936,7 +936,7 @@ namespace MyUSBHID
                    while (tryCount < 5)
                     {
                         try { USB_HID_DEVICE.write(sendData); }
-                        catch { System.Threading.Thread.Sleep(1000); USB_HID_DEVICE.close(); tryCount++; device_path = myinterface[MyCount].devicePath; USB_HID_DEVICE = new HIDDevice(device_path, false); continue; } 
+                        catch { System.Threading.Thread.Sleep(1000); USB_HID_DEVICE.close(); tryCount++; device_path = myinterface[deviceIndex].devicePath; USB_HID_DEVICE = new HIDDevice(device_path, false); continue; } 
                         break;
                     }
                    if (tryCount == 5)
@@ -997,7 +997,7 @@ namespace MyUSBHID
             HIDDevice.interfaceDetails[] myinterface = new HIDDevice.interfaceDetails[30];
             myinterface = HIDDevice.getConnectedDevices();
 
-            int MyCount = -1;
+            int deviceIndex = -1;
             statusStrip1.Items[0].Text = DisConnecteString2;
             // Takes the first listed entry whose VID is 0x15D9 and PID is 0xAA33. With no match,
             // nothing is sent and the status strip shows the disconnected text.
@@ -1007,7 +1007,7 @@ namespace MyUSBHID
                 int pid = myinterface[i].PID;
                 if (vid == 0x15D9 & pid == 0xAA33)
                 {
-                    MyCount = i;
+                    deviceIndex = i;
                     statusStrip1.Items[0].Text = ConnecteString2;
                     break;
                 }
@@ -1015,11 +1015,11 @@ namespace MyUSBHID
                 statusStrip1.Items[0].Text = DisConnecteString2;
 
             }
-            if (MyCount == -1) return;
+            if (deviceIndex == -1) return;
 
 
-            string device_sn = myinterface[MyCount].serialNumber;
-            string device_path = myinterface[MyCount].devicePath;
+            string device_sn = myinterface[deviceIndex].serialNumber;
+            string device_path = myinterface[deviceIndex].devicePath;
                             HIDDevice USB_HID_DEVICE = new HIDDevice(device_path, false);//
             string[] tmpStrGroup = new string[32];
 
@@ -1058,7 +1058,7 @@ namespace MyUSBHID
                while (tryCount < 5)
                 {
                     try { USB_HID_DEVICE.write(sendData); }
-                    catch { System.Threading.Thread.Sleep(1000); USB_HID_DEVICE.close(); tryCount++; device_path = myinterface[MyCount].devicePath; USB_HID_DEVICE = new HIDDevice(device_path, false); continue; } 
+                    catch { System.Threading.Thread.Sleep(1000); USB_HID_DEVICE.close(); tryCount++; device_path = myinterface[deviceIndex].devicePath; USB_HID_DEVICE = new HIDDevice(device_path, false); continue; } 
                     break;
                 }
                if (tryCount == 5)
