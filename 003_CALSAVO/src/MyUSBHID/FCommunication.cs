@@ -885,8 +885,7 @@ namespace MyUSBHID
                 public void useSynchronousOperationCheckWhichInstrument()
         {
         
-                HIDDevice.interfaceDetails[] myinterface = new HIDDevice.interfaceDetails[30];
-                myinterface = HIDDevice.getConnectedDevices();
+                HIDDevice.interfaceDetails[] myinterface = HIDDevice.getConnectedDevices();
 
                 int deviceIndex = -1;
                 statusStrip1.Items[0].Text = DisConnecteString2;
@@ -948,9 +947,7 @@ namespace MyUSBHID
                
                    System.Threading.Thread.Sleep(10);
 
-              byte[] recvData = null;
-                    recvData=null;
-                    recvData = USB_HID_DEVICE.read();
+              byte[] recvData = USB_HID_DEVICE.read();
 
                 try
                 {
@@ -994,8 +991,7 @@ namespace MyUSBHID
         /// </summary>
         public void useSynchronousOperation()
         {
-            HIDDevice.interfaceDetails[] myinterface = new HIDDevice.interfaceDetails[30];
-            myinterface = HIDDevice.getConnectedDevices();
+            HIDDevice.interfaceDetails[] myinterface = HIDDevice.getConnectedDevices();
 
             int deviceIndex = -1;
             statusStrip1.Items[0].Text = DisConnecteString2;
@@ -1071,8 +1067,6 @@ namespace MyUSBHID
                System.Threading.Thread.Sleep(10);
 
           byte[] recvData = null;
-      
-                recvData=null;
 
                 // Watchdog for the first read. tt1 restarts at 1 and threadfunc adds one each
                 // second, ending the process once it passes 35 unless the thread is aborted below.
