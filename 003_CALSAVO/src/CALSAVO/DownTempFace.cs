@@ -364,11 +364,8 @@ namespace CALSAVO
             {
                 return;
             }
-            ushort vidd = devices[devicenum].VID;
-            ushort pidd = devices[devicenum].PID;
-            string serialNumberr = devices[devicenum].serialNumber;
-            string readPathr = devices[devicenum].devicePath;
-            HIDDevice writer = new HIDDevice(readPathr, false);
+            string devicePath = devices[devicenum].devicePath;
+            HIDDevice writer = new HIDDevice(devicePath, false);
             try
             {
                 string[] STemp = new string[32];
@@ -485,15 +482,15 @@ namespace CALSAVO
                 if (Pub.ReceiveLen > 22)
                     break;
             }
-            long m = 0;
+            long sum = 0;
             for (int i = 2; i < Pub.ReceiveLen - 1; i++)
             {
-                m += Convert.ToInt32(Pub.ReceiveDataGroup[i].Trim(),16);
+                sum += Convert.ToInt32(Pub.ReceiveDataGroup[i].Trim(),16);
             }
             // Cells are refreshed only on a reply of more than 13 bytes with a matching checksum,
             // but Pub is filled from the row either way, so a missing or failed reply leaves the
             // row's earlier values in use.
-            if (Pub.ReceiveLen > 13 && m % 256 == Convert.ToInt32(Pub.ReceiveDataGroup[Pub.ReceiveLen - 1].Trim(),16))
+            if (Pub.ReceiveLen > 13 && sum % 256 == Convert.ToInt32(Pub.ReceiveDataGroup[Pub.ReceiveLen - 1].Trim(),16))
             {
                 ChannelsGridView.Rows[e.RowIndex].Cells[4].Value = Convert.ToInt32(Pub.ReceiveDataGroup[10].Trim() + Pub.ReceiveDataGroup[11].Trim() + Pub.ReceiveDataGroup[12].Trim() + Pub.ReceiveDataGroup[13].Trim(), 16).ToString();
                 ChannelsGridView.Rows[e.RowIndex].Cells[3].Value = (Convert.ToInt32(Pub.ReceiveDataGroup[8].Trim() + Pub.ReceiveDataGroup[9].Trim(), 16) / 20.0).ToString();
@@ -629,14 +626,14 @@ namespace CALSAVO
                 {
                     return;
                 }
-                long m = 0;
+                long sum = 0;
                 for (int i = 2; i < Pub.ReceiveLen - 1; i++)
                 {
-                    m += Convert.ToInt32(Pub.ReceiveDataGroup[i].Trim(), 16);
+                    sum += Convert.ToInt32(Pub.ReceiveDataGroup[i].Trim(), 16);
                 }
                 // A checksum mismatch skips only the channel scan; the download still starts with
                 // whatever DownChannels and DownChannelsNum already hold.
-                if (m % 256 == Convert.ToInt32(Pub.ReceiveDataGroup[Pub.ReceiveLen - 1].Trim(), 16))
+                if (sum % 256 == Convert.ToInt32(Pub.ReceiveDataGroup[Pub.ReceiveLen - 1].Trim(), 16))
                 {
                     Pub.DownChannels = 0;
                     // Ten big-endian 16-bit values at bytes 6 to 25, one per channel 1 to 10. A
@@ -820,7 +817,7 @@ namespace CALSAVO
 
                 if (found && Regex.IsMatch(selectItem, pattern, RegexOptions.IgnoreCase))
                 {
-                    string selected = null, RealCom = null;
+                    string selected = null;
                     // Friendly names end in "(COMn)". "USB Serial Port (COM3)" has 'C' five from
                     // the end and yields "COM3"; "(COM12)" is taken six from the end and yields
                     // "COM12".
@@ -833,9 +830,7 @@ namespace CALSAVO
                         selected = selectItem.Substring(selectItem.Length - 6, 5);
                     }
 
-                    RealCom = selected.Trim();
-
-                    return RealCom;
+                    return selected.Trim();
                 }
                 return null;
             }
