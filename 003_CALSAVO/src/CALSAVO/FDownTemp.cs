@@ -997,7 +997,7 @@ namespace CALSAVO
         /// </summary>
         internal static void SaveDownChannel()
         {
-            string str = null;
+            string channelBlocks = null;
             Pub.channels = 0;
             int i;
             for (i = 1; i <= 24; i++)
@@ -1008,70 +1008,70 @@ namespace CALSAVO
                 if (Pub.DownChannelsNum[i - 1] == i)
                 {
                     Pub.channels++;
-                    str = string.Concat(new object[] { str, "1\r\n", Pub.DownAllChannelsName[i], "\r\n", Pub.SName[i], "\r\n", Pub.GradeColor[i - 1].R, "\r\n", Pub.GradeColor[i - 1].G, "\r\n", Pub.GradeColor[i - 1].B, "\r\n1\r\n" });
+                    channelBlocks = string.Concat(new object[] { channelBlocks, "1\r\n", Pub.DownAllChannelsName[i], "\r\n", Pub.SName[i], "\r\n", Pub.GradeColor[i - 1].R, "\r\n", Pub.GradeColor[i - 1].G, "\r\n", Pub.GradeColor[i - 1].B, "\r\n1\r\n" });
                 }
             }
             // After the loop i is 25, so the average row takes GradeColor[24], and GradeColor
             // needs at least 25 entries. With channels 1 and 3 selected, the header reads
             // "Channels" then 3: two channel blocks plus this row.
-            str = str + "2\r\nAvg\r\n\r\n" + Pub.GradeColor[i - 1].R + "\r\n" + Pub.GradeColor[i - 1].G + "\r\n" + Pub.GradeColor[i - 1].B + "\r\n1\r\n";
+            channelBlocks = channelBlocks + "2\r\nAvg\r\n\r\n" + Pub.GradeColor[i - 1].R + "\r\n" + Pub.GradeColor[i - 1].G + "\r\n" + Pub.GradeColor[i - 1].B + "\r\n1\r\n";
             Pub.channels++;
-            string str2 = "Channels\r\n" + Pub.channels + "\r\n";
-            str2 = str2 + str;
-            string str3 = string.Empty;
+            string channelSection = "Channels\r\n" + Pub.channels + "\r\n";
+            channelSection = channelSection + channelBlocks;
+            string output = string.Empty;
             StreamReader reader = new StreamReader(Pub.strFileNameBefore + ".pa");
             string input = reader.ReadToEnd();
             // Splitting on "\r\n" means a template with bare "\n" line endings gives a single
             // element, and neither marker is found.
-            string[] strArray = Regex.Split(input, "\r\n");
+            string[] lines = Regex.Split(input, "\r\n");
             int index = 0;
-            int num3 = 0;
-            bool flag = false;
+            int lineNumber = 0;
+            bool inStove = false;
             // Keeps lines from "Stove" up to, but not including, the first "Channels" line, and
             // drops lines before "Stove". Without a "Channels" line, index stays 0, every line
             // from "Stove" on is kept and no channel block is written.
-            foreach (string str5 in strArray)
+            foreach (string line in lines)
             {
-                num3++;
-                if (str5 == "Stove")
+                lineNumber++;
+                if (line == "Stove")
                 {
-                    flag = true;
+                    inStove = true;
                 }
-                if ((str5 != "Channels") && (flag != false))
+                if ((line != "Channels") && (inStove != false))
                 {
-                    str3 = str3 + str5 + "\r\n";
+                    output = output + line + "\r\n";
                 }
-                else if (str5 == "Channels")
+                else if (line == "Channels")
                 {
-                    // num3 is the 1-based position of "Channels", which is the 0-based index of
+                    // lineNumber is the 1-based position of "Channels", which is the 0-based index of
                     // the line after it, so the search below starts past the old header.
-                    index = num3;
+                    index = lineNumber;
                     break;
                 }
             }
             if (index > 0)
             {
-                str3 = str3 + str2;
+                output = output + channelSection;
                 // The template must hold an "Endchannels" line after "Channels", because this
                 // search has no other stop before running past the array. Copying resumes at that
                 // line, so it is kept in the output.
-                for (i = index; i <= strArray.Length; i++)
+                for (i = index; i <= lines.Length; i++)
                 {
-                    if (strArray[i] == "Endchannels")
+                    if (lines[i] == "Endchannels")
                     {
                         index = i;
                         break;
                     }
                 }
-                for (i = index; i < strArray.Length; i++)
+                for (i = index; i < lines.Length; i++)
                 {
-                    str3 = str3 + strArray[i] + "\r\n";
+                    output = output + lines[i] + "\r\n";
                 }
             }
             reader.Close();
             string path = Pub.DownTempFilePath + @"\MidMa.mx";
             StreamWriter writer = new StreamWriter(path);
-            writer.Write(str3);
+            writer.Write(output);
             writer.Close();
         }
 
