@@ -75,40 +75,40 @@ namespace CALSAVO
             catch
             {
             }
-            System.IO.FileInfo[] fileInfo = null;
+            System.IO.FileInfo[] files = null;
             try
             {
-                fileInfo = info.GetFiles();
+                files = info.GetFiles();
             }
             catch
             {
             }
-            if (fileInfo != null)
+            if (files != null)
             {
                 StoveComboBox.Items.Clear();
                 CraftCombox.Items.Clear();
                 PName.Items.Clear();
                 PModel.Items.Clear();
-                foreach (System.IO.FileInfo info5 in fileInfo)
+                foreach (System.IO.FileInfo file in files)
                 {
                     // The extension must follow the first character and end the name, and the last
                     // four characters are stripped, so "a.sto" is listed as "a" and "a.sto.bak"
                     // is not listed.
-                    if (info5.Name.IndexOf(".sto") > 0 & info5.Name.EndsWith(".sto"))
+                    if (file.Name.IndexOf(".sto") > 0 & file.Name.EndsWith(".sto"))
                     {
-                        StoveComboBox.Items.Add(info5.Name.Substring(0, info5.Name.Length - 4));
+                        StoveComboBox.Items.Add(file.Name.Substring(0, file.Name.Length - 4));
                     }
-                    if (info5.Name.IndexOf(".cra") > 0 & info5.Name.EndsWith(".cra"))
+                    if (file.Name.IndexOf(".cra") > 0 & file.Name.EndsWith(".cra"))
                     {
-                        CraftCombox.Items.Add(info5.Name.Substring(0, info5.Name.Length - 4));
+                        CraftCombox.Items.Add(file.Name.Substring(0, file.Name.Length - 4));
                     }
-                    if (info5.Name.IndexOf(".pro") > 0 & info5.Name.EndsWith(".pro"))
+                    if (file.Name.IndexOf(".pro") > 0 & file.Name.EndsWith(".pro"))
                     {
-                        PName.Items.Add(info5.Name.Substring(0, info5.Name.Length - 4));
+                        PName.Items.Add(file.Name.Substring(0, file.Name.Length - 4));
                     }
-                    if (info5.Name.IndexOf(".rep") > 0 & info5.Name.EndsWith(".rep"))
+                    if (file.Name.IndexOf(".rep") > 0 & file.Name.EndsWith(".rep"))
                     {
-                        PModel.Items.Add(info5.Name.Substring(0, info5.Name.Length - 4));
+                        PModel.Items.Add(file.Name.Substring(0, file.Name.Length - 4));
                     }
                 }
                 StoveComboBox.Text = Pub.StoveName;
@@ -163,8 +163,8 @@ namespace CALSAVO
         {
             Pub.MCurveInterface.TopMost = false;
             Pub.ReplaceName = this.PModel.Text;
-            string str = this.TFilePath.Text.Trim();
-            if (!Directory.Exists(str))
+            string path = this.TFilePath.Text.Trim();
+            if (!Directory.Exists(path))
             {
                 if (Pub.WhichLanguage == 1)
                 {
@@ -236,12 +236,12 @@ namespace CALSAVO
             {
                 // AddDate is cleared first, so every name built below is the typed name alone.
                 this.AddDate = "";
-                str = str + @"\" + this.ProNameBox.Text.Trim() + ".tesd";
+                path = path + @"\" + this.ProNameBox.Text.Trim() + ".tesd";
                 // An existing .tesd of the same name stops the save, so an earlier recording is
                 // never overwritten and the user must enter another name.
                 try
                 {
-                    if (File.Exists(str))
+                    if (File.Exists(path))
                     {
                         if (Pub.WhichLanguage == 1)
                         {
@@ -509,18 +509,18 @@ namespace CALSAVO
 
         private void GetChannelsColor()
         {
-            int num;
-            int num2;
-            int num3;
+            int red;
+            int green;
+            int blue;
             string path = System.Windows.Forms.Application.StartupPath;
             path = path + @"\Data\channelscolor.txt";
             StreamReader reader = new StreamReader(path, Encoding.Default);
             for (int i = 0; reader.Peek() > 0; i++)
             {
-                num = Convert.ToInt32(reader.ReadLine());
-                num2 = Convert.ToInt32(reader.ReadLine());
-                num3 = Convert.ToInt32(reader.ReadLine());
-                Pub.GradeColor[i] = Color.FromArgb(num, num2, num3);
+                red = Convert.ToInt32(reader.ReadLine());
+                green = Convert.ToInt32(reader.ReadLine());
+                blue = Convert.ToInt32(reader.ReadLine());
+                Pub.GradeColor[i] = Color.FromArgb(red, green, blue);
             }
             reader.Close();
         }
@@ -872,39 +872,39 @@ namespace CALSAVO
         /// </summary>
         private void InitTree()
         {
-            TreeNode node = this.treeView1.Nodes[0];
-            node.Expand();
-            TreeNode node2 = null;
-            TreeNode node3 = null;
-            foreach (TreeNode node4 in node.Nodes)
+            TreeNode ndDesk = this.treeView1.Nodes[0];
+            ndDesk.Expand();
+            TreeNode ndMyComputer = null;
+            TreeNode ndMyDocument = null;
+            foreach (TreeNode nd in ndDesk.Nodes)
             {
-                if (node4.Name == "ndMyComputer")
+                if (nd.Name == "ndMyComputer")
                 {
-                    node2 = node4;
+                    ndMyComputer = nd;
                 }
-                if (node4.Name == "ndMyDocument")
+                if (nd.Name == "ndMyDocument")
                 {
-                    node3 = node4;
+                    ndMyDocument = nd;
                 }
             }
-            DriveInfo[] dirpath = DriveInfo.GetDrives();
-            foreach (DriveInfo info in dirpath)
+            DriveInfo[] drives = DriveInfo.GetDrives();
+            foreach (DriveInfo drive in drives)
             {
-                TreeNode node5 = new TreeNode(info.Name);
-                node5.ImageKey = "driver.ico";
-                node5.SelectedImageKey = "driver.ico";
-                node5.Tag = info.RootDirectory.FullName;
-                node2.Nodes.Add(node5);
+                TreeNode ndDrv = new TreeNode(drive.Name);
+                ndDrv.ImageKey = "driver.ico";
+                ndDrv.SelectedImageKey = "driver.ico";
+                ndDrv.Tag = drive.RootDirectory.FullName;
+                ndMyComputer.Nodes.Add(ndDrv);
             }
             string folderPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-            DirectoryInfo info2 = new DirectoryInfo(folderPath);
-            foreach (DirectoryInfo info3 in info2.GetDirectories())
+            DirectoryInfo personalDir = new DirectoryInfo(folderPath);
+            foreach (DirectoryInfo dir in personalDir.GetDirectories())
             {
-                TreeNode node6 = new TreeNode(info3.Name);
-                node6.ImageKey = "folder.ico";
-                node6.SelectedImageKey = "folder.ico";
-                node6.Tag = info3.FullName;
-                node3.Nodes.Add(node6);
+                TreeNode ndDir = new TreeNode(dir.Name);
+                ndDir.ImageKey = "folder.ico";
+                ndDir.SelectedImageKey = "folder.ico";
+                ndDir.Tag = dir.FullName;
+                ndMyDocument.Nodes.Add(ndDir);
             }
         }
 
@@ -1128,11 +1128,11 @@ namespace CALSAVO
                 {
                     if (node.Tag != null && node.Nodes.Count == 0)
                     {
-                        DirectoryInfo info = new DirectoryInfo(node.Tag.ToString());
+                        DirectoryInfo dir = new DirectoryInfo(node.Tag.ToString());
                         DirectoryInfo[] directories = null;
                         try
                         {
-                            directories = info.GetDirectories();
+                            directories = dir.GetDirectories();
                         }
                         catch (IOException)
                         {
@@ -1142,13 +1142,13 @@ namespace CALSAVO
                         }
                         if (directories != null)
                         {
-                            foreach (DirectoryInfo info2 in directories)
+                            foreach (DirectoryInfo subDir in directories)
                             {
-                                TreeNode node2 = new TreeNode(info2.Name);
-                                node2.ImageKey = "folder.ico";
-                                node2.SelectedImageKey = "folder.ico";
-                                node2.Tag = info2.FullName;
-                                node.Nodes.Add(node2);
+                                TreeNode ndDir = new TreeNode(subDir.Name);
+                                ndDir.ImageKey = "folder.ico";
+                                ndDir.SelectedImageKey = "folder.ico";
+                                ndDir.Tag = subDir.FullName;
+                                node.Nodes.Add(ndDir);
                             }
                         }
                     }
