@@ -482,19 +482,19 @@ namespace CALSAVO
             try
             {
                 StreamReader reader = new StreamReader(new FileStream(patch, FileMode.Open, FileAccess.Read), Encoding.GetEncoding("utf-8"));
-                string str = reader.ReadLine();
+                string line = reader.ReadLine();
                 StringBuilder builder = new StringBuilder();
-                for (int i = 1; str != null; i++)
+                for (int i = 1; line != null; i++)
                 {
-                    builder.Append(str + "\r\n");
+                    builder.Append(line + "\r\n");
                     if (i != (curLine - 1))
                     {
-                        str = reader.ReadLine();
+                        line = reader.ReadLine();
                     }
                     else
                     {
                         reader.ReadLine();
-                        str = newLineValue;
+                        line = newLineValue;
                     }
                 }
                 reader.Close();
