@@ -968,8 +968,7 @@ namespace CALSAVO
             {
                 Pub.strFileName = System.Windows.Forms.Application.StartupPath + @"\ReplaceModle\" + Pub.ReplaceName + ".rmo";
             }
-            StreamReader reader = null;
-            reader = new StreamReader(Pub.strFileName, Encoding.UTF8);
+            StreamReader reader = new StreamReader(Pub.strFileName, Encoding.UTF8);
             Pub.NMaxX = Convert.ToInt32(reader.ReadLine());
             Pub.channels2 = Convert.ToInt32(reader.ReadLine());
             reader.ReadLine();
@@ -1110,8 +1109,7 @@ namespace CALSAVO
             // detects. A folder name with non-ASCII characters therefore reads back the same
             // despite that reader's Encoding.Default.
             StreamWriter writer = new StreamWriter(System.Windows.Forms.Application.StartupPath + @"\Data\LastDownLoadFile.las", false, Encoding.UTF8);
-            string str = this.TFilePath.Text + "\r\n";
-            writer.Write(str);
+            writer.Write(this.TFilePath.Text + "\r\n");
             writer.Close();
         }
 
