@@ -84,8 +84,7 @@ namespace CALSAVO
 					Pub.MsgboxContent = SmessageNotFilename;
 					Pub.MsgboxSure = "確定";
 				}
-				Form form = new MsgForm();
-				form.ShowDialog();
+				new MsgForm().ShowDialog();
 			}
 			else
 			{
@@ -109,8 +108,7 @@ namespace CALSAVO
 						Pub.MsgboxContent = "產品名稱不能為空!";
 						Pub.MsgboxSure = "確定";
 					}
-					Form form2 = new MsgForm();
-					form2.ShowDialog();
+					new MsgForm().ShowDialog();
 					PName.Focus();
 				}
 				else
@@ -139,8 +137,7 @@ namespace CALSAVO
 								Pub.MsgboxContent = "檔案名已經存在,請輸入一個新的名字!";
 								Pub.MsgboxSure = "確定";
 							}
-							Form form3 = new MsgForm();
-							form3.ShowDialog();
+							new MsgForm().ShowDialog();
 							return;
 						}
 					}
