@@ -196,24 +196,24 @@ namespace CALSAVO
                 FileListView.Invoke(new MethodInvoker(FileDetail));
                 return;
             }
-            string s = null;
+            string fileName = null;
             int intRow = 0;
             // RowCount - 1 leaves out the trailing placeholder row, which has no file name.
             while (FileListView.RowCount > 0 & FileListView.RowCount - 1 > intRow)
             {
                 try
                 {
-                    s = FileListView.Rows[intRow].Cells[0].Value.ToString();
-                    s = this.TFilePath.Text + "\\" + s;
+                    fileName = FileListView.Rows[intRow].Cells[0].Value.ToString();
+                    fileName = this.TFilePath.Text + "\\" + fileName;
                 }
                 catch
                 { };
                 // A missing file ends the whole pass, so the rows after it keep only the name and
                 // creation date.
-                if (!File.Exists(s))
+                if (!File.Exists(fileName))
                     return;
                 StreamReader sr = null;
-                sr = new StreamReader(s, System.Text.Encoding.UTF8);
+                sr = new StreamReader(fileName, System.Text.Encoding.UTF8);
                 try
                 {
                     //获取通道数
@@ -405,11 +405,11 @@ namespace CALSAVO
         private void GetChannelsColor()
         {
             int ARGB_R, ARGB_G, ARGB_B;
-            string strR;
-            strR = System.Windows.Forms.Application.StartupPath;
-            strR += @"\Data\channelscolor.txt";
+            string path;
+            path = System.Windows.Forms.Application.StartupPath;
+            path += @"\Data\channelscolor.txt";
 
-            StreamReader sr = new StreamReader(strR, System.Text.Encoding.Default);
+            StreamReader sr = new StreamReader(path, System.Text.Encoding.Default);
             //获取默认的炉子颜色
             int i = 0;
             while (sr.Peek() > 0)
@@ -501,33 +501,33 @@ namespace CALSAVO
         public void JustFile()
         {
             OK1 = 0; OK2 = 0; OK3 = 0; OK4 = 0; OK5 = 0; OK6 = 0; OK7 = 0; OK8 = 0; OK9 = 0; OK10 = 0; OK11 = 0; OK12 = 0; OK13 = 0; OK14 = 0; OK15 = 0;
-            StreamReader fi = null;
+            StreamReader reader = null;
             string s;
             try
             {
                 s = string.Empty;
-                fi = new StreamReader(Pub.strFileName + ".pa");
-                string pattern = fi.ReadToEnd();
-                string[] filte = Regex.Split(pattern, "\r\n");
+                reader = new StreamReader(Pub.strFileName + ".pa");
+                string text = reader.ReadToEnd();
+                string[] lines = Regex.Split(text, "\r\n");
 
-                for (int i = 0; i < filte.Length; i++)
+                for (int i = 0; i < lines.Length; i++)
                 {
 
-                    if (filte[i] == "Stove") OK1 = 1;
-                    if (filte[i] == "StoveParas") OK2 = 1;
-                    if (filte[i] == "Craft") OK3 = 1;
-                    if (filte[i] == "Endcraft") OK4 = 1;
-                    if (filte[i] == "IntempView") OK5 = 1;
-                    if (filte[i] == "BetweentempView") OK6 = 1;
-                    if (filte[i] == "EndBetweentempView") OK7 = 1;
-                    if (filte[i] == "ProductString") OK8 = 1;
-                    if (filte[i] == "Endproductstring") OK9 = 1;
-                    if (filte[i] == "ReplaceTest") OK10 = 1;
-                    if (filte[i] == "EndReplaceTest") OK11 = 1;
-                    if (filte[i] == "Channels") OK12 = 1;
-                    if (filte[i] == "Endchannels") OK13 = 1;
-                    if (filte[i] == "ReportSet") OK14 = 1;
-                    if (filte[i] == "Endreportset") OK15 = 1;
+                    if (lines[i] == "Stove") OK1 = 1;
+                    if (lines[i] == "StoveParas") OK2 = 1;
+                    if (lines[i] == "Craft") OK3 = 1;
+                    if (lines[i] == "Endcraft") OK4 = 1;
+                    if (lines[i] == "IntempView") OK5 = 1;
+                    if (lines[i] == "BetweentempView") OK6 = 1;
+                    if (lines[i] == "EndBetweentempView") OK7 = 1;
+                    if (lines[i] == "ProductString") OK8 = 1;
+                    if (lines[i] == "Endproductstring") OK9 = 1;
+                    if (lines[i] == "ReplaceTest") OK10 = 1;
+                    if (lines[i] == "EndReplaceTest") OK11 = 1;
+                    if (lines[i] == "Channels") OK12 = 1;
+                    if (lines[i] == "Endchannels") OK13 = 1;
+                    if (lines[i] == "ReportSet") OK14 = 1;
+                    if (lines[i] == "Endreportset") OK15 = 1;
 
                 }
             }
@@ -537,7 +537,7 @@ namespace CALSAVO
             }
             try
             {
-                fi.Close();
+                reader.Close();
             }
             catch
             { }
@@ -922,17 +922,17 @@ namespace CALSAVO
         /// <param name="e"></param>
         private void BDetail_Click(object sender, System.EventArgs e)
         {
-            string s = null;
+            string fileName = null;
             if (FileListView.RowCount > 0)
             {
                 for (int intRow = 0; intRow < FileListView.RowCount - 1; intRow++)
                 {
-                    s = FileListView.Rows[intRow].Cells[0].Value.ToString();
-                    s = this.TFilePath.Text + "\\" + s;
-                    if (!File.Exists(s))
+                    fileName = FileListView.Rows[intRow].Cells[0].Value.ToString();
+                    fileName = this.TFilePath.Text + "\\" + fileName;
+                    if (!File.Exists(fileName))
                         return;
                     StreamReader sr = null;
-                    sr = new StreamReader(s, System.Text.Encoding.UTF8);
+                    sr = new StreamReader(fileName, System.Text.Encoding.UTF8);
                     //获取通道数
                     Convert.ToInt32(sr.ReadLine());
                     //获取炉子数
