@@ -212,8 +212,7 @@ namespace CALSAVO
                 // creation date.
                 if (!File.Exists(fileName))
                     return;
-                StreamReader sr = null;
-                sr = new StreamReader(fileName, System.Text.Encoding.UTF8);
+                StreamReader sr = new StreamReader(fileName, System.Text.Encoding.UTF8);
                 try
                 {
                     //获取通道数
@@ -502,10 +501,8 @@ namespace CALSAVO
         {
             OK1 = 0; OK2 = 0; OK3 = 0; OK4 = 0; OK5 = 0; OK6 = 0; OK7 = 0; OK8 = 0; OK9 = 0; OK10 = 0; OK11 = 0; OK12 = 0; OK13 = 0; OK14 = 0; OK15 = 0;
             StreamReader reader = null;
-            string s;
             try
             {
-                s = string.Empty;
                 reader = new StreamReader(Pub.strFileName + ".pa");
                 string text = reader.ReadToEnd();
                 string[] lines = Regex.Split(text, "\r\n");
@@ -634,8 +631,7 @@ namespace CALSAVO
                 Pub.MsgboxCancel = "取消";
                 Pub.MsgboxSure = "確定";
             }
-            Form f1 = new MsgForm();
-            f1.ShowDialog();
+            new MsgForm().ShowDialog();
             // MsgForm returns the user's choice through Pub.MsgboxResult, and only "Yes" deletes
             // anything.
             if (Pub.MsgboxResult == "Yes")
@@ -931,8 +927,7 @@ namespace CALSAVO
                     fileName = this.TFilePath.Text + "\\" + fileName;
                     if (!File.Exists(fileName))
                         return;
-                    StreamReader sr = null;
-                    sr = new StreamReader(fileName, System.Text.Encoding.UTF8);
+                    StreamReader sr = new StreamReader(fileName, System.Text.Encoding.UTF8);
                     //获取通道数
                     Convert.ToInt32(sr.ReadLine());
                     //获取炉子数
