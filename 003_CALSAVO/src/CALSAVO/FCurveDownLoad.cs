@@ -361,9 +361,9 @@ namespace CALSAVO
         /// <summary>
         /// 读取炉子
         /// </summary>
-        /// <param name="ChannalName">炉子名</param>
+        /// <param name="channelIndex">炉子名</param>
         /// <returns>所有采集点数</returns>
-        private double[] GetOneChannelDatas(int ChannalName)///读一个通道的所有数据
+        private double[] GetOneChannelDatas(int channelIndex)///读一个通道的所有数据
         {
             double[] _chdatas = (double[])Array.CreateInstance(typeof(double), new long[1] { Pub.NMaxX });
             try
@@ -375,7 +375,7 @@ namespace CALSAVO
                 sr.ReadLine();
                 sr.ReadLine();
                 double[] mdata = new double[Pub.NMaxX * 100];
-                for (long i = 0; i <= Pub.NMaxX * (ChannalName + 1) - 1; i++)
+                for (long i = 0; i <= Pub.NMaxX * (channelIndex + 1) - 1; i++)
                 {
                     try
                     {
@@ -384,7 +384,7 @@ namespace CALSAVO
                     catch { };
                 }
                 long j = 0;
-                for (long i = Pub.NMaxX * (ChannalName); i <= Pub.NMaxX * (ChannalName + 1) - 1; i++)
+                for (long i = Pub.NMaxX * (channelIndex); i <= Pub.NMaxX * (channelIndex + 1) - 1; i++)
                 {
                     _chdatas[j] = mdata[i];
                     j++;
