@@ -75,40 +75,40 @@ namespace CALSAVO
             catch
             {
             }
-            System.IO.FileInfo[] fileInfo = null;
+            System.IO.FileInfo[] files = null;
             try
             {
-                fileInfo = info.GetFiles();
+                files = info.GetFiles();
             }
             catch
             {
             }
-            if (fileInfo != null)
+            if (files != null)
             {
                 StoveComboBox.Items.Clear();
                 CraftCombox.Items.Clear();
                 PName.Items.Clear();
                 PModel.Items.Clear();
-                foreach (System.IO.FileInfo info5 in fileInfo)
+                foreach (System.IO.FileInfo file in files)
                 {
                     // The extension must follow the first character and end the name, and the last
                     // four characters are stripped, so "a.sto" is listed as "a" and "a.sto.bak"
                     // is not listed.
-                    if (info5.Name.IndexOf(".sto") > 0 & info5.Name.EndsWith(".sto"))
+                    if (file.Name.IndexOf(".sto") > 0 & file.Name.EndsWith(".sto"))
                     {
-                        StoveComboBox.Items.Add(info5.Name.Substring(0, info5.Name.Length - 4));
+                        StoveComboBox.Items.Add(file.Name.Substring(0, file.Name.Length - 4));
                     }
-                    if (info5.Name.IndexOf(".cra") > 0 & info5.Name.EndsWith(".cra"))
+                    if (file.Name.IndexOf(".cra") > 0 & file.Name.EndsWith(".cra"))
                     {
-                        CraftCombox.Items.Add(info5.Name.Substring(0, info5.Name.Length - 4));
+                        CraftCombox.Items.Add(file.Name.Substring(0, file.Name.Length - 4));
                     }
-                    if (info5.Name.IndexOf(".pro") > 0 & info5.Name.EndsWith(".pro"))
+                    if (file.Name.IndexOf(".pro") > 0 & file.Name.EndsWith(".pro"))
                     {
-                        PName.Items.Add(info5.Name.Substring(0, info5.Name.Length - 4));
+                        PName.Items.Add(file.Name.Substring(0, file.Name.Length - 4));
                     }
-                    if (info5.Name.IndexOf(".rep") > 0 & info5.Name.EndsWith(".rep"))
+                    if (file.Name.IndexOf(".rep") > 0 & file.Name.EndsWith(".rep"))
                     {
-                        PModel.Items.Add(info5.Name.Substring(0, info5.Name.Length - 4));
+                        PModel.Items.Add(file.Name.Substring(0, file.Name.Length - 4));
                     }
                 }
                 StoveComboBox.Text = Pub.StoveName;
@@ -163,8 +163,8 @@ namespace CALSAVO
         {
             Pub.MCurveInterface.TopMost = false;
             Pub.ReplaceName = this.PModel.Text;
-            string str = this.TFilePath.Text.Trim();
-            if (!Directory.Exists(str))
+            string path = this.TFilePath.Text.Trim();
+            if (!Directory.Exists(path))
             {
                 if (Pub.WhichLanguage == 1)
                 {
@@ -236,12 +236,12 @@ namespace CALSAVO
             {
                 // AddDate is cleared first, so every name built below is the typed name alone.
                 this.AddDate = "";
-                str = str + @"\" + this.ProNameBox.Text.Trim() + ".tesd";
+                path = path + @"\" + this.ProNameBox.Text.Trim() + ".tesd";
                 // An existing .tesd of the same name stops the save, so an earlier recording is
                 // never overwritten and the user must enter another name.
                 try
                 {
-                    if (File.Exists(str))
+                    if (File.Exists(path))
                     {
                         if (Pub.WhichLanguage == 1)
                         {
@@ -482,19 +482,19 @@ namespace CALSAVO
             try
             {
                 StreamReader reader = new StreamReader(new FileStream(patch, FileMode.Open, FileAccess.Read), Encoding.GetEncoding("utf-8"));
-                string str = reader.ReadLine();
+                string line = reader.ReadLine();
                 StringBuilder builder = new StringBuilder();
-                for (int i = 1; str != null; i++)
+                for (int i = 1; line != null; i++)
                 {
-                    builder.Append(str + "\r\n");
+                    builder.Append(line + "\r\n");
                     if (i != (curLine - 1))
                     {
-                        str = reader.ReadLine();
+                        line = reader.ReadLine();
                     }
                     else
                     {
                         reader.ReadLine();
-                        str = newLineValue;
+                        line = newLineValue;
                     }
                 }
                 reader.Close();
@@ -509,18 +509,18 @@ namespace CALSAVO
 
         private void GetChannelsColor()
         {
-            int num;
-            int num2;
-            int num3;
+            int red;
+            int green;
+            int blue;
             string path = System.Windows.Forms.Application.StartupPath;
             path = path + @"\Data\channelscolor.txt";
             StreamReader reader = new StreamReader(path, Encoding.Default);
             for (int i = 0; reader.Peek() > 0; i++)
             {
-                num = Convert.ToInt32(reader.ReadLine());
-                num2 = Convert.ToInt32(reader.ReadLine());
-                num3 = Convert.ToInt32(reader.ReadLine());
-                Pub.GradeColor[i] = Color.FromArgb(num, num2, num3);
+                red = Convert.ToInt32(reader.ReadLine());
+                green = Convert.ToInt32(reader.ReadLine());
+                blue = Convert.ToInt32(reader.ReadLine());
+                Pub.GradeColor[i] = Color.FromArgb(red, green, blue);
             }
             reader.Close();
         }
@@ -872,39 +872,39 @@ namespace CALSAVO
         /// </summary>
         private void InitTree()
         {
-            TreeNode node = this.treeView1.Nodes[0];
-            node.Expand();
-            TreeNode node2 = null;
-            TreeNode node3 = null;
-            foreach (TreeNode node4 in node.Nodes)
+            TreeNode ndDesk = this.treeView1.Nodes[0];
+            ndDesk.Expand();
+            TreeNode ndMyComputer = null;
+            TreeNode ndMyDocument = null;
+            foreach (TreeNode nd in ndDesk.Nodes)
             {
-                if (node4.Name == "ndMyComputer")
+                if (nd.Name == "ndMyComputer")
                 {
-                    node2 = node4;
+                    ndMyComputer = nd;
                 }
-                if (node4.Name == "ndMyDocument")
+                if (nd.Name == "ndMyDocument")
                 {
-                    node3 = node4;
+                    ndMyDocument = nd;
                 }
             }
-            DriveInfo[] dirpath = DriveInfo.GetDrives();
-            foreach (DriveInfo info in dirpath)
+            DriveInfo[] drives = DriveInfo.GetDrives();
+            foreach (DriveInfo drive in drives)
             {
-                TreeNode node5 = new TreeNode(info.Name);
-                node5.ImageKey = "driver.ico";
-                node5.SelectedImageKey = "driver.ico";
-                node5.Tag = info.RootDirectory.FullName;
-                node2.Nodes.Add(node5);
+                TreeNode ndDrv = new TreeNode(drive.Name);
+                ndDrv.ImageKey = "driver.ico";
+                ndDrv.SelectedImageKey = "driver.ico";
+                ndDrv.Tag = drive.RootDirectory.FullName;
+                ndMyComputer.Nodes.Add(ndDrv);
             }
             string folderPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-            DirectoryInfo info2 = new DirectoryInfo(folderPath);
-            foreach (DirectoryInfo info3 in info2.GetDirectories())
+            DirectoryInfo personalDir = new DirectoryInfo(folderPath);
+            foreach (DirectoryInfo dir in personalDir.GetDirectories())
             {
-                TreeNode node6 = new TreeNode(info3.Name);
-                node6.ImageKey = "folder.ico";
-                node6.SelectedImageKey = "folder.ico";
-                node6.Tag = info3.FullName;
-                node3.Nodes.Add(node6);
+                TreeNode ndDir = new TreeNode(dir.Name);
+                ndDir.ImageKey = "folder.ico";
+                ndDir.SelectedImageKey = "folder.ico";
+                ndDir.Tag = dir.FullName;
+                ndMyDocument.Nodes.Add(ndDir);
             }
         }
 
@@ -968,8 +968,7 @@ namespace CALSAVO
             {
                 Pub.strFileName = System.Windows.Forms.Application.StartupPath + @"\ReplaceModle\" + Pub.ReplaceName + ".rmo";
             }
-            StreamReader reader = null;
-            reader = new StreamReader(Pub.strFileName, Encoding.UTF8);
+            StreamReader reader = new StreamReader(Pub.strFileName, Encoding.UTF8);
             Pub.NMaxX = Convert.ToInt32(reader.ReadLine());
             Pub.channels2 = Convert.ToInt32(reader.ReadLine());
             reader.ReadLine();
@@ -997,7 +996,7 @@ namespace CALSAVO
         /// </summary>
         internal static void SaveDownChannel()
         {
-            string str = null;
+            string channelBlocks = null;
             Pub.channels = 0;
             int i;
             for (i = 1; i <= 24; i++)
@@ -1008,70 +1007,70 @@ namespace CALSAVO
                 if (Pub.DownChannelsNum[i - 1] == i)
                 {
                     Pub.channels++;
-                    str = string.Concat(new object[] { str, "1\r\n", Pub.DownAllChannelsName[i], "\r\n", Pub.SName[i], "\r\n", Pub.GradeColor[i - 1].R, "\r\n", Pub.GradeColor[i - 1].G, "\r\n", Pub.GradeColor[i - 1].B, "\r\n1\r\n" });
+                    channelBlocks = string.Concat(new object[] { channelBlocks, "1\r\n", Pub.DownAllChannelsName[i], "\r\n", Pub.SName[i], "\r\n", Pub.GradeColor[i - 1].R, "\r\n", Pub.GradeColor[i - 1].G, "\r\n", Pub.GradeColor[i - 1].B, "\r\n1\r\n" });
                 }
             }
             // After the loop i is 25, so the average row takes GradeColor[24], and GradeColor
             // needs at least 25 entries. With channels 1 and 3 selected, the header reads
             // "Channels" then 3: two channel blocks plus this row.
-            str = str + "2\r\nAvg\r\n\r\n" + Pub.GradeColor[i - 1].R + "\r\n" + Pub.GradeColor[i - 1].G + "\r\n" + Pub.GradeColor[i - 1].B + "\r\n1\r\n";
+            channelBlocks = channelBlocks + "2\r\nAvg\r\n\r\n" + Pub.GradeColor[i - 1].R + "\r\n" + Pub.GradeColor[i - 1].G + "\r\n" + Pub.GradeColor[i - 1].B + "\r\n1\r\n";
             Pub.channels++;
-            string str2 = "Channels\r\n" + Pub.channels + "\r\n";
-            str2 = str2 + str;
-            string str3 = string.Empty;
+            string channelSection = "Channels\r\n" + Pub.channels + "\r\n";
+            channelSection = channelSection + channelBlocks;
+            string output = string.Empty;
             StreamReader reader = new StreamReader(Pub.strFileNameBefore + ".pa");
             string input = reader.ReadToEnd();
             // Splitting on "\r\n" means a template with bare "\n" line endings gives a single
             // element, and neither marker is found.
-            string[] strArray = Regex.Split(input, "\r\n");
+            string[] lines = Regex.Split(input, "\r\n");
             int index = 0;
-            int num3 = 0;
-            bool flag = false;
+            int lineNumber = 0;
+            bool inStove = false;
             // Keeps lines from "Stove" up to, but not including, the first "Channels" line, and
             // drops lines before "Stove". Without a "Channels" line, index stays 0, every line
             // from "Stove" on is kept and no channel block is written.
-            foreach (string str5 in strArray)
+            foreach (string line in lines)
             {
-                num3++;
-                if (str5 == "Stove")
+                lineNumber++;
+                if (line == "Stove")
                 {
-                    flag = true;
+                    inStove = true;
                 }
-                if ((str5 != "Channels") && (flag != false))
+                if ((line != "Channels") && (inStove != false))
                 {
-                    str3 = str3 + str5 + "\r\n";
+                    output = output + line + "\r\n";
                 }
-                else if (str5 == "Channels")
+                else if (line == "Channels")
                 {
-                    // num3 is the 1-based position of "Channels", which is the 0-based index of
+                    // lineNumber is the 1-based position of "Channels", which is the 0-based index of
                     // the line after it, so the search below starts past the old header.
-                    index = num3;
+                    index = lineNumber;
                     break;
                 }
             }
             if (index > 0)
             {
-                str3 = str3 + str2;
+                output = output + channelSection;
                 // The template must hold an "Endchannels" line after "Channels", because this
                 // search has no other stop before running past the array. Copying resumes at that
                 // line, so it is kept in the output.
-                for (i = index; i <= strArray.Length; i++)
+                for (i = index; i <= lines.Length; i++)
                 {
-                    if (strArray[i] == "Endchannels")
+                    if (lines[i] == "Endchannels")
                     {
                         index = i;
                         break;
                     }
                 }
-                for (i = index; i < strArray.Length; i++)
+                for (i = index; i < lines.Length; i++)
                 {
-                    str3 = str3 + strArray[i] + "\r\n";
+                    output = output + lines[i] + "\r\n";
                 }
             }
             reader.Close();
             string path = Pub.DownTempFilePath + @"\MidMa.mx";
             StreamWriter writer = new StreamWriter(path);
-            writer.Write(str3);
+            writer.Write(output);
             writer.Close();
         }
 
@@ -1110,8 +1109,7 @@ namespace CALSAVO
             // detects. A folder name with non-ASCII characters therefore reads back the same
             // despite that reader's Encoding.Default.
             StreamWriter writer = new StreamWriter(System.Windows.Forms.Application.StartupPath + @"\Data\LastDownLoadFile.las", false, Encoding.UTF8);
-            string str = this.TFilePath.Text + "\r\n";
-            writer.Write(str);
+            writer.Write(this.TFilePath.Text + "\r\n");
             writer.Close();
         }
 
@@ -1128,11 +1126,11 @@ namespace CALSAVO
                 {
                     if (node.Tag != null && node.Nodes.Count == 0)
                     {
-                        DirectoryInfo info = new DirectoryInfo(node.Tag.ToString());
+                        DirectoryInfo dir = new DirectoryInfo(node.Tag.ToString());
                         DirectoryInfo[] directories = null;
                         try
                         {
-                            directories = info.GetDirectories();
+                            directories = dir.GetDirectories();
                         }
                         catch (IOException)
                         {
@@ -1142,13 +1140,13 @@ namespace CALSAVO
                         }
                         if (directories != null)
                         {
-                            foreach (DirectoryInfo info2 in directories)
+                            foreach (DirectoryInfo subDir in directories)
                             {
-                                TreeNode node2 = new TreeNode(info2.Name);
-                                node2.ImageKey = "folder.ico";
-                                node2.SelectedImageKey = "folder.ico";
-                                node2.Tag = info2.FullName;
-                                node.Nodes.Add(node2);
+                                TreeNode ndDir = new TreeNode(subDir.Name);
+                                ndDir.ImageKey = "folder.ico";
+                                ndDir.SelectedImageKey = "folder.ico";
+                                ndDir.Tag = subDir.FullName;
+                                node.Nodes.Add(ndDir);
                             }
                         }
                     }
