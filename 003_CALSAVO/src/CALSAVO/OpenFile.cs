@@ -151,8 +151,7 @@ namespace CALSAVO
                 {
                     return;
                 }
-                StreamReader reader = null;
-                reader = new StreamReader(str, Encoding.UTF8);
+                StreamReader reader = new StreamReader(str, Encoding.UTF8);
                 try
                 {
                     Convert.ToInt32(reader.ReadLine());
@@ -288,7 +287,6 @@ namespace CALSAVO
         /// </summary>
         private string GetFileSize(FileInfo file)
         {
-            string str = null;
             long length = file.Length;
             if (length >= 0x40000000L)
             {
@@ -534,8 +532,7 @@ namespace CALSAVO
             DataGridViewCellStyle style3 = new DataGridViewCellStyle();
             TreeNode node = new TreeNode("我的文档");
             TreeNode node2 = new TreeNode("我的电脑");
-            string nodeName = "文件管理";
-            TreeNode node3 = new TreeNode(nodeName, new TreeNode[] { node, node2 });
+            TreeNode node3 = new TreeNode("文件管理", new TreeNode[] { node, node2 });
             ComponentResourceManager manager = new ComponentResourceManager(typeof(OpenFile));
             DataGridViewCellStyle style4 = new DataGridViewCellStyle();
             DataGridViewCellStyle style5 = new DataGridViewCellStyle();
