@@ -133,25 +133,25 @@ namespace CALSAVO
                 this.FileListView.Invoke(new MethodInvoker(this.FileDetail));
                 return;
             }
-            string str = null;
+            string fileName = null;
             int index = 0;
             while ((this.FileListView.RowCount > 0) && ((this.FileListView.RowCount - 1) > index))
             {
                 try
                 {
-                    str = this.FileListView.Rows[index].Cells[0].Value.ToString();
-                    str = this.TFilePath.Text + @"\" + str;
+                    fileName = this.FileListView.Rows[index].Cells[0].Value.ToString();
+                    fileName = this.TFilePath.Text + @"\" + fileName;
                 }
                 catch
                 {
                 }
                 // Stops the whole pass at the first listed name that is no longer on disk. Rows
                 // after it keep their file-system dates.
-                if (!File.Exists(str))
+                if (!File.Exists(fileName))
                 {
                     return;
                 }
-                StreamReader reader = new StreamReader(str, Encoding.UTF8);
+                StreamReader reader = new StreamReader(fileName, Encoding.UTF8);
                 try
                 {
                     Convert.ToInt32(reader.ReadLine());
@@ -196,40 +196,40 @@ namespace CALSAVO
         /// </summary>
         private void InitTree()
         {
-            TreeNode node = this.treeView1.Nodes[0];
-            node.Expand();
-            TreeNode node2 = null;
-            TreeNode node3 = null;
-            foreach (TreeNode node4 in node.Nodes)
+            TreeNode nodeRoot = this.treeView1.Nodes[0];
+            nodeRoot.Expand();
+            TreeNode nodeMyComputer = null;
+            TreeNode nodeMyDoc = null;
+            foreach (TreeNode node in nodeRoot.Nodes)
             {
-                if (node4.Name == "ndMyComputer")
+                if (node.Name == "ndMyComputer")
                 {
-                    node2 = node4;
+                    nodeMyComputer = node;
                 }
-                if (node4.Name == "ndMyDocument")
+                if (node.Name == "ndMyDocument")
                 {
-                    node3 = node4;
+                    nodeMyDoc = node;
                 }
             }
             DriveInfo[] drives = DriveInfo.GetDrives();
-            foreach (DriveInfo info in drives)
+            foreach (DriveInfo drive in drives)
             {
-                TreeNode node5 = new TreeNode(info.Name);
-                node5.ImageKey = "driver.ico";
-                node5.SelectedImageKey = "driver.ico";
-                node5.Tag = info.RootDirectory.FullName;
-                node2.Nodes.Add(node5);
+                TreeNode nodeDrv = new TreeNode(drive.Name);
+                nodeDrv.ImageKey = "driver.ico";
+                nodeDrv.SelectedImageKey = "driver.ico";
+                nodeDrv.Tag = drive.RootDirectory.FullName;
+                nodeMyComputer.Nodes.Add(nodeDrv);
             }
             string folderPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-            DirectoryInfo info2 = new DirectoryInfo(folderPath);
-            DirectoryInfo[] directories = info2.GetDirectories();
-            foreach (DirectoryInfo info3 in directories)
+            DirectoryInfo curDir = new DirectoryInfo(folderPath);
+            DirectoryInfo[] directories = curDir.GetDirectories();
+            foreach (DirectoryInfo dir in directories)
             {
-                TreeNode node6 = new TreeNode(info3.Name);
-                node6.ImageKey = "folder.ico";
-                node6.SelectedImageKey = "folder.ico";
-                node6.Tag = info3.FullName;
-                node3.Nodes.Add(node6);
+                TreeNode node = new TreeNode(dir.Name);
+                node.ImageKey = "folder.ico";
+                node.SelectedImageKey = "folder.ico";
+                node.Tag = dir.FullName;
+                nodeMyDoc.Nodes.Add(node);
             }
         }
 
@@ -255,18 +255,18 @@ namespace CALSAVO
             if (files != null)
             {
                 this.FileListView.Rows.Clear();
-                int num = 0;
-                foreach (FileInfo info3 in files)
+                int row = 0;
+                foreach (FileInfo file in files)
                 {
                     // Lists names containing ".tesd" after the first character, except those
                     // containing ".tesd.pa" or ".tesd.pra".
-                    if (((info3.Name.IndexOf(".tesd") > 0) & (info3.Name.IndexOf(".tesd.pa") <= 0)) && (info3.Name.IndexOf(".tesd.pra") < 0))
+                    if (((file.Name.IndexOf(".tesd") > 0) & (file.Name.IndexOf(".tesd.pa") <= 0)) && (file.Name.IndexOf(".tesd.pra") < 0))
                     {
                         this.FileListView.Rows.Add();
-                        this.FileListView.Rows[num].Cells[0].Value = info3.Name;
-                        this.FileListView.Rows[num].Cells[1].Value = info3.CreationTime.ToShortDateString();
-                        this.FileListView.Rows[num].Cells[2].Value = info3.LastWriteTime.ToShortDateString();
-                        num++;
+                        this.FileListView.Rows[row].Cells[0].Value = file.Name;
+                        this.FileListView.Rows[row].Cells[1].Value = file.CreationTime.ToShortDateString();
+                        this.FileListView.Rows[row].Cells[2].Value = file.LastWriteTime.ToShortDateString();
+                        row++;
                     }
                 }
             }
@@ -394,11 +394,11 @@ namespace CALSAVO
                 // A child that already has its subfolders (an earlier expand) is not loaded again.
                 if ((node.Tag != null) && (node.Nodes.Count == 0))
                 {
-                    DirectoryInfo info = new DirectoryInfo(node.Tag.ToString());
+                    DirectoryInfo curDir = new DirectoryInfo(node.Tag.ToString());
                     DirectoryInfo[] directories = null;
                     try
                     {
-                        directories = info.GetDirectories();
+                        directories = curDir.GetDirectories();
                     }
                     catch (IOException)
                     {
@@ -408,13 +408,13 @@ namespace CALSAVO
                     }
                     if (directories != null)
                     {
-                        foreach (DirectoryInfo info2 in directories)
+                        foreach (DirectoryInfo dir in directories)
                         {
-                            TreeNode node2 = new TreeNode(info2.Name);
-                            node2.ImageKey = "folder.ico";
-                            node2.SelectedImageKey = "folder.ico";
-                            node2.Tag = info2.FullName;
-                            node.Nodes.Add(node2);
+                            TreeNode nodeChild = new TreeNode(dir.Name);
+                            nodeChild.ImageKey = "folder.ico";
+                            nodeChild.SelectedImageKey = "folder.ico";
+                            nodeChild.Tag = dir.FullName;
+                            node.Nodes.Add(nodeChild);
                         }
                     }
                 }
@@ -457,12 +457,12 @@ namespace CALSAVO
                 {
                     int index = 0;
                     this.FileListView.Rows.Clear();
-                    foreach (DirectoryInfo info3 in directories)
+                    foreach (DirectoryInfo dir in directories)
                     {
-                        if (info3.Name.IndexOf(".tesd") > 0)
+                        if (dir.Name.IndexOf(".tesd") > 0)
                         {
                             this.FileListView.Rows.Add();
-                            this.FileListView.Rows[index].Cells[0].Value = info3.Name;
+                            this.FileListView.Rows[index].Cells[0].Value = dir.Name;
                             this.FileListView.Rows[index].Cells[1].Value = "文件夹";
                             this.FileListView.Rows[index].Cells[2].Value = "";
                             index++;
@@ -479,18 +479,18 @@ namespace CALSAVO
                 }
                 if (files != null)
                 {
-                    int num2 = 0;
+                    int row = 0;
                     this.FileListView.Rows.Clear();
-                    foreach (FileInfo info4 in files)
+                    foreach (FileInfo file in files)
                     {
                         // Like InitFileToList, this filter drops ".tesd.pa" and ".tesd.pra" names.
-                        if (((info4.Name.IndexOf(".tesd") > 0) & (info4.Name.IndexOf(".tesd.pa") < 0)) && (info4.Name.IndexOf(".tesd.pra") < 0))
+                        if (((file.Name.IndexOf(".tesd") > 0) & (file.Name.IndexOf(".tesd.pa") < 0)) && (file.Name.IndexOf(".tesd.pra") < 0))
                         {
                             this.FileListView.Rows.Add();
-                            this.FileListView.Rows[num2].Cells[0].Value = info4.Name;
-                            this.FileListView.Rows[num2].Cells[1].Value = info4.CreationTime.ToShortDateString();
-                            this.FileListView.Rows[num2].Cells[2].Value = info4.LastWriteTime.ToShortDateString();
-                            num2++;
+                            this.FileListView.Rows[row].Cells[0].Value = file.Name;
+                            this.FileListView.Rows[row].Cells[1].Value = file.CreationTime.ToShortDateString();
+                            this.FileListView.Rows[row].Cells[2].Value = file.LastWriteTime.ToShortDateString();
+                            row++;
                         }
                     }
                     // Runs synchronously here, so the header reads complete before the handler
