@@ -153,8 +153,7 @@ namespace CALSAVO
                 // A missing file ends the whole scan, not just this row.
                 if (!System.IO.File.Exists(strFileName1)) { return; }
 
-                System.IO.StreamReader PrFile = null;          
-                PrFile = new StreamReader( strFileName1, Encoding.UTF8);
+                System.IO.StreamReader PrFile = new StreamReader( strFileName1, Encoding.UTF8);
 
                 try
                 {
@@ -257,7 +256,7 @@ namespace CALSAVO
 
             try
             {
-                DirectoryInfo[] dirSubs = filedir.GetDirectories();
+                filedir.GetDirectories();
             }
             catch
             { }
@@ -403,7 +402,7 @@ namespace CALSAVO
 
             try
             {
-                DirectoryInfo[] dirSubs = filedir.GetDirectories();
+                filedir.GetDirectories();
             }
             catch
             { }
