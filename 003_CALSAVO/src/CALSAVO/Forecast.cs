@@ -109,7 +109,7 @@ namespace CALSAVO
                 this.ModelDataView.Rows[1].Cells[0].Value = "分区名称";
                 this.ModelDataView.Rows[2].Cells[0].Value = "原始数据";
                 this.ModelDataView.Rows[3].Cells[0].Value = "预测数据";
-                this.ModelDataView.Columns[0].Width = Convert.ToInt32((double)(this.ModelDataView.Columns[0].Width * 1.5));
+                this.ModelDataView.Columns[0].Width = Convert.ToInt32(this.ModelDataView.Columns[0].Width * 1.5);
                 this.PredictButton.Text = "模拟";
                 this.CancelPredict.Text = "复原";
                 this.BQuit.Text = "退出";
@@ -123,7 +123,7 @@ namespace CALSAVO
                 this.ModelDataView.Rows[3].Cells[0].Value = "PredictedData";
                 // English captions are longer: 50 * 2.3 = 115 pixels, against 50 * 1.5 = 75 for
                 // the Chinese texts.
-                this.ModelDataView.Columns[0].Width = Convert.ToInt32((double)(this.ModelDataView.Columns[0].Width * 2.3));
+                this.ModelDataView.Columns[0].Width = Convert.ToInt32(this.ModelDataView.Columns[0].Width * 2.3);
                 this.label1.Text = "Old speed";
                 this.label2.Text = "New speed";
                 this.PredictButton.Text = "Predict";
@@ -139,7 +139,7 @@ namespace CALSAVO
                 this.ModelDataView.Rows[3].Cells[0].Value = "預測資料";
                 this.label1.Text = "原速度";
                 this.label2.Text = "新速度";
-                this.ModelDataView.Columns[0].Width = Convert.ToInt32((double)(this.ModelDataView.Columns[0].Width * 1.5));
+                this.ModelDataView.Columns[0].Width = Convert.ToInt32(this.ModelDataView.Columns[0].Width * 1.5);
                 this.PredictButton.Text = "模擬";
                 this.CancelPredict.Text = "複原";
                 this.BQuit.Text = "退出";
