@@ -95,8 +95,6 @@ namespace CALSAVO
                 ChannelsGridView.Columns[i].SortMode = DataGridViewColumnSortMode.NotSortable;
             }
 
-            string strTemp = string.Empty;
-
             StreamReader oStreamReader = new StreamReader(Pub.strFileName + ".pa");
 
             string aa = oStreamReader.ReadToEnd();
@@ -260,8 +258,6 @@ namespace CALSAVO
             ColorDialog dlg = new ColorDialog();
 
             dlg.ShowDialog();
-
-            string strTemp = "000000" + Convert.ToInt32((dlg.Color.ToArgb()));
 
             Pub.ChannelColorRed = Convert.ToInt32(dlg.Color.R);
             Pub.ChannelColorGreen = Convert.ToInt32(dlg.Color.G);
