@@ -97,28 +97,28 @@ namespace CALSAVO
 
             StreamReader oStreamReader = new StreamReader(Pub.strFileName + ".pa");
 
-            string aa = oStreamReader.ReadToEnd();
+            string pa = oStreamReader.ReadToEnd();
             // Closed before the count is converted, so a file without a readable count does not
             // stay open.
             oStreamReader.Close();
             // Lines are split on CRLF only, and the match below is exact with no trimming.
-            string[] yy = Regex.Split(aa, "\r\n");
+            string[] lines = Regex.Split(pa, "\r\n");
 
-            int nn = 0;
+            int lineNumber = 0;
             int conLine = 0;
-            foreach (string cc in yy)
+            foreach (string line in lines)
             {
-                nn++;
-                if (cc == "Channels")
+                lineNumber++;
+                if (line == "Channels")
                 {
-                    // nn is one-based, so yy[conLine] is the line after "Channels", which holds
-                    // the channel count.
-                    conLine = nn;
+                    // lineNumber is one-based, so lines[conLine] is the line after "Channels",
+                    // which holds the channel count.
+                    conLine = lineNumber;
                     break;
                 }
             }
 
-            int channels = Convert.ToInt32(yy[conLine]);
+            int channels = Convert.ToInt32(lines[conLine]);
             int n = 0;
             // Each channel takes 7 lines: show flag, label, name, R, G, B, width. With conLine 10
             // and 2 channels, i is 11 and then 18. The RGB lines are skipped here; colours come
@@ -129,7 +129,7 @@ namespace CALSAVO
                 // short, the exception is swallowed and that entry is skipped.
                 try
                 {
-                    if (yy[i] == "1")
+                    if (lines[i] == "1")
                     {
                         ChannelsGridView.Rows[n].Cells[0].Value = true;
                     }
@@ -137,7 +137,7 @@ namespace CALSAVO
                     {
                         ChannelsGridView.Rows[n].Cells[0].Value = false;
                     }
-                    if (yy[i + 1] == "")
+                    if (lines[i + 1] == "")
                     {
                         // An empty label becomes "#" plus the one-based channel number, so row 0
                         // shows "#1".
@@ -145,17 +145,17 @@ namespace CALSAVO
                     }
                     else
                     {
-                        ChannelsGridView.Rows[n].Cells[1].Value = yy[i + 1];
+                        ChannelsGridView.Rows[n].Cells[1].Value = lines[i + 1];
                     }
-                    ChannelsGridView.Rows[n].Cells[2].Value = yy[i + 2];
+                    ChannelsGridView.Rows[n].Cells[2].Value = lines[i + 2];
                     ChannelsGridView.Rows[n].Cells[3].Style.BackColor = Pub.GradeColor[n + 1];
-                    if (yy[i + 6] == "")
+                    if (lines[i + 6] == "")
                     {
                         ChannelsGridView.Rows[n].Cells[4].Value = "1";
                     }
                     else
                     {
-                        ChannelsGridView.Rows[n].Cells[4].Value = yy[i + 6];
+                        ChannelsGridView.Rows[n].Cells[4].Value = lines[i + 6];
                     }
                 }
                 catch
@@ -202,19 +202,19 @@ namespace CALSAVO
             StreamReader oStreamReader = new StreamReader(Pub.strFileName + ".pa");
 
             string pa = oStreamReader.ReadToEnd();
-            string[] yy = Regex.Split(pa, "\r\n");
+            string[] lines = Regex.Split(pa, "\r\n");
 
-            int nn = 0;
+            int lineNumber = 0;
             int conLine = 0;
-            foreach (string cc in yy)
+            foreach (string line in lines)
             {
-                nn++;
-                if (cc != "Channels")
+                lineNumber++;
+                if (line != "Channels")
                 {
-                    strTemp = strTemp + cc + "\r\n";
+                    strTemp = strTemp + line + "\r\n";
                     continue;
                 }
-                conLine = nn;
+                conLine = lineNumber;
                 break;
             }
             if (conLine > 0)
@@ -222,9 +222,9 @@ namespace CALSAVO
                 strTemp = strTemp + strAllChannelsValue;
                 int conLineEnd = conLine;
                 // Searching starts at the count line, right after "Channels".
-                for (int i = conLine; i < yy.Length; i++)
+                for (int i = conLine; i < lines.Length; i++)
                 {
-                    if (yy[i] == "Endchannels")
+                    if (lines[i] == "Endchannels")
                     {
                         conLineEnd = i;
                         break;
@@ -232,9 +232,9 @@ namespace CALSAVO
                     continue;
                 }
                 // The last piece is what follows the file's last line break, so it gets none.
-                for (int i = conLineEnd; i < yy.Length; i++)
+                for (int i = conLineEnd; i < lines.Length; i++)
                 {
-                    strTemp = strTemp + yy[i] + (i < yy.Length - 1 ? "\r\n" : "");
+                    strTemp = strTemp + lines[i] + (i < lines.Length - 1 ? "\r\n" : "");
                 }
             }
             // The reader is closed before the writer opens the same path, which it could not do
