@@ -123,8 +123,7 @@ namespace CALSAVO
 			{
 				ProcessingGridView.Rows.Clear();
 				int num = 0;
-				FileInfo[] array = files;
-				foreach (FileInfo fileInfo in array)
+				foreach (FileInfo fileInfo in files)
 				{
 					// Any name ending in ".pro" after its first character is listed. The last four
 					// characters are cut for display, e.g. "BoardA.pro" shows as "BoardA".
@@ -267,8 +266,7 @@ namespace CALSAVO
 			{
 				if (text != "")
 				{
-					FileInfo[] array2 = array;
-					foreach (FileInfo fileInfo in array2)
+					foreach (FileInfo fileInfo in array)
 					{
 						if (fileInfo.Name.ToString().Length >= text.Length && fileInfo.Name.ToString().IndexOf(text) >= 0 && fileInfo.Name.IndexOf(".pro") > 0 && fileInfo.Name.EndsWith(".pro"))
 						{
@@ -281,8 +279,7 @@ namespace CALSAVO
 					return;
 				}
 				ProcessingGridView.Rows.Clear();
-				FileInfo[] array3 = array;
-				foreach (FileInfo fileInfo2 in array3)
+				foreach (FileInfo fileInfo2 in array)
 				{
 					if (fileInfo2.Name.IndexOf(".pro") > 0 & fileInfo2.Name.EndsWith(".pro"))
 					{
