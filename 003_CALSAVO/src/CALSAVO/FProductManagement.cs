@@ -100,8 +100,8 @@ namespace CALSAVO
 
 		private void ProductInit()
 		{
-			string text = Application.StartupPath + "\\Parameters";
-			DirectoryInfo directoryInfo = new DirectoryInfo(text);
+			string folderPath = Application.StartupPath + "\\Parameters";
+			DirectoryInfo directoryInfo = new DirectoryInfo(folderPath);
 			try
 			{
 				directoryInfo.GetDirectories();
@@ -122,18 +122,18 @@ namespace CALSAVO
 			if (files != null)
 			{
 				ProcessingGridView.Rows.Clear();
-				int num = 0;
+				int row = 0;
 				foreach (FileInfo fileInfo in files)
 				{
 					// Any name ending in ".pro" after its first character is listed. The last four
 					// characters are cut for display, e.g. "BoardA.pro" shows as "BoardA".
 					if (fileInfo.Name.IndexOf(".pro") > 0 & fileInfo.Name.EndsWith(".pro"))
 					{
-						// num is the index of the row just added, counted from the Clear above.
+						// row is the index of the row just added, counted from the Clear above.
 						ProcessingGridView.Rows.Add();
-						ProcessingGridView.Rows[num].Cells[0].Value = fileInfo.Name.Substring(0, fileInfo.Name.Length - 4);
-						ProcessingGridView.Rows[num].Cells[1].Value = fileInfo.CreationTime;
-						num++;
+						ProcessingGridView.Rows[row].Cells[0].Value = fileInfo.Name.Substring(0, fileInfo.Name.Length - 4);
+						ProcessingGridView.Rows[row].Cells[1].Value = fileInfo.CreationTime;
+						row++;
 					}
 				}
 			}
@@ -201,12 +201,12 @@ namespace CALSAVO
 			if (Pub.MsgboxResult == "Yes")
 			{
 				BSearchBox.Text.Trim();
-				DataGridViewCell[] array = new DataGridViewCell[ProcessingGridView.SelectedCells.Count];
-				ProcessingGridView.SelectedCells.CopyTo(array, 0);
+				DataGridViewCell[] selectedCells = new DataGridViewCell[ProcessingGridView.SelectedCells.Count];
+				ProcessingGridView.SelectedCells.CopyTo(selectedCells, 0);
 				// Every selected cell deletes its row's file, so several cells in one row delete
 				// the same file more than once. File.Delete does nothing when the file is already
 				// gone.
-				foreach (DataGridViewCell dataGridViewCell in array)
+				foreach (DataGridViewCell dataGridViewCell in selectedCells)
 				{
 					try
 					{
@@ -242,11 +242,11 @@ namespace CALSAVO
 		/// </summary>
 		private void BSearch_Click(object sender, EventArgs e)
 		{
-			string text = BSearchBox.Text.Trim();
-			int num = 0;
+			string searchText = BSearchBox.Text.Trim();
+			int row = 0;
 			ProcessingGridView.Rows.Clear();
-			string text2 = Application.StartupPath + "\\Parameters";
-			DirectoryInfo directoryInfo = new DirectoryInfo(text2);
+			string folderPath = Application.StartupPath + "\\Parameters";
+			DirectoryInfo directoryInfo = new DirectoryInfo(folderPath);
 			try
 			{
 				directoryInfo.GetDirectories();
@@ -254,39 +254,39 @@ namespace CALSAVO
 			catch
 			{
 			}
-			FileInfo[] array = null;
+			FileInfo[] files = null;
 			try
 			{
-				array = directoryInfo.GetFiles();
+				files = directoryInfo.GetFiles();
 			}
 			catch
 			{
 			}
-			if (array != null)
+			if (files != null)
 			{
-				if (text != "")
+				if (searchText != "")
 				{
-					foreach (FileInfo fileInfo in array)
+					foreach (FileInfo fileInfo in files)
 					{
-						if (fileInfo.Name.ToString().Length >= text.Length && fileInfo.Name.ToString().IndexOf(text) >= 0 && fileInfo.Name.IndexOf(".pro") > 0 && fileInfo.Name.EndsWith(".pro"))
+						if (fileInfo.Name.ToString().Length >= searchText.Length && fileInfo.Name.ToString().IndexOf(searchText) >= 0 && fileInfo.Name.IndexOf(".pro") > 0 && fileInfo.Name.EndsWith(".pro"))
 						{
 							ProcessingGridView.Rows.Add();
-							ProcessingGridView.Rows[num].Cells[0].Value = fileInfo.Name.Substring(0, fileInfo.Name.Length - 4);
-							ProcessingGridView.Rows[num].Cells[1].Value = fileInfo.CreationTime;
-							num++;
+							ProcessingGridView.Rows[row].Cells[0].Value = fileInfo.Name.Substring(0, fileInfo.Name.Length - 4);
+							ProcessingGridView.Rows[row].Cells[1].Value = fileInfo.CreationTime;
+							row++;
 						}
 					}
 					return;
 				}
 				ProcessingGridView.Rows.Clear();
-				foreach (FileInfo fileInfo2 in array)
+				foreach (FileInfo fileInfo in files)
 				{
-					if (fileInfo2.Name.IndexOf(".pro") > 0 & fileInfo2.Name.EndsWith(".pro"))
+					if (fileInfo.Name.IndexOf(".pro") > 0 & fileInfo.Name.EndsWith(".pro"))
 					{
 						ProcessingGridView.Rows.Add();
-						ProcessingGridView.Rows[num].Cells[0].Value = fileInfo2.Name.Substring(0, fileInfo2.Name.Length - 4);
-						ProcessingGridView.Rows[num].Cells[1].Value = fileInfo2.CreationTime;
-						num++;
+						ProcessingGridView.Rows[row].Cells[0].Value = fileInfo.Name.Substring(0, fileInfo.Name.Length - 4);
+						ProcessingGridView.Rows[row].Cells[1].Value = fileInfo.CreationTime;
+						row++;
 					}
 				}
 			}
