@@ -113,10 +113,9 @@ namespace CALSAVO
         {
             string tepPath = System.Windows.Forms.Application.StartupPath + @"\Parameters";
             System.IO.DirectoryInfo mDirInfo = new System.IO.DirectoryInfo(tepPath);
-            DirectoryInfo[] mDir = null;
             try
             {
-                mDir = mDirInfo.GetDirectories();
+                mDirInfo.GetDirectories();
             }
             catch
             {
@@ -162,10 +161,9 @@ namespace CALSAVO
             StoveGridView.Rows.Clear();
             string tepPath = System.Windows.Forms.Application.StartupPath + @"\Parameters";
             System.IO.DirectoryInfo mDirInfo = new System.IO.DirectoryInfo(tepPath);
-            DirectoryInfo[] mDir = null;
             try
             {
-                mDir = mDirInfo.GetDirectories();
+                mDirInfo.GetDirectories();
             }
             catch
             {
