@@ -93,13 +93,12 @@ namespace CALSAVO
             string m_RootPath = Application.StartupPath + "\\Parameters";
             DirectoryInfo m_FolderInfo = new DirectoryInfo(m_RootPath);
 
-            DirectoryInfo[] mAllDir = null;
             FileInfo[] mAllFile = null;
 
             // A missing or unreadable folder leaves mAllFile null. The grid is then not cleared
             // and keeps its old rows.
             try
-            { mAllDir = m_FolderInfo.GetDirectories(); }
+            { m_FolderInfo.GetDirectories(); }
             catch { }
             try
             { mAllFile = m_FolderInfo.GetFiles(); }
@@ -136,10 +135,9 @@ namespace CALSAVO
             string m_RootPath = Application.StartupPath + "\\Parameters";
             DirectoryInfo m_FolderInfo = new DirectoryInfo(m_RootPath);
 
-            DirectoryInfo[] mAllDir = null;
             FileInfo[] mAllFile = null;
             try
-            { mAllDir = m_FolderInfo.GetDirectories(); }
+            { m_FolderInfo.GetDirectories(); }
             catch { }
             try
             { mAllFile = m_FolderInfo.GetFiles(); }
@@ -211,8 +209,6 @@ namespace CALSAVO
             // MsgForm reads the Pub.Msgbox fields set above. Only a "Yes" result deletes anything.
             if (Pub.MsgboxResult == "Yes")
             {
-                string m_str = BSearchBox.Text.Trim();
-
                 // A row with both cells selected is visited twice. File.Delete does not throw for
                 // a file that no longer exists, so the second pass does nothing. If the first
                 // delete throws, the .rmo file of that cell is left.
