@@ -154,7 +154,7 @@ namespace CALSAVO
 
         private void BSearch_Click(object sender, EventArgs e)
         {
-            string str = BSearchBox.Text.Trim();
+            string searchText = BSearchBox.Text.Trim();
             int i = 0;
             // The grid is cleared before listing, so a failed listing leaves it empty, unlike
             // StoveInit.
@@ -180,13 +180,13 @@ namespace CALSAVO
 
             if (mFile != null)
             {
-                if (str != "")
+                if (searchText != "")
                 {
                     foreach (FileInfo mf in mFile)
                     {
                         // The match is case-sensitive and uses the full file name, extension
                         // included. Unlike StoveInit, the current stove is not left out.
-                        if (mf.Name.ToString().Length >= str.Length && mf.Name.ToString().IndexOf(str) >= 0 & mf.Name.IndexOf(".sto") > 0 & mf.Name.EndsWith(".sto"))
+                        if (mf.Name.ToString().Length >= searchText.Length && mf.Name.ToString().IndexOf(searchText) >= 0 & mf.Name.IndexOf(".sto") > 0 & mf.Name.EndsWith(".sto"))
                         {
                             StoveGridView.Rows.Add();
                             StoveGridView.Rows[i].Cells[0].Value = mf.Name.Substring(0, mf.Name.Length - 4);
