@@ -129,7 +129,7 @@ namespace CALSAVO
 
         private void BSearch_Click(object sender, EventArgs e)
         {
-            string m_Str = BSearchBox.Text.Trim();
+            string m_SearchText = BSearchBox.Text.Trim();
             int k = 0;
             ProcessingGridView.Rows.Clear();
             string m_RootPath = Application.StartupPath + "\\Parameters";
@@ -145,13 +145,13 @@ namespace CALSAVO
             if (mAllFile != null)
             {
                 // An empty search lists every profile, the same as ProductInit.
-                if (m_Str != "")
+                if (m_SearchText != "")
                 {
                     foreach (FileInfo f in mAllFile)
                     {
                         // The match is a case-sensitive substring test on the full file name
                         // including the extension.
-                        if (f.Name.ToString().Length >= m_Str.Length && f.Name.ToString().IndexOf(m_Str) >= 0 & f.Name.IndexOf(".rep") > 0 & f.Name.EndsWith(".rep"))
+                        if (f.Name.ToString().Length >= m_SearchText.Length && f.Name.ToString().IndexOf(m_SearchText) >= 0 & f.Name.IndexOf(".rep") > 0 & f.Name.EndsWith(".rep"))
                         {
                             ProcessingGridView.Rows.Add();
                             ProcessingGridView.Rows[k].Cells[0].Value = f.Name.Substring(0,f.Name.Length-4); 
