@@ -93,13 +93,12 @@ namespace CALSAVO
             string m_RootPath = Application.StartupPath + "\\Parameters";
             DirectoryInfo m_FolderInfo = new DirectoryInfo(m_RootPath);
 
-            DirectoryInfo[] mAllDir = null;
             FileInfo[] mAllFile = null;
 
             // A missing or unreadable folder leaves mAllFile null. The grid is then not cleared
             // and keeps its old rows.
             try
-            { mAllDir = m_FolderInfo.GetDirectories(); }
+            { m_FolderInfo.GetDirectories(); }
             catch { }
             try
             { mAllFile = m_FolderInfo.GetFiles(); }
@@ -130,16 +129,15 @@ namespace CALSAVO
 
         private void BSearch_Click(object sender, EventArgs e)
         {
-            string m_Str = BSearchBox.Text.Trim();
+            string m_SearchText = BSearchBox.Text.Trim();
             int k = 0;
             ProcessingGridView.Rows.Clear();
             string m_RootPath = Application.StartupPath + "\\Parameters";
             DirectoryInfo m_FolderInfo = new DirectoryInfo(m_RootPath);
 
-            DirectoryInfo[] mAllDir = null;
             FileInfo[] mAllFile = null;
             try
-            { mAllDir = m_FolderInfo.GetDirectories(); }
+            { m_FolderInfo.GetDirectories(); }
             catch { }
             try
             { mAllFile = m_FolderInfo.GetFiles(); }
@@ -147,13 +145,13 @@ namespace CALSAVO
             if (mAllFile != null)
             {
                 // An empty search lists every profile, the same as ProductInit.
-                if (m_Str != "")
+                if (m_SearchText != "")
                 {
                     foreach (FileInfo f in mAllFile)
                     {
                         // The match is a case-sensitive substring test on the full file name
                         // including the extension.
-                        if (f.Name.ToString().Length >= m_Str.Length && f.Name.ToString().IndexOf(m_Str) >= 0 & f.Name.IndexOf(".rep") > 0 & f.Name.EndsWith(".rep"))
+                        if (f.Name.ToString().Length >= m_SearchText.Length && f.Name.ToString().IndexOf(m_SearchText) >= 0 & f.Name.IndexOf(".rep") > 0 & f.Name.EndsWith(".rep"))
                         {
                             ProcessingGridView.Rows.Add();
                             ProcessingGridView.Rows[k].Cells[0].Value = f.Name.Substring(0,f.Name.Length-4); 
@@ -211,8 +209,6 @@ namespace CALSAVO
             // MsgForm reads the Pub.Msgbox fields set above. Only a "Yes" result deletes anything.
             if (Pub.MsgboxResult == "Yes")
             {
-                string m_str = BSearchBox.Text.Trim();
-
                 // A row with both cells selected is visited twice. File.Delete does not throw for
                 // a file that no longer exists, so the second pass does nothing. If the first
                 // delete throws, the .rmo file of that cell is left.

@@ -113,10 +113,9 @@ namespace CALSAVO
         {
             string tepPath = System.Windows.Forms.Application.StartupPath + @"\Parameters";
             System.IO.DirectoryInfo mDirInfo = new System.IO.DirectoryInfo(tepPath);
-            DirectoryInfo[] mDir = null;
             try
             {
-                mDir = mDirInfo.GetDirectories();
+                mDirInfo.GetDirectories();
             }
             catch
             {
@@ -155,17 +154,16 @@ namespace CALSAVO
 
         private void BSearch_Click(object sender, EventArgs e)
         {
-            string str = BSearchBox.Text.Trim();
+            string searchText = BSearchBox.Text.Trim();
             int i = 0;
             // The grid is cleared before listing, so a failed listing leaves it empty, unlike
             // StoveInit.
             StoveGridView.Rows.Clear();
             string tepPath = System.Windows.Forms.Application.StartupPath + @"\Parameters";
             System.IO.DirectoryInfo mDirInfo = new System.IO.DirectoryInfo(tepPath);
-            DirectoryInfo[] mDir = null;
             try
             {
-                mDir = mDirInfo.GetDirectories();
+                mDirInfo.GetDirectories();
             }
             catch
             {
@@ -182,13 +180,13 @@ namespace CALSAVO
 
             if (mFile != null)
             {
-                if (str != "")
+                if (searchText != "")
                 {
                     foreach (FileInfo mf in mFile)
                     {
                         // The match is case-sensitive and uses the full file name, extension
                         // included. Unlike StoveInit, the current stove is not left out.
-                        if (mf.Name.ToString().Length >= str.Length && mf.Name.ToString().IndexOf(str) >= 0 & mf.Name.IndexOf(".sto") > 0 & mf.Name.EndsWith(".sto"))
+                        if (mf.Name.ToString().Length >= searchText.Length && mf.Name.ToString().IndexOf(searchText) >= 0 & mf.Name.IndexOf(".sto") > 0 & mf.Name.EndsWith(".sto"))
                         {
                             StoveGridView.Rows.Add();
                             StoveGridView.Rows[i].Cells[0].Value = mf.Name.Substring(0, mf.Name.Length - 4);
