@@ -18,7 +18,7 @@ namespace CALSAVO
         }
 
         /// <summary>
-        /// 由实测曲线 ChannelData 推算预测曲线 PredictData。Pub.ForecastDate[2k]、[2k+1] 为第 k+1 区的
+        /// 由实测曲线 ChannelData 推算预测曲线 PredictData。Pub.ForecastData[2k]、[2k+1] 为第 k+1 区的
         /// 原温度和新温度，Pub.OldSpeedValue、Pub.NewSpeedValue 为原链速和新链速。规则：
         /// 曲线的采样按时间均分为 Pub.StoveZoneNums 段，第 k 段属于第 k+1 区；
         /// 时间轴乘以 原链速/新链速（链速快，过炉时间短）：PredictPeriod = SamplePeriod × 原链速 / 新链速；
@@ -47,8 +47,8 @@ namespace CALSAVO
                         continue;
                     }
                     int k = i * zones / data.Length;
-                    double oldTemp = Pub.ForecastDate[2 * k];
-                    double newTemp = Pub.ForecastDate[2 * k + 1];
+                    double oldTemp = Pub.ForecastData[2 * k];
+                    double newTemp = Pub.ForecastData[2 * k + 1];
                     double risen = 1;
                     if (oldTemp > data[0])
                     {

@@ -334,12 +334,12 @@ namespace CALSAVO
                 {
                     this.ModelDataView.Rows[3].Cells[i].Value = this.ModelDataView.Rows[2].Cells[i].Value;
                 }
-                Pub.ForecastDate[index] = Convert.ToDouble(this.ModelDataView.Rows[2].Cells[i].Value.ToString());
+                Pub.ForecastData[index] = Convert.ToDouble(this.ModelDataView.Rows[2].Cells[i].Value.ToString());
                 index++;
-                Pub.ForecastDate[index] = Convert.ToDouble(this.ModelDataView.Rows[3].Cells[i].Value.ToString());
+                Pub.ForecastData[index] = Convert.ToDouble(this.ModelDataView.Rows[3].Cells[i].Value.ToString());
                 index++;
             }
-            // Pub speeds and ForecastDate are all set before the curve window is called.
+            // Pub speeds and ForecastData are all set before the curve window is called.
             Pub.MCurveInterface.PredictDataToView();
             Pub.MCurveInterface.PredictButton_Click(sender, e);
         }

@@ -94,7 +94,7 @@ namespace CALSAVO
         public static string SPCFileName;
 
         // 预测
-        public static double[] ForecastDate = new double[200];
+        public static double[] ForecastData = new double[200];
         public static double OldSpeedValue;
         public static double NewSpeedValue;
 
