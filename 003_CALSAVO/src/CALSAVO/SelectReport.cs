@@ -262,9 +262,9 @@ namespace CALSAVO
             cell.UseAscender = true;
             cell.UseDescender = true;
             table.AddCell(cell);
-            for (int i2 = 1; i2 < MakeTable + 1; i2++)
+            for (int zone = 1; zone < MakeTable + 1; zone++)
             {
-                cell = new PdfPCell(new Phrase(i2 < Pub.AllStoveName.Length ? Pub.AllStoveName[i2] : "", headFont)) { MinimumHeight = horizontalHeight, BorderWidthTop = 0f, BorderWidthRight = 0f };
+                cell = new PdfPCell(new Phrase(zone < Pub.AllStoveName.Length ? Pub.AllStoveName[zone] : "", headFont)) { MinimumHeight = horizontalHeight, BorderWidthTop = 0f, BorderWidthRight = 0f };
                 cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                 cell.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                 cell.UseAscender = true;
@@ -277,9 +277,9 @@ namespace CALSAVO
             cell.UseAscender = true;
             cell.UseDescender = true;
             table.AddCell(cell);
-            for (int i3 = 1; i3 < MakeTable + 1; i3++)
+            for (int zone = 1; zone < MakeTable + 1; zone++)
             {
-                cell = new PdfPCell(new Phrase(tempUpTemps[i3-1].ToString(), headFont)) { MinimumHeight = horizontalHeight, BorderWidthRight=0f, BorderWidthTop = 0f };
+                cell = new PdfPCell(new Phrase(tempUpTemps[zone-1].ToString(), headFont)) { MinimumHeight = horizontalHeight, BorderWidthRight=0f, BorderWidthTop = 0f };
                 cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                 cell.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                 cell.UseAscender = true;
@@ -292,15 +292,15 @@ namespace CALSAVO
             cell.UseAscender = true;
             cell.UseDescender = true;
             table.AddCell(cell);
-            for (int i4 = 1; i4 < MakeTable + 1; i4++)
+            for (int zone = 1; zone < MakeTable + 1; zone++)
             {
-                cell = new PdfPCell(new Phrase(tempDownTemps[i4 - 1].ToString(), headFont)) { MinimumHeight = horizontalHeight, BorderWidthBottom = 0f, BorderWidthRight= 0f, BorderWidthTop = 0f };
+                cell = new PdfPCell(new Phrase(tempDownTemps[zone - 1].ToString(), headFont)) { MinimumHeight = horizontalHeight, BorderWidthBottom = 0f, BorderWidthRight= 0f, BorderWidthTop = 0f };
                 cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                 cell.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                 cell.UseAscender = true;
                 cell.UseDescender = true;
                 table.AddCell(cell);
-                widths[i4] = 5;
+                widths[zone] = 5;
             }
             table.SetWidths(widths);
             table.DefaultCell.VerticalAlignment = PdfPCell.ALIGN_CENTER;
@@ -345,12 +345,12 @@ namespace CALSAVO
             cell1.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
             table1.AddCell(cell1);
             widths1[0] = 2;
-            for (int i5 = 1; i5 < WidthTable1; i5++)
+            for (int col = 1; col < WidthTable1; col++)
             {
-                cell1 = new PdfPCell(new Phrase(tempRateTemps[i5 - 1].Trim(), headFont)) { MinimumHeight = (float)horizontalHeight1 };
+                cell1 = new PdfPCell(new Phrase(tempRateTemps[col - 1].Trim(), headFont)) { MinimumHeight = (float)horizontalHeight1 };
                 cell1.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                 cell1.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
-                if (i5 == 0)
+                if (col == 0)
                 {
                     cell1.BorderWidthLeft = 0f;
                 }
@@ -362,26 +362,26 @@ namespace CALSAVO
                 { 
                     cell1.BorderWidthTop = 0f;    
                 }
-                if (i5 == WidthTable1 - 1)
+                if (col == WidthTable1 - 1)
                 {
                     cell1.BorderWidthRight = 0f;
                 }
                 table1.AddCell(cell1);
-                widths1[i5] = 5;
+                widths1[col] = 5;
             }
-            for (int i4 = 1; i4 <= TableTopCount; i4++)
+            for (int row = 1; row <= TableTopCount; row++)
             {
-                for (int i3 = 0; i3 < WidthTable1; i3++)
+                for (int col = 0; col < WidthTable1; col++)
                 {
                     try
                     {
-                        // Column-major lookup: column i3, row i4 is index i3 × TableTopCount + i4
+                        // Column-major lookup: the cell at (col, row) is index col × TableTopCount + row
                         // − 1. Column 0 supplies the row names, so no separate label list is
                         // needed.
-                        cell1 = new PdfPCell(new Phrase(tempDataTemps[i3 * TableTopCount + i4 - 1], headFont)) { MinimumHeight = horizontalHeight };
+                        cell1 = new PdfPCell(new Phrase(tempDataTemps[col * TableTopCount + row - 1], headFont)) { MinimumHeight = horizontalHeight };
                         cell1.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                         cell1.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
-                        if (i3 == 0)
+                        if (col == 0)
                         {
                             cell1.BorderWidthLeft = 0f;
                         }
@@ -389,7 +389,7 @@ namespace CALSAVO
                         {
                             cell1.BorderWidthRight = 0f;
                         }
-                        if (i4 == TableTopCount)
+                        if (row == TableTopCount)
                         {
                             cell1.BorderWidthBottom = 0f;
                         }
@@ -715,22 +715,22 @@ namespace CALSAVO
                     WidthTable3 = TableListCount - 16 + 1;
                 }
                 widths2[0] = 2;
-                for (int i5 = 1; i5 < WidthTable3; i5++)
+                for (int col = 1; col < WidthTable3; col++)
                 {
-                    cell2 = new PdfPCell(new Phrase(tempRateTemps[16 + i5 - 1].Trim(), headFont)) { MinimumHeight = horizontalHeight };
+                    cell2 = new PdfPCell(new Phrase(tempRateTemps[16 + col - 1].Trim(), headFont)) { MinimumHeight = horizontalHeight };
                     cell2.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                     cell2.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                     table2.AddCell(cell2);
-                    widths2[i5] = 5;
+                    widths2[col] = 5;
                 }
                 int ii = 0;
-                for (int i4 = 1; i4 <= TableTopCount; i4++)
+                for (int row = 1; row <= TableTopCount; row++)
                 {
-                    for (int i3 = 1; i3 < WidthTable3; i3++)
+                    for (int col = 1; col < WidthTable3; col++)
                     {
                         try
                         {
-                            if (i3 == 1)
+                            if (col == 1)
                             {
                                 cell2 = new PdfPCell(new Phrase(tempDataTemps[ii], headFont)) { MinimumHeight = horizontalHeight };
                                 cell2.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
@@ -738,7 +738,7 @@ namespace CALSAVO
                                 table2.AddCell(cell2);
                                 ii++;
                             }
-                            cell2 = new PdfPCell(new Phrase(tempDataTemps[16 * TableTopCount + i3 * TableTopCount + i4 - 1], headFont)) { MinimumHeight = horizontalHeight };
+                            cell2 = new PdfPCell(new Phrase(tempDataTemps[16 * TableTopCount + col * TableTopCount + row - 1], headFont)) { MinimumHeight = horizontalHeight };
                             cell2.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                             cell2.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                             table2.AddCell(cell2);
@@ -977,9 +977,9 @@ namespace CALSAVO
             table.AddCell(cell);
             // Zone names are read from Pub.AllStoveName index 1 up to MakeTable; the columns that
             // pad an oven of fewer than 3 zones stay blank. Index 0 is not shown.
-            for (int i2 = 1; i2 < MakeTable + 1; i2++)
+            for (int zone = 1; zone < MakeTable + 1; zone++)
             {
-                cell = new PdfPCell(new Phrase(i2 < Pub.AllStoveName.Length ? Pub.AllStoveName[i2] : "", headFont)) { MinimumHeight = horizontalHeight, BorderWidthTop = 0f, BorderWidthRight = 0f };
+                cell = new PdfPCell(new Phrase(zone < Pub.AllStoveName.Length ? Pub.AllStoveName[zone] : "", headFont)) { MinimumHeight = horizontalHeight, BorderWidthTop = 0f, BorderWidthRight = 0f };
                 cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                 cell.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                 cell.UseAscender = true;
@@ -992,9 +992,9 @@ namespace CALSAVO
             cell.UseAscender = true;
             cell.UseDescender = true;
             table.AddCell(cell);
-            for (int i3 = 1; i3 < MakeTable + 1; i3++)
+            for (int zone = 1; zone < MakeTable + 1; zone++)
             {
-                cell = new PdfPCell(new Phrase(tempUpTemps[i3 - 1].ToString(), headFont)) { MinimumHeight = horizontalHeight, BorderWidthRight = 0f, BorderWidthTop = 0f };
+                cell = new PdfPCell(new Phrase(tempUpTemps[zone - 1].ToString(), headFont)) { MinimumHeight = horizontalHeight, BorderWidthRight = 0f, BorderWidthTop = 0f };
                 cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                 cell.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                 cell.UseAscender = true;
@@ -1007,15 +1007,15 @@ namespace CALSAVO
             cell.UseAscender = true;
             cell.UseDescender = true;
             table.AddCell(cell);
-            for (int i4 = 1; i4 < MakeTable + 1; i4++)
+            for (int zone = 1; zone < MakeTable + 1; zone++)
             {
-                cell = new PdfPCell(new Phrase(tempDownTemps[i4 - 1].ToString(), headFont)) { MinimumHeight = horizontalHeight, BorderWidthBottom = 0f, BorderWidthRight = 0f, BorderWidthTop = 0f };
+                cell = new PdfPCell(new Phrase(tempDownTemps[zone - 1].ToString(), headFont)) { MinimumHeight = horizontalHeight, BorderWidthBottom = 0f, BorderWidthRight = 0f, BorderWidthTop = 0f };
                 cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                 cell.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                 cell.UseAscender = true;
                 cell.UseDescender = true;
                 table.AddCell(cell);
-                widths[i4] = 5;
+                widths[zone] = 5;
             }
             table.SetWidths(widths);
             table.DefaultCell.VerticalAlignment = PdfPCell.ALIGN_CENTER;
@@ -1091,14 +1091,14 @@ namespace CALSAVO
             // The name column gets weight 2 and each measurement column weight 5. With 10
             // measurements, the name column takes 2 / 52 of the table width.
             widths1[0] = 2;
-            for (int i5 = 1; i5 < WidthTable1; i5++)
+            for (int col = 1; col < WidthTable1; col++)
             {
                 // Header cells use tempRateTemps with surrounding blanks trimmed. They take the
                 // header height horizontalHeight1, while data rows below use horizontalHeight.
-                cell1 = new PdfPCell(new Phrase(tempRateTemps[i5 - 1].Trim(), headFont)) { MinimumHeight = (float)horizontalHeight1 };
+                cell1 = new PdfPCell(new Phrase(tempRateTemps[col - 1].Trim(), headFont)) { MinimumHeight = (float)horizontalHeight1 };
                 cell1.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                 cell1.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
-                if (i5 == 0)
+                if (col == 0)
                 {
                     cell1.BorderWidthLeft = 0f;
                 }
@@ -1110,16 +1110,16 @@ namespace CALSAVO
                 {
                     cell1.BorderWidthTop = 0f;
                 }
-                if (i5 == WidthTable1 - 1)
+                if (col == WidthTable1 - 1)
                 {
                     cell1.BorderWidthRight = 0f;
                 }
                 table1.AddCell(cell1);
-                widths1[i5] = 5;
+                widths1[col] = 5;
             }
-            for (int i4 = 1; i4 <= TableTopCount; i4++)
+            for (int row = 1; row <= TableTopCount; row++)
             {
-                for (int i3 = 0; i3 < WidthTable1; i3++)
+                for (int col = 0; col < WidthTable1; col++)
                 {
                     try
                     {
@@ -1129,14 +1129,14 @@ namespace CALSAVO
                         // = 22. A missing index throws and the catch drops just that cell.
                         // PdfPTable fills cells in order, so the cells after it move one slot to
                         // the left.
-                        cell1 = new PdfPCell(new Phrase(tempDataTemps[i3 * TableTopCount + i4 - 1], headFont)) { MinimumHeight = horizontalHeight };
+                        cell1 = new PdfPCell(new Phrase(tempDataTemps[col * TableTopCount + row - 1], headFont)) { MinimumHeight = horizontalHeight };
                         cell1.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                         cell1.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                         // Cells drop the left edge in column 0, the right edge elsewhere, and the
                         // bottom edge on the last row. Each remaining left edge draws the line
                         // between neighbours, and the outer frame is left to the surrounding
                         // tables.
-                        if (i3 == 0)
+                        if (col == 0)
                         {
                             cell1.BorderWidthLeft = 0f;
                         }
@@ -1144,7 +1144,7 @@ namespace CALSAVO
                         {
                             cell1.BorderWidthRight = 0f;
                         }
-                        if (i4 == TableTopCount)
+                        if (row == TableTopCount)
                         {
                             cell1.BorderWidthBottom = 0f;
                         }
@@ -1512,22 +1512,22 @@ namespace CALSAVO
                     WidthTable3 = TableListCount - 16 + 1;
                 }
                 widths2[0] = 2;
-                for (int i5 = 1; i5 < WidthTable3; i5++)
+                for (int col = 1; col < WidthTable3; col++)
                 {
-                    cell2 = new PdfPCell(new Phrase(tempRateTemps[16 + i5 - 1].Trim(), headFont)) { MinimumHeight = horizontalHeight };
+                    cell2 = new PdfPCell(new Phrase(tempRateTemps[16 + col - 1].Trim(), headFont)) { MinimumHeight = horizontalHeight };
                     cell2.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                     cell2.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                     table2.AddCell(cell2);
-                    widths2[i5] = 5;
+                    widths2[col] = 5;
                 }
                 int ii = 0;
-                for (int i4 = 1; i4 <= TableTopCount; i4++)
+                for (int row = 1; row <= TableTopCount; row++)
                 {
-                    for (int i3 = 1; i3 < WidthTable3; i3++)
+                    for (int col = 1; col < WidthTable3; col++)
                     {
                         try
                         {
-                            if (i3 == 1)
+                            if (col == 1)
                             {
                                 // Column 0 of each row repeats the row name from
                                 // tempDataTemps[ii], with ii counting from 0 to TableTopCount − 1,
@@ -1541,7 +1541,7 @@ namespace CALSAVO
                             // The index skips the 16 measurement columns shown on page 1 plus the
                             // name column. With 7 rows, the first cell of item 16 is 16 × 7 + 1 ×
                             // 7 + 0 = 119, which is column 17 of DownString.
-                            cell2 = new PdfPCell(new Phrase(tempDataTemps[16 * TableTopCount + i3 * TableTopCount + i4 - 1], headFont)) { MinimumHeight = horizontalHeight };
+                            cell2 = new PdfPCell(new Phrase(tempDataTemps[16 * TableTopCount + col * TableTopCount + row - 1], headFont)) { MinimumHeight = horizontalHeight };
                             cell2.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                             cell2.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                             table2.AddCell(cell2);
@@ -1791,9 +1791,9 @@ namespace CALSAVO
             cell.UseAscender = true;
             cell.UseDescender = true;
             table.AddCell(cell);
-            for (int i2 = 1; i2 < MakeTable + 1; i2++)
+            for (int zone = 1; zone < MakeTable + 1; zone++)
             {
-                cell = new PdfPCell(new Phrase(i2 < Pub.AllStoveName.Length ? Pub.AllStoveName[i2] : "", headFont)) { MinimumHeight = horizontalHeight, BorderWidthTop = 0f, BorderWidthRight = 0f };
+                cell = new PdfPCell(new Phrase(zone < Pub.AllStoveName.Length ? Pub.AllStoveName[zone] : "", headFont)) { MinimumHeight = horizontalHeight, BorderWidthTop = 0f, BorderWidthRight = 0f };
                 cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                 cell.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                 cell.UseAscender = true;
@@ -1806,9 +1806,9 @@ namespace CALSAVO
             cell.UseAscender = true;
             cell.UseDescender = true;
             table.AddCell(cell);
-            for (int i3 = 1; i3 < MakeTable + 1; i3++)
+            for (int zone = 1; zone < MakeTable + 1; zone++)
             {
-                cell = new PdfPCell(new Phrase(tempUpTemps[i3-1].ToString(), headFont)) { MinimumHeight = horizontalHeight, BorderWidthRight=0f, BorderWidthTop = 0f };
+                cell = new PdfPCell(new Phrase(tempUpTemps[zone-1].ToString(), headFont)) { MinimumHeight = horizontalHeight, BorderWidthRight=0f, BorderWidthTop = 0f };
                 cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                 cell.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                 cell.UseAscender = true;
@@ -1821,15 +1821,15 @@ namespace CALSAVO
             cell.UseAscender = true;
             cell.UseDescender = true;
             table.AddCell(cell);
-            for (int i4 = 1; i4 < MakeTable + 1; i4++)
+            for (int zone = 1; zone < MakeTable + 1; zone++)
             {
-                cell = new PdfPCell(new Phrase(tempDownTemps[i4 - 1].ToString(), headFont)) { MinimumHeight = horizontalHeight, BorderWidthBottom = 0f, BorderWidthRight= 0f, BorderWidthTop = 0f };
+                cell = new PdfPCell(new Phrase(tempDownTemps[zone - 1].ToString(), headFont)) { MinimumHeight = horizontalHeight, BorderWidthBottom = 0f, BorderWidthRight= 0f, BorderWidthTop = 0f };
                 cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                 cell.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                 cell.UseAscender = true;
                 cell.UseDescender = true;
                 table.AddCell(cell);
-                widths[i4] = 5;
+                widths[zone] = 5;
             }
             table.SetWidths(widths);
             table.DefaultCell.VerticalAlignment = PdfPCell.ALIGN_CENTER;
@@ -1871,12 +1871,12 @@ namespace CALSAVO
             cell1.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
             table1.AddCell(cell1);
             widths1[0] = 2;
-            for (int i5 = 1; i5 < WidthTable1; i5++)
+            for (int col = 1; col < WidthTable1; col++)
             {
-                cell1 = new PdfPCell(new Phrase(tempRateTemps[i5 - 1].Trim(), headFont)) { MinimumHeight = (float)horizontalHeight1 };
+                cell1 = new PdfPCell(new Phrase(tempRateTemps[col - 1].Trim(), headFont)) { MinimumHeight = (float)horizontalHeight1 };
                 cell1.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                 cell1.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
-                if (i5 == 0)
+                if (col == 0)
                 {
                     cell1.BorderWidthLeft = 0f;
                 }
@@ -1888,26 +1888,26 @@ namespace CALSAVO
                 { 
                     cell1.BorderWidthTop = 0f;    
                 }
-                if (i5 == WidthTable1 - 1)
+                if (col == WidthTable1 - 1)
                 {
                     cell1.BorderWidthRight = 0f;
                 }
                 table1.AddCell(cell1);
-                widths1[i5] = 5;
+                widths1[col] = 5;
             }
-            for (int i4 = 1; i4 <= TableTopCount; i4++)
+            for (int row = 1; row <= TableTopCount; row++)
             {
-                for (int i3 = 0; i3 < WidthTable1; i3++)
+                for (int col = 0; col < WidthTable1; col++)
                 {
                     try
                     {
                         // Same column-major indexing as the header row uses. When DownString holds
                         // fewer than WidthTable1 × TableTopCount cells, the missing ones are
                         // skipped by the catch.
-                        cell1 = new PdfPCell(new Phrase(tempDataTemps[i3 * TableTopCount + i4 - 1], headFont)) { MinimumHeight = horizontalHeight };
+                        cell1 = new PdfPCell(new Phrase(tempDataTemps[col * TableTopCount + row - 1], headFont)) { MinimumHeight = horizontalHeight };
                         cell1.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                         cell1.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
-                        if (i3 == 0)
+                        if (col == 0)
                         {
                             cell1.BorderWidthLeft = 0f;
                         }
@@ -1915,7 +1915,7 @@ namespace CALSAVO
                         {
                             cell1.BorderWidthRight = 0f;
                         }
-                        if (i4 == TableTopCount)
+                        if (row == TableTopCount)
                         {
                             cell1.BorderWidthBottom = 0f;
                         }
@@ -2230,22 +2230,22 @@ namespace CALSAVO
                     WidthTable3 = TableListCount - 16 + 1;
                 }
                 widths2[0] = 2;
-                for (int i5 = 1; i5 < WidthTable3; i5++)
+                for (int col = 1; col < WidthTable3; col++)
                 {
-                    cell2 = new PdfPCell(new Phrase(tempRateTemps[16 + i5 - 1].Trim(), headFont)) { MinimumHeight = horizontalHeight };
+                    cell2 = new PdfPCell(new Phrase(tempRateTemps[16 + col - 1].Trim(), headFont)) { MinimumHeight = horizontalHeight };
                     cell2.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                     cell2.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                     table2.AddCell(cell2);
-                    widths2[i5] = 5;
+                    widths2[col] = 5;
                 }
                 int ii = 0;
-                for (int i4 = 1; i4 <= TableTopCount; i4++)
+                for (int row = 1; row <= TableTopCount; row++)
                 {
-                    for (int i3 = 1; i3 < WidthTable3; i3++)
+                    for (int col = 1; col < WidthTable3; col++)
                     {
                         try
                         {
-                            if (i3 == 1)
+                            if (col == 1)
                             {
                                 cell2 = new PdfPCell(new Phrase(tempDataTemps[ii], headFont)) { MinimumHeight = horizontalHeight };
                                 cell2.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
@@ -2253,7 +2253,7 @@ namespace CALSAVO
                                 table2.AddCell(cell2);
                                 ii++;
                             }
-                            cell2 = new PdfPCell(new Phrase(tempDataTemps[16 * TableTopCount + i3 * TableTopCount + i4 - 1], headFont)) { MinimumHeight = horizontalHeight };
+                            cell2 = new PdfPCell(new Phrase(tempDataTemps[16 * TableTopCount + col * TableTopCount + row - 1], headFont)) { MinimumHeight = horizontalHeight };
                             cell2.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                             cell2.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                             table2.AddCell(cell2);
@@ -2465,9 +2465,9 @@ namespace CALSAVO
             cell.UseAscender = true;
             cell.UseDescender = true;
             table.AddCell(cell);
-            for (int i2 = 1; i2 < MakeTable + 1; i2++)
+            for (int zone = 1; zone < MakeTable + 1; zone++)
             {
-                cell = new PdfPCell(new Phrase(i2 < Pub.AllStoveName.Length ? Pub.AllStoveName[i2] : "", headFont)) { MinimumHeight = horizontalHeight, BorderWidthTop = 0f, BorderWidthRight = 0f };
+                cell = new PdfPCell(new Phrase(zone < Pub.AllStoveName.Length ? Pub.AllStoveName[zone] : "", headFont)) { MinimumHeight = horizontalHeight, BorderWidthTop = 0f, BorderWidthRight = 0f };
                 cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                 cell.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                 cell.UseAscender = true;
@@ -2480,9 +2480,9 @@ namespace CALSAVO
             cell.UseAscender = true;
             cell.UseDescender = true;
             table.AddCell(cell);
-            for (int i3 = 1; i3 < MakeTable + 1; i3++)
+            for (int zone = 1; zone < MakeTable + 1; zone++)
             {
-                cell = new PdfPCell(new Phrase(tempUpTemps[i3 - 1].ToString(), headFont)) { MinimumHeight = horizontalHeight, BorderWidthRight = 0f, BorderWidthTop = 0f };
+                cell = new PdfPCell(new Phrase(tempUpTemps[zone - 1].ToString(), headFont)) { MinimumHeight = horizontalHeight, BorderWidthRight = 0f, BorderWidthTop = 0f };
                 cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                 cell.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                 cell.UseAscender = true;
@@ -2495,15 +2495,15 @@ namespace CALSAVO
             cell.UseAscender = true;
             cell.UseDescender = true;
             table.AddCell(cell);
-            for (int i4 = 1; i4 < MakeTable + 1; i4++)
+            for (int zone = 1; zone < MakeTable + 1; zone++)
             {
-                cell = new PdfPCell(new Phrase(tempDownTemps[i4 - 1].ToString(), headFont)) { MinimumHeight = horizontalHeight, BorderWidthBottom = 0f, BorderWidthRight = 0f, BorderWidthTop = 0f };
+                cell = new PdfPCell(new Phrase(tempDownTemps[zone - 1].ToString(), headFont)) { MinimumHeight = horizontalHeight, BorderWidthBottom = 0f, BorderWidthRight = 0f, BorderWidthTop = 0f };
                 cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                 cell.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                 cell.UseAscender = true;
                 cell.UseDescender = true;
                 table.AddCell(cell);
-                widths[i4] = 5;
+                widths[zone] = 5;
             }
             table.SetWidths(widths);
             table.DefaultCell.VerticalAlignment = PdfPCell.ALIGN_CENTER;
@@ -2562,12 +2562,12 @@ namespace CALSAVO
             cell1.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
             table1.AddCell(cell1);
             widths1[0] = 2;
-            for (int i5 = 1; i5 < WidthTable1; i5++)
+            for (int col = 1; col < WidthTable1; col++)
             {
-                cell1 = new PdfPCell(new Phrase(tempRateTemps[i5 - 1].Trim(), headFont)) { MinimumHeight = (float)horizontalHeight1 };
+                cell1 = new PdfPCell(new Phrase(tempRateTemps[col - 1].Trim(), headFont)) { MinimumHeight = (float)horizontalHeight1 };
                 cell1.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                 cell1.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
-                if (i5 == 0)
+                if (col == 0)
                 {
                     cell1.BorderWidthLeft = 0f;
                 }
@@ -2579,23 +2579,23 @@ namespace CALSAVO
                 {
                     cell1.BorderWidthTop = 0f;
                 }
-                if (i5 == WidthTable1 - 1)
+                if (col == WidthTable1 - 1)
                 {
                     cell1.BorderWidthRight = 0f;
                 }
                 table1.AddCell(cell1);
-                widths1[i5] = 5;
+                widths1[col] = 5;
             }
-            for (int i4 = 1; i4 <= TableTopCount; i4++)
+            for (int row = 1; row <= TableTopCount; row++)
             {
-                for (int i3 = 0; i3 < WidthTable1; i3++)
+                for (int col = 0; col < WidthTable1; col++)
                 {
                     try
                     {
-                        cell1 = new PdfPCell(new Phrase(tempDataTemps[i3 * TableTopCount + i4 - 1], headFont)) { MinimumHeight = horizontalHeight };
+                        cell1 = new PdfPCell(new Phrase(tempDataTemps[col * TableTopCount + row - 1], headFont)) { MinimumHeight = horizontalHeight };
                         cell1.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                         cell1.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
-                        if (i3 == 0)
+                        if (col == 0)
                         {
                             cell1.BorderWidthLeft = 0f;
                         }
@@ -2603,7 +2603,7 @@ namespace CALSAVO
                         {
                             cell1.BorderWidthRight = 0f;
                         }
-                        if (i4 == TableTopCount)
+                        if (row == TableTopCount)
                         {
                             cell1.BorderWidthBottom = 0f;
                         }
@@ -2909,22 +2909,22 @@ namespace CALSAVO
                     WidthTable3 = TableListCount - 16 + 1;
                 }
                 widths2[0] = 2;
-                for (int i5 = 1; i5 < WidthTable3; i5++)
+                for (int col = 1; col < WidthTable3; col++)
                 {
-                    cell2 = new PdfPCell(new Phrase(tempRateTemps[16 + i5 - 1].Trim(), headFont)) { MinimumHeight = horizontalHeight };
+                    cell2 = new PdfPCell(new Phrase(tempRateTemps[16 + col - 1].Trim(), headFont)) { MinimumHeight = horizontalHeight };
                     cell2.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                     cell2.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                     table2.AddCell(cell2);
-                    widths2[i5] = 5;
+                    widths2[col] = 5;
                 }
                 int ii = 0;
-                for (int i4 = 1; i4 <= TableTopCount; i4++)
+                for (int row = 1; row <= TableTopCount; row++)
                 {
-                    for (int i3 = 1; i3 < WidthTable3; i3++)
+                    for (int col = 1; col < WidthTable3; col++)
                     {
                         try
                         {
-                            if (i3 == 1)
+                            if (col == 1)
                             {
                                 cell2 = new PdfPCell(new Phrase(tempDataTemps[ii], headFont)) { MinimumHeight = horizontalHeight };
                                 cell2.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
@@ -2932,7 +2932,7 @@ namespace CALSAVO
                                 table2.AddCell(cell2);
                                 ii++;
                             }
-                            cell2 = new PdfPCell(new Phrase(tempDataTemps[16 * TableTopCount + i3 * TableTopCount + i4 - 1], headFont)) { MinimumHeight = horizontalHeight };
+                            cell2 = new PdfPCell(new Phrase(tempDataTemps[16 * TableTopCount + col * TableTopCount + row - 1], headFont)) { MinimumHeight = horizontalHeight };
                             cell2.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                             cell2.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                             table2.AddCell(cell2);
@@ -3126,9 +3126,9 @@ namespace CALSAVO
             cell.UseAscender = true;
             cell.UseDescender = true;
             table.AddCell(cell);
-            for (int i2 = 1; i2 < MakeTable + 1; i2++)
+            for (int zone = 1; zone < MakeTable + 1; zone++)
             {
-                cell = new PdfPCell(new Phrase(i2 < Pub.AllStoveName.Length ? Pub.AllStoveName[i2] : "", headFont)) { MinimumHeight = horizontalHeight, BorderWidthTop = 0f, BorderWidthRight = 0f };
+                cell = new PdfPCell(new Phrase(zone < Pub.AllStoveName.Length ? Pub.AllStoveName[zone] : "", headFont)) { MinimumHeight = horizontalHeight, BorderWidthTop = 0f, BorderWidthRight = 0f };
                 cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                 cell.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                 cell.UseAscender = true;
@@ -3141,9 +3141,9 @@ namespace CALSAVO
             cell.UseAscender = true;
             cell.UseDescender = true;
             table.AddCell(cell);
-            for (int i3 = 1; i3 < MakeTable + 1; i3++)
+            for (int zone = 1; zone < MakeTable + 1; zone++)
             {
-                cell = new PdfPCell(new Phrase(tempUpTemps[i3 - 1].ToString(), headFont)) { MinimumHeight = horizontalHeight, BorderWidthRight = 0f, BorderWidthTop = 0f };
+                cell = new PdfPCell(new Phrase(tempUpTemps[zone - 1].ToString(), headFont)) { MinimumHeight = horizontalHeight, BorderWidthRight = 0f, BorderWidthTop = 0f };
                 cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                 cell.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                 cell.UseAscender = true;
@@ -3156,15 +3156,15 @@ namespace CALSAVO
             cell.UseAscender = true;
             cell.UseDescender = true;
             table.AddCell(cell);
-            for (int i4 = 1; i4 < MakeTable + 1; i4++)
+            for (int zone = 1; zone < MakeTable + 1; zone++)
             {
-                cell = new PdfPCell(new Phrase(tempDownTemps[i4 - 1].ToString(), headFont)) { MinimumHeight = horizontalHeight, BorderWidthBottom = 0f, BorderWidthRight = 0f, BorderWidthTop = 0f };
+                cell = new PdfPCell(new Phrase(tempDownTemps[zone - 1].ToString(), headFont)) { MinimumHeight = horizontalHeight, BorderWidthBottom = 0f, BorderWidthRight = 0f, BorderWidthTop = 0f };
                 cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                 cell.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                 cell.UseAscender = true;
                 cell.UseDescender = true;
                 table.AddCell(cell);
-                widths[i4] = 5;
+                widths[zone] = 5;
             }
             table.SetWidths(widths);
             table.DefaultCell.VerticalAlignment = PdfPCell.ALIGN_CENTER;
@@ -3223,12 +3223,12 @@ namespace CALSAVO
             cell1.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
             table1.AddCell(cell1);
             widths1[0] = 2;
-            for (int i5 = 1; i5 < WidthTable1; i5++)
+            for (int col = 1; col < WidthTable1; col++)
             {
-                cell1 = new PdfPCell(new Phrase(tempRateTemps[i5 - 1].Trim(), headFont)) { MinimumHeight = (float)horizontalHeight1 };
+                cell1 = new PdfPCell(new Phrase(tempRateTemps[col - 1].Trim(), headFont)) { MinimumHeight = (float)horizontalHeight1 };
                 cell1.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                 cell1.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
-                if (i5 == 0)
+                if (col == 0)
                 {
                     cell1.BorderWidthLeft = 0f;
                 }
@@ -3240,23 +3240,23 @@ namespace CALSAVO
                 {
                     cell1.BorderWidthTop = 0f;
                 }
-                if (i5 == WidthTable1 - 1)
+                if (col == WidthTable1 - 1)
                 {
                     cell1.BorderWidthRight = 0f;
                 }
                 table1.AddCell(cell1);
-                widths1[i5] = 5;
+                widths1[col] = 5;
             }
-            for (int i4 = 1; i4 <= TableTopCount; i4++)
+            for (int row = 1; row <= TableTopCount; row++)
             {
-                for (int i3 = 0; i3 < WidthTable1; i3++)
+                for (int col = 0; col < WidthTable1; col++)
                 {
                     try
                     {
-                        cell1 = new PdfPCell(new Phrase(tempDataTemps[i3 * TableTopCount + i4 - 1], headFont)) { MinimumHeight = horizontalHeight };
+                        cell1 = new PdfPCell(new Phrase(tempDataTemps[col * TableTopCount + row - 1], headFont)) { MinimumHeight = horizontalHeight };
                         cell1.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                         cell1.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
-                        if (i3 == 0)
+                        if (col == 0)
                         {
                             cell1.BorderWidthLeft = 0f;
                         }
@@ -3264,7 +3264,7 @@ namespace CALSAVO
                         {
                             cell1.BorderWidthRight = 0f;
                         }
-                        if (i4 == TableTopCount)
+                        if (row == TableTopCount)
                         {
                             cell1.BorderWidthBottom = 0f;
                         }
@@ -3556,22 +3556,22 @@ namespace CALSAVO
                     WidthTable3 = TableListCount - 16 + 1;
                 }
                 widths2[0] = 2;
-                for (int i5 = 1; i5 < WidthTable3; i5++)
+                for (int col = 1; col < WidthTable3; col++)
                 {
-                    cell2 = new PdfPCell(new Phrase(tempRateTemps[16 + i5 - 1].Trim(), headFont)) { MinimumHeight = horizontalHeight };
+                    cell2 = new PdfPCell(new Phrase(tempRateTemps[16 + col - 1].Trim(), headFont)) { MinimumHeight = horizontalHeight };
                     cell2.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                     cell2.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                     table2.AddCell(cell2);
-                    widths2[i5] = 5;
+                    widths2[col] = 5;
                 }
                 int ii = 0;
-                for (int i4 = 1; i4 <= TableTopCount; i4++)
+                for (int row = 1; row <= TableTopCount; row++)
                 {
-                    for (int i3 = 1; i3 < WidthTable3; i3++)
+                    for (int col = 1; col < WidthTable3; col++)
                     {
                         try
                         {
-                            if (i3 == 1)
+                            if (col == 1)
                             {
                                 cell2 = new PdfPCell(new Phrase(tempDataTemps[ii], headFont)) { MinimumHeight = horizontalHeight };
                                 cell2.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
@@ -3579,7 +3579,7 @@ namespace CALSAVO
                                 table2.AddCell(cell2);
                                 ii++;
                             }
-                            cell2 = new PdfPCell(new Phrase(tempDataTemps[16 * TableTopCount + i3 * TableTopCount + i4 - 1], headFont)) { MinimumHeight = horizontalHeight };
+                            cell2 = new PdfPCell(new Phrase(tempDataTemps[16 * TableTopCount + col * TableTopCount + row - 1], headFont)) { MinimumHeight = horizontalHeight };
                             cell2.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                             cell2.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                             table2.AddCell(cell2);
