@@ -117,8 +117,7 @@ namespace CALSAVO
             Pub.SelecPDFModel[1] = 1;
             Pub.SelecPDFModel[2] = 1;
             Pub.MCurveInterface.ReportAndShow();
-            string SavePath = null;
-            SavePath = Application.StartupPath + @"\Data\" + Pub.CurveName + ".pdf";
+            string SavePath = Application.StartupPath + @"\Data\" + Pub.CurveName + ".pdf";
             Document document;
             ColumnText ct;
             // 執行樣式
@@ -140,8 +139,7 @@ namespace CALSAVO
             int TableTopCount = 7;
             int i;
             //读取锁定设置
-            string LockFile = null;
-            LockFile = Application.StartupPath + @"\Data\Report.ort";
+            string LockFile = Application.StartupPath + @"\Data\Report.ort";
             System.IO.StreamReader s = null;
             string sLine = null;
             if (File.Exists(LockFile))
@@ -211,8 +209,7 @@ namespace CALSAVO
 
 
 
-            string imgPath = null;
-            imgPath = Application.StartupPath + @"\Data\Report.Png";
+            string imgPath = Application.StartupPath + @"\Data\Report.Png";
             document = new iTextSharp.text.Document(iTextSharp.text.PageSize.A4, 29, 29, 40, 25);
             iTextSharp.text.Rectangle layout = new iTextSharp.text.Rectangle(1190, 841);
 
@@ -224,8 +221,7 @@ namespace CALSAVO
             document.Open();
             PdfContentByte cb = writer.DirectContent;
             ct = new ColumnText(cb);
-                iTextSharp.text.BaseColor color;
-            color = new iTextSharp.text.BaseColor(int.Parse("6c423c", System.Globalization.NumberStyles.AllowHexSpecifier));
+            iTextSharp.text.BaseColor color = new iTextSharp.text.BaseColor(int.Parse("6c423c", System.Globalization.NumberStyles.AllowHexSpecifier));
             BaseFont bf = BaseFont.CreateFont(Application.StartupPath + @"\Data\simsun.ttc,1", BaseFont.IDENTITY_H, BaseFont.NOT_EMBEDDED);
 
             iTextSharp.text.Image gif = iTextSharp.text.Image.GetInstance(imgPath);
@@ -233,8 +229,7 @@ namespace CALSAVO
             // 920 × 310 pt with the lower-left corner at (30, 490). The top edge stays at y 800 as
             // in the other layout; only the bottom rises, which leaves more height for the tables.
             cb.AddImage(gif, 920, 0, 0, 310, 30, 490);
-            string imgPa = null;
-            imgPa = Application.StartupPath + @"\Data\LGOG.png";
+            string imgPa = Application.StartupPath + @"\Data\LGOG.png";
             iTextSharp.text.Image gi = iTextSharp.text.Image.GetInstance(imgPa);
             gi.Alignment = 4;
             cb.AddImage(gi,150, 0, 0, 42, 980, 745);
@@ -527,8 +522,7 @@ namespace CALSAVO
             }
             try
             {
-                string imgPaw = null;
-                imgPaw = Application.StartupPath + @"\Data\White.png";
+                string imgPaw = Application.StartupPath + @"\Data\White.png";
                 iTextSharp.text.Image giw = iTextSharp.text.Image.GetInstance(imgPaw);
                 giw.Alignment = 4;
                 // In this layout White.png sits higher, at (959, 360), drawn 200 × 135 pt.
@@ -543,8 +537,7 @@ namespace CALSAVO
 
                 try
                 {
-                    string ReportPriting = TestTitle;
-                    iTextSharp.text.Image giq = iTextSharp.text.Image.GetInstance(ReportPriting);
+                    iTextSharp.text.Image giq = iTextSharp.text.Image.GetInstance(TestTitle);
                     giq.Alignment = 4;
                     cb.AddImage(giq, 182, 0, 0, 135, 968, 180);
                     ReportPri = true;
@@ -561,8 +554,7 @@ namespace CALSAVO
                 }
                 try
                 {
-                    string imgPi2 = null;
-                    imgPi2 = Application.StartupPath + @"\Data\ReportPie.Png";
+                    string imgPi2 = Application.StartupPath + @"\Data\ReportPie.Png";
                     iTextSharp.text.Image gi2 = iTextSharp.text.Image.GetInstance(imgPi2);
                     gi2.Alignment = 4;
                     cb.AddImage(gi2, 182, 0, 0, 135, 968, PieTemp);  
@@ -800,8 +792,7 @@ namespace CALSAVO
             Pub.SelecPDFModel[1] = 1;
             Pub.SelecPDFModel[2] = 1;
             Pub.MCurveInterface.ReportAndShow();
-            string SavePath = null;
-            SavePath = Application.StartupPath + @"\Data\" + Pub.CurveName + ".pdf";
+            string SavePath = Application.StartupPath + @"\Data\" + Pub.CurveName + ".pdf";
             Document document;
             ColumnText ct;
             // 執行樣式
@@ -823,8 +814,7 @@ namespace CALSAVO
             int TableTopCount = 7;
             int i;
             //读取锁定设置
-            string LockFile = null;
-            LockFile = Application.StartupPath + @"\Data\Report.ort";
+            string LockFile = Application.StartupPath + @"\Data\Report.ort";
             System.IO.StreamReader s = null;
             string sLine = null;
             if (File.Exists(LockFile))
@@ -907,8 +897,7 @@ namespace CALSAVO
 
 
 
-            string imgPath = null;
-            imgPath = Application.StartupPath + @"\Data\Report.Png";
+            string imgPath = Application.StartupPath + @"\Data\Report.Png";
             document = new iTextSharp.text.Document(iTextSharp.text.PageSize.A4, 29, 29, 40, 25);
             // 1190 × 841 pt is about A3 landscape. It replaces the A4 size passed to the
             // constructor and must be set before Open for the first page to use it; the
@@ -925,8 +914,7 @@ namespace CALSAVO
             document.Open();
             PdfContentByte cb = writer.DirectContent;
             ct = new ColumnText(cb);
-            iTextSharp.text.BaseColor color;
-            color = new iTextSharp.text.BaseColor(int.Parse("6c423c", System.Globalization.NumberStyles.AllowHexSpecifier));
+            iTextSharp.text.BaseColor color = new iTextSharp.text.BaseColor(int.Parse("6c423c", System.Globalization.NumberStyles.AllowHexSpecifier));
             // ",1" selects the second face in the simsun.ttc collection. IDENTITY_H allows the CJK
             // labels. NOT_EMBEDDED leaves the font out of the PDF, so a viewer that lacks it
             // substitutes another.
@@ -938,8 +926,7 @@ namespace CALSAVO
             // lower-left corner at (30, 420), whatever its pixel size. Its top edge is at y 800,
             // just under the page's top content line at 801.
             cb.AddImage(gif, 950, 0, 0, 380, 30, 420);
-            string imgPa = null;
-            imgPa = Application.StartupPath + @"\Data\LGOG.png";
+            string imgPa = Application.StartupPath + @"\Data\LGOG.png";
             iTextSharp.text.Image gi = iTextSharp.text.Image.GetInstance(imgPa);
             gi.Alignment = 4;
             // The logo is drawn 150 × 42 pt at (980, 745), near the top of the right column. The
@@ -1305,8 +1292,7 @@ namespace CALSAVO
             }
             try
             {
-                string imgPaw = null;
-                imgPaw = Application.StartupPath + @"\Data\White.png";
+                string imgPaw = Application.StartupPath + @"\Data\White.png";
                 iTextSharp.text.Image giw = iTextSharp.text.Image.GetInstance(imgPaw);
                 giw.Alignment = 4;
                 // White.png is drawn 200 × 135 pt at (959, 300) in the right column. A missing
@@ -1322,8 +1308,7 @@ namespace CALSAVO
 
                 try
                 {
-                    string ReportPriting = TestTitle;
-                    iTextSharp.text.Image giq = iTextSharp.text.Image.GetInstance(ReportPriting);
+                    iTextSharp.text.Image giq = iTextSharp.text.Image.GetInstance(TestTitle);
                     giq.Alignment = 4;
                     // The line after OK in Report.ort is loaded as an image path and drawn 182 ×
                     // 135 pt at (968, 180). If it cannot be loaded, the catch leaves ReportPri
@@ -1345,8 +1330,7 @@ namespace CALSAVO
                 }
                 try
                 {
-                    string imgPi2 = null;
-                    imgPi2 = Application.StartupPath + @"\Data\ReportPie.Png";
+                    string imgPi2 = Application.StartupPath + @"\Data\ReportPie.Png";
                     iTextSharp.text.Image gi2 = iTextSharp.text.Image.GetInstance(imgPi2);
                     gi2.Alignment = 4;
                     cb.AddImage(gi2, 182, 0, 0, 135, 968, PieTemp);
@@ -1673,8 +1657,7 @@ namespace CALSAVO
             int TableTopCount = 7;
             int i;
             //读取锁定设置
-            string LockFile = null;
-            LockFile = Application.StartupPath + @"\Data\Report.ort";
+            string LockFile = Application.StartupPath + @"\Data\Report.ort";
             System.IO.StreamReader s = null;
             string sLine = null;
             if (File.Exists(LockFile))
@@ -1742,8 +1725,7 @@ namespace CALSAVO
 
 
 
-            string imgPath = null;
-            imgPath = Application.StartupPath + @"\Data\Report.Png";
+            string imgPath = Application.StartupPath + @"\Data\Report.Png";
             document = new iTextSharp.text.Document(iTextSharp.text.PageSize.A4, 29, 29, 40, 25);
             iTextSharp.text.Rectangle layout = new iTextSharp.text.Rectangle(1190, 841);
 
@@ -1755,15 +1737,13 @@ namespace CALSAVO
             document.Open();
             PdfContentByte cb = writer.DirectContent;
             ct = new ColumnText(cb);
-                iTextSharp.text.BaseColor color;
-            color = new iTextSharp.text.BaseColor(int.Parse("6c423c", System.Globalization.NumberStyles.AllowHexSpecifier));
+            iTextSharp.text.BaseColor color = new iTextSharp.text.BaseColor(int.Parse("6c423c", System.Globalization.NumberStyles.AllowHexSpecifier));
             BaseFont bf = BaseFont.CreateFont(Application.StartupPath + @"\Data\simsun.ttc,1", BaseFont.IDENTITY_H, BaseFont.NOT_EMBEDDED);
 
             iTextSharp.text.Image gif = iTextSharp.text.Image.GetInstance(imgPath);
             gif.Alignment = 4;
             cb.AddImage(gif, 920, 0, 0, 310, 30, 490);
-            string imgPa = null;
-            imgPa = Application.StartupPath + @"\Data\LGOG.png";
+            string imgPa = Application.StartupPath + @"\Data\LGOG.png";
             iTextSharp.text.Image gi = iTextSharp.text.Image.GetInstance(imgPa);
             gi.Alignment = 4;
             cb.AddImage(gi,150, 0, 0, 42, 980, 745);
@@ -2045,8 +2025,7 @@ namespace CALSAVO
             }
             try
             {
-                string imgPaw = null;
-                imgPaw = Application.StartupPath + @"\Data\White.png";
+                string imgPaw = Application.StartupPath + @"\Data\White.png";
                 iTextSharp.text.Image giw = iTextSharp.text.Image.GetInstance(imgPaw);
                 giw.Alignment = 4;
                 cb.AddImage(giw, 200, 0, 0, 135, 959, 360);
@@ -2060,8 +2039,7 @@ namespace CALSAVO
 
                 try
                 {
-                    string ReportPriting = TestTitle;
-                    iTextSharp.text.Image giq = iTextSharp.text.Image.GetInstance(ReportPriting);
+                    iTextSharp.text.Image giq = iTextSharp.text.Image.GetInstance(TestTitle);
                     giq.Alignment = 4;
                     cb.AddImage(giq, 182, 0, 0, 135, 968, 180);
                     ReportPri = true;
@@ -2078,8 +2056,7 @@ namespace CALSAVO
                 }
                 try
                 {
-                    string imgPi2 = null;
-                    imgPi2 = Application.StartupPath + @"\Data\ReportPie.Png";
+                    string imgPi2 = Application.StartupPath + @"\Data\ReportPie.Png";
                     iTextSharp.text.Image gi2 = iTextSharp.text.Image.GetInstance(imgPi2);
                     gi2.Alignment = 4;
                     cb.AddImage(gi2, 182, 0, 0, 135, 968, PieTemp);  
@@ -2339,8 +2316,7 @@ namespace CALSAVO
             int TableTopCount = 7;
             int i;
             //读取锁定设置
-            string LockFile = null;
-            LockFile = Application.StartupPath + @"\Data\Report.ort";
+            string LockFile = Application.StartupPath + @"\Data\Report.ort";
             System.IO.StreamReader s = null;
             string sLine = null;
             if (File.Exists(LockFile))
@@ -2410,8 +2386,7 @@ namespace CALSAVO
 
 
 
-            string imgPath = null;
-            imgPath = Application.StartupPath + @"\Data\Report.Png";
+            string imgPath = Application.StartupPath + @"\Data\Report.Png";
             document = new iTextSharp.text.Document(iTextSharp.text.PageSize.A4, 29, 29, 40, 25);
             iTextSharp.text.Rectangle layout = new iTextSharp.text.Rectangle(1190, 841);
 
@@ -2423,8 +2398,7 @@ namespace CALSAVO
             document.Open();
             PdfContentByte cb = writer.DirectContent;
             ct = new ColumnText(cb);
-            iTextSharp.text.BaseColor color;
-            color = new iTextSharp.text.BaseColor(int.Parse("6c423c", System.Globalization.NumberStyles.AllowHexSpecifier));
+            iTextSharp.text.BaseColor color = new iTextSharp.text.BaseColor(int.Parse("6c423c", System.Globalization.NumberStyles.AllowHexSpecifier));
             BaseFont bf = BaseFont.CreateFont(Application.StartupPath + @"\Data\simsun.ttc,1", BaseFont.IDENTITY_H, BaseFont.NOT_EMBEDDED);
 
             iTextSharp.text.Image gif = iTextSharp.text.Image.GetInstance(imgPath);
@@ -2432,8 +2406,7 @@ namespace CALSAVO
             // Curve image 950 × 380 pt at (30, 420). The 385 pt blank band below is sized to clear
             // it.
             cb.AddImage(gif, 950, 0, 0, 380, 30, 420);
-            string imgPa = null;
-            imgPa = Application.StartupPath + @"\Data\LGOG.png";
+            string imgPa = Application.StartupPath + @"\Data\LGOG.png";
             iTextSharp.text.Image gi = iTextSharp.text.Image.GetInstance(imgPa);
             gi.Alignment = 4;
             cb.AddImage(gi, 150, 0, 0, 42, 980, 745);
@@ -2734,8 +2707,7 @@ namespace CALSAVO
             }
             try
             {
-                string imgPaw = null;
-                imgPaw = Application.StartupPath + @"\Data\White.png";
+                string imgPaw = Application.StartupPath + @"\Data\White.png";
                 iTextSharp.text.Image giw = iTextSharp.text.Image.GetInstance(imgPaw);
                 giw.Alignment = 4;
                 cb.AddImage(giw, 200, 0, 0, 135, 959, 300);
@@ -2749,8 +2721,7 @@ namespace CALSAVO
 
                 try
                 {
-                    string ReportPriting = TestTitle;
-                    iTextSharp.text.Image giq = iTextSharp.text.Image.GetInstance(ReportPriting);
+                    iTextSharp.text.Image giq = iTextSharp.text.Image.GetInstance(TestTitle);
                     giq.Alignment = 4;
                     cb.AddImage(giq, 182, 0, 0, 135, 968, 180);
                     ReportPri = true;
@@ -2767,8 +2738,7 @@ namespace CALSAVO
                 }
                 try
                 {
-                    string imgPi2 = null;
-                    imgPi2 = Application.StartupPath + @"\Data\ReportPie.Png";
+                    string imgPi2 = Application.StartupPath + @"\Data\ReportPie.Png";
                     iTextSharp.text.Image gi2 = iTextSharp.text.Image.GetInstance(imgPi2);
                     gi2.Alignment = 4;
                     cb.AddImage(gi2, 182, 0, 0, 135, 968, PieTemp);
@@ -3399,8 +3369,7 @@ namespace CALSAVO
             {
                 try
                 {
-                    string ReportPriting = TestTitle;
-                    iTextSharp.text.Image giq = iTextSharp.text.Image.GetInstance(ReportPriting);
+                    iTextSharp.text.Image giq = iTextSharp.text.Image.GetInstance(TestTitle);
                     giq.Alignment = 4;
                     cb.AddImage(giq, 182, 0, 0, 135, 968, 180);
                     ReportPri = true;
