@@ -225,13 +225,13 @@ namespace CALSAVO
             BaseFont bf = BaseFont.CreateFont(Application.StartupPath + @"\Data\simsun.ttc,1", BaseFont.IDENTITY_H, BaseFont.NOT_EMBEDDED);
 
             iTextSharp.text.Image gif = iTextSharp.text.Image.GetInstance(imgPath);
-            gif.Alignment = 4;
+            gif.Alignment = iTextSharp.text.Image.TEXTWRAP;
             // 920 × 310 pt with the lower-left corner at (30, 490). The top edge stays at y 800 as
             // in the other layout; only the bottom rises, which leaves more height for the tables.
             cb.AddImage(gif, 920, 0, 0, 310, 30, 490);
             string imgPa = Application.StartupPath + @"\Data\LGOG.png";
             iTextSharp.text.Image gi = iTextSharp.text.Image.GetInstance(imgPa);
-            gi.Alignment = 4;
+            gi.Alignment = iTextSharp.text.Image.TEXTWRAP;
             cb.AddImage(gi,150, 0, 0, 42, 980, 745);
             BaseFont afont = BaseFont.CreateFont(Application.StartupPath + @"\Data\simsun.ttc,1", BaseFont.IDENTITY_H, BaseFont.NOT_EMBEDDED);
             iTextSharp.text.Font headFont = new iTextSharp.text.Font(afont, 10, iTextSharp.text.Font.NORMAL);
@@ -524,7 +524,7 @@ namespace CALSAVO
             {
                 string imgPaw = Application.StartupPath + @"\Data\White.png";
                 iTextSharp.text.Image giw = iTextSharp.text.Image.GetInstance(imgPaw);
-                giw.Alignment = 4;
+                giw.Alignment = iTextSharp.text.Image.TEXTWRAP;
                 // In this layout White.png sits higher, at (959, 360), drawn 200 × 135 pt.
                 cb.AddImage(giw, 200, 0, 0, 135, 959, 360);
             }
@@ -538,7 +538,7 @@ namespace CALSAVO
                 try
                 {
                     iTextSharp.text.Image giq = iTextSharp.text.Image.GetInstance(TestTitle);
-                    giq.Alignment = 4;
+                    giq.Alignment = iTextSharp.text.Image.TEXTWRAP;
                     cb.AddImage(giq, 182, 0, 0, 135, 968, 180);
                     ReportPri = true;
                 }
@@ -556,7 +556,7 @@ namespace CALSAVO
                 {
                     string imgPi2 = Application.StartupPath + @"\Data\ReportPie.Png";
                     iTextSharp.text.Image gi2 = iTextSharp.text.Image.GetInstance(imgPi2);
-                    gi2.Alignment = 4;
+                    gi2.Alignment = iTextSharp.text.Image.TEXTWRAP;
                     cb.AddImage(gi2, 182, 0, 0, 135, 968, PieTemp);  
                 }
                 catch
@@ -921,14 +921,14 @@ namespace CALSAVO
             BaseFont bf = BaseFont.CreateFont(Application.StartupPath + @"\Data\simsun.ttc,1", BaseFont.IDENTITY_H, BaseFont.NOT_EMBEDDED);
 
             iTextSharp.text.Image gif = iTextSharp.text.Image.GetInstance(imgPath);
-            gif.Alignment = 4;
+            gif.Alignment = iTextSharp.text.Image.TEXTWRAP;
             // AddImage with a matrix draws the image stretched to 950 × 380 pt, with its
             // lower-left corner at (30, 420), whatever its pixel size. Its top edge is at y 800,
             // just under the page's top content line at 801.
             cb.AddImage(gif, 950, 0, 0, 380, 30, 420);
             string imgPa = Application.StartupPath + @"\Data\LGOG.png";
             iTextSharp.text.Image gi = iTextSharp.text.Image.GetInstance(imgPa);
-            gi.Alignment = 4;
+            gi.Alignment = iTextSharp.text.Image.TEXTWRAP;
             // The logo is drawn 150 × 42 pt at (980, 745), near the top of the right column. The
             // title text in that column is pushed down below it by leading line breaks.
             cb.AddImage(gi, 150, 0, 0, 42, 980, 745);
@@ -1294,7 +1294,7 @@ namespace CALSAVO
             {
                 string imgPaw = Application.StartupPath + @"\Data\White.png";
                 iTextSharp.text.Image giw = iTextSharp.text.Image.GetInstance(imgPaw);
-                giw.Alignment = 4;
+                giw.Alignment = iTextSharp.text.Image.TEXTWRAP;
                 // White.png is drawn 200 × 135 pt at (959, 300) in the right column. A missing
                 // file only skips it.
                 cb.AddImage(giw, 200, 0, 0, 135, 959, 300);
@@ -1309,7 +1309,7 @@ namespace CALSAVO
                 try
                 {
                     iTextSharp.text.Image giq = iTextSharp.text.Image.GetInstance(TestTitle);
-                    giq.Alignment = 4;
+                    giq.Alignment = iTextSharp.text.Image.TEXTWRAP;
                     // The line after OK in Report.ort is loaded as an image path and drawn 182 ×
                     // 135 pt at (968, 180). If it cannot be loaded, the catch leaves ReportPri
                     // false.
@@ -1332,7 +1332,7 @@ namespace CALSAVO
                 {
                     string imgPi2 = Application.StartupPath + @"\Data\ReportPie.Png";
                     iTextSharp.text.Image gi2 = iTextSharp.text.Image.GetInstance(imgPi2);
-                    gi2.Alignment = 4;
+                    gi2.Alignment = iTextSharp.text.Image.TEXTWRAP;
                     cb.AddImage(gi2, 182, 0, 0, 135, 968, PieTemp);
                 }
                 catch
@@ -1741,11 +1741,11 @@ namespace CALSAVO
             BaseFont bf = BaseFont.CreateFont(Application.StartupPath + @"\Data\simsun.ttc,1", BaseFont.IDENTITY_H, BaseFont.NOT_EMBEDDED);
 
             iTextSharp.text.Image gif = iTextSharp.text.Image.GetInstance(imgPath);
-            gif.Alignment = 4;
+            gif.Alignment = iTextSharp.text.Image.TEXTWRAP;
             cb.AddImage(gif, 920, 0, 0, 310, 30, 490);
             string imgPa = Application.StartupPath + @"\Data\LGOG.png";
             iTextSharp.text.Image gi = iTextSharp.text.Image.GetInstance(imgPa);
-            gi.Alignment = 4;
+            gi.Alignment = iTextSharp.text.Image.TEXTWRAP;
             cb.AddImage(gi,150, 0, 0, 42, 980, 745);
             BaseFont afont = BaseFont.CreateFont(Application.StartupPath + @"\Data\simsun.ttc,1", BaseFont.IDENTITY_H, BaseFont.NOT_EMBEDDED);
             iTextSharp.text.Font headFont = new iTextSharp.text.Font(afont, 10, iTextSharp.text.Font.NORMAL);
@@ -2027,7 +2027,7 @@ namespace CALSAVO
             {
                 string imgPaw = Application.StartupPath + @"\Data\White.png";
                 iTextSharp.text.Image giw = iTextSharp.text.Image.GetInstance(imgPaw);
-                giw.Alignment = 4;
+                giw.Alignment = iTextSharp.text.Image.TEXTWRAP;
                 cb.AddImage(giw, 200, 0, 0, 135, 959, 360);
             }
             catch
@@ -2040,7 +2040,7 @@ namespace CALSAVO
                 try
                 {
                     iTextSharp.text.Image giq = iTextSharp.text.Image.GetInstance(TestTitle);
-                    giq.Alignment = 4;
+                    giq.Alignment = iTextSharp.text.Image.TEXTWRAP;
                     cb.AddImage(giq, 182, 0, 0, 135, 968, 180);
                     ReportPri = true;
                 }
@@ -2058,7 +2058,7 @@ namespace CALSAVO
                 {
                     string imgPi2 = Application.StartupPath + @"\Data\ReportPie.Png";
                     iTextSharp.text.Image gi2 = iTextSharp.text.Image.GetInstance(imgPi2);
-                    gi2.Alignment = 4;
+                    gi2.Alignment = iTextSharp.text.Image.TEXTWRAP;
                     cb.AddImage(gi2, 182, 0, 0, 135, 968, PieTemp);  
                 }
                 catch
@@ -2402,13 +2402,13 @@ namespace CALSAVO
             BaseFont bf = BaseFont.CreateFont(Application.StartupPath + @"\Data\simsun.ttc,1", BaseFont.IDENTITY_H, BaseFont.NOT_EMBEDDED);
 
             iTextSharp.text.Image gif = iTextSharp.text.Image.GetInstance(imgPath);
-            gif.Alignment = 4;
+            gif.Alignment = iTextSharp.text.Image.TEXTWRAP;
             // Curve image 950 × 380 pt at (30, 420). The 385 pt blank band below is sized to clear
             // it.
             cb.AddImage(gif, 950, 0, 0, 380, 30, 420);
             string imgPa = Application.StartupPath + @"\Data\LGOG.png";
             iTextSharp.text.Image gi = iTextSharp.text.Image.GetInstance(imgPa);
-            gi.Alignment = 4;
+            gi.Alignment = iTextSharp.text.Image.TEXTWRAP;
             cb.AddImage(gi, 150, 0, 0, 42, 980, 745);
             BaseFont afont = BaseFont.CreateFont(Application.StartupPath + @"\Data\simsun.ttc,1", BaseFont.IDENTITY_H, BaseFont.NOT_EMBEDDED);
             iTextSharp.text.Font headFont = new iTextSharp.text.Font(afont, 10, iTextSharp.text.Font.NORMAL);
@@ -2709,7 +2709,7 @@ namespace CALSAVO
             {
                 string imgPaw = Application.StartupPath + @"\Data\White.png";
                 iTextSharp.text.Image giw = iTextSharp.text.Image.GetInstance(imgPaw);
-                giw.Alignment = 4;
+                giw.Alignment = iTextSharp.text.Image.TEXTWRAP;
                 cb.AddImage(giw, 200, 0, 0, 135, 959, 300);
             }
             catch
@@ -2722,7 +2722,7 @@ namespace CALSAVO
                 try
                 {
                     iTextSharp.text.Image giq = iTextSharp.text.Image.GetInstance(TestTitle);
-                    giq.Alignment = 4;
+                    giq.Alignment = iTextSharp.text.Image.TEXTWRAP;
                     cb.AddImage(giq, 182, 0, 0, 135, 968, 180);
                     ReportPri = true;
                 }
@@ -2740,7 +2740,7 @@ namespace CALSAVO
                 {
                     string imgPi2 = Application.StartupPath + @"\Data\ReportPie.Png";
                     iTextSharp.text.Image gi2 = iTextSharp.text.Image.GetInstance(imgPi2);
-                    gi2.Alignment = 4;
+                    gi2.Alignment = iTextSharp.text.Image.TEXTWRAP;
                     cb.AddImage(gi2, 182, 0, 0, 135, 968, PieTemp);
                 }
                 catch
@@ -3068,7 +3068,7 @@ namespace CALSAVO
             BaseFont bf = BaseFont.CreateFont(Application.StartupPath + @"\Data\simsun.ttc,1", BaseFont.IDENTITY_H, BaseFont.NOT_EMBEDDED);
 
             iTextSharp.text.Image gif = iTextSharp.text.Image.GetInstance(imgPath);
-            gif.Alignment = 4;
+            gif.Alignment = iTextSharp.text.Image.TEXTWRAP;
             // Curve image 950 × 380 pt at (30, 420). This method draws no logo, so the right
             // column's top is left to the title text.
             cb.AddImage(gif, 950, 0, 0, 380, 30, 420);
@@ -3358,7 +3358,7 @@ namespace CALSAVO
             {
                 string imgPaw = Application.StartupPath + @"\Data\White.png";
                 iTextSharp.text.Image giw = iTextSharp.text.Image.GetInstance(imgPaw);
-                giw.Alignment = 4;
+                giw.Alignment = iTextSharp.text.Image.TEXTWRAP;
                 cb.AddImage(giw, 200, 0, 0, 135, 959, 300);
             }
             catch
@@ -3370,7 +3370,7 @@ namespace CALSAVO
                 try
                 {
                     iTextSharp.text.Image giq = iTextSharp.text.Image.GetInstance(TestTitle);
-                    giq.Alignment = 4;
+                    giq.Alignment = iTextSharp.text.Image.TEXTWRAP;
                     cb.AddImage(giq, 182, 0, 0, 135, 968, 180);
                     ReportPri = true;
                 }
@@ -3388,7 +3388,7 @@ namespace CALSAVO
                 {
                     string imgPi2 = Application.StartupPath + @"\Data\ReportPie.Png";
                     iTextSharp.text.Image gi2 = iTextSharp.text.Image.GetInstance(imgPi2);
-                    gi2.Alignment = 4;
+                    gi2.Alignment = iTextSharp.text.Image.TEXTWRAP;
                     cb.AddImage(gi2, 182, 0, 0, 135, 968, PieTemp);
                 }
                 catch
