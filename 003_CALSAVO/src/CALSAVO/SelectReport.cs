@@ -3738,7 +3738,7 @@ namespace CALSAVO
             }
             Pub.HowLine = 0;
             // Counting starts at row 1, so row 0 never adds to Pub.HowLine.
-            for (int row = 1; row < Convert.ToInt32(Pub.MCurveInterface.TestResultView.Rows.Count); row++)
+            for (int row = 1; row < Pub.MCurveInterface.TestResultView.Rows.Count; row++)
             {
                 if (Pub.MCurveInterface.TestResultView.Rows[row].Visible)
                 {
