@@ -117,8 +117,7 @@ namespace CALSAVO
             Pub.SelecPDFModel[1] = 1;
             Pub.SelecPDFModel[2] = 1;
             Pub.MCurveInterface.ReportAndShow();
-            string SavePath = null;
-            SavePath = Application.StartupPath + @"\Data\" + Pub.CurveName + ".pdf";
+            string SavePath = Application.StartupPath + @"\Data\" + Pub.CurveName + ".pdf";
             Document document;
             ColumnText ct;
             // 執行樣式
@@ -140,8 +139,7 @@ namespace CALSAVO
             int TableTopCount = 7;
             int i;
             //读取锁定设置
-            string LockFile = null;
-            LockFile = Application.StartupPath + @"\Data\Report.ort";
+            string LockFile = Application.StartupPath + @"\Data\Report.ort";
             System.IO.StreamReader s = null;
             string sLine = null;
             if (File.Exists(LockFile))
@@ -211,8 +209,7 @@ namespace CALSAVO
 
 
 
-            string imgPath = null;
-            imgPath = Application.StartupPath + @"\Data\Report.Png";
+            string imgPath = Application.StartupPath + @"\Data\Report.Png";
             document = new iTextSharp.text.Document(iTextSharp.text.PageSize.A4, 29, 29, 40, 25);
             iTextSharp.text.Rectangle layout = new iTextSharp.text.Rectangle(1190, 841);
 
@@ -224,19 +221,17 @@ namespace CALSAVO
             document.Open();
             PdfContentByte cb = writer.DirectContent;
             ct = new ColumnText(cb);
-                iTextSharp.text.BaseColor color;
-            color = new iTextSharp.text.BaseColor(int.Parse("6c423c", System.Globalization.NumberStyles.AllowHexSpecifier));
+            iTextSharp.text.BaseColor color = new iTextSharp.text.BaseColor(int.Parse("6c423c", System.Globalization.NumberStyles.AllowHexSpecifier));
             BaseFont bf = BaseFont.CreateFont(Application.StartupPath + @"\Data\simsun.ttc,1", BaseFont.IDENTITY_H, BaseFont.NOT_EMBEDDED);
 
             iTextSharp.text.Image gif = iTextSharp.text.Image.GetInstance(imgPath);
-            gif.Alignment = 4;
+            gif.Alignment = iTextSharp.text.Image.TEXTWRAP;
             // 920 × 310 pt with the lower-left corner at (30, 490). The top edge stays at y 800 as
             // in the other layout; only the bottom rises, which leaves more height for the tables.
             cb.AddImage(gif, 920, 0, 0, 310, 30, 490);
-            string imgPa = null;
-            imgPa = Application.StartupPath + @"\Data\LGOG.png";
+            string imgPa = Application.StartupPath + @"\Data\LGOG.png";
             iTextSharp.text.Image gi = iTextSharp.text.Image.GetInstance(imgPa);
-            gi.Alignment = 4;
+            gi.Alignment = iTextSharp.text.Image.TEXTWRAP;
             cb.AddImage(gi,150, 0, 0, 42, 980, 745);
             BaseFont afont = BaseFont.CreateFont(Application.StartupPath + @"\Data\simsun.ttc,1", BaseFont.IDENTITY_H, BaseFont.NOT_EMBEDDED);
             iTextSharp.text.Font headFont = new iTextSharp.text.Font(afont, 10, iTextSharp.text.Font.NORMAL);
@@ -262,9 +257,9 @@ namespace CALSAVO
             cell.UseAscender = true;
             cell.UseDescender = true;
             table.AddCell(cell);
-            for (int i2 = 1; i2 < MakeTable + 1; i2++)
+            for (int zone = 1; zone < MakeTable + 1; zone++)
             {
-                cell = new PdfPCell(new Phrase(i2 < Pub.AllStoveName.Length ? Pub.AllStoveName[i2] : "", headFont)) { MinimumHeight = horizontalHeight, BorderWidthTop = 0f, BorderWidthRight = 0f };
+                cell = new PdfPCell(new Phrase(zone < Pub.AllStoveName.Length ? Pub.AllStoveName[zone] : "", headFont)) { MinimumHeight = horizontalHeight, BorderWidthTop = 0f, BorderWidthRight = 0f };
                 cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                 cell.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                 cell.UseAscender = true;
@@ -277,9 +272,9 @@ namespace CALSAVO
             cell.UseAscender = true;
             cell.UseDescender = true;
             table.AddCell(cell);
-            for (int i3 = 1; i3 < MakeTable + 1; i3++)
+            for (int zone = 1; zone < MakeTable + 1; zone++)
             {
-                cell = new PdfPCell(new Phrase(tempUpTemps[i3-1].ToString(), headFont)) { MinimumHeight = horizontalHeight, BorderWidthRight=0f, BorderWidthTop = 0f };
+                cell = new PdfPCell(new Phrase(tempUpTemps[zone-1].ToString(), headFont)) { MinimumHeight = horizontalHeight, BorderWidthRight=0f, BorderWidthTop = 0f };
                 cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                 cell.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                 cell.UseAscender = true;
@@ -292,15 +287,15 @@ namespace CALSAVO
             cell.UseAscender = true;
             cell.UseDescender = true;
             table.AddCell(cell);
-            for (int i4 = 1; i4 < MakeTable + 1; i4++)
+            for (int zone = 1; zone < MakeTable + 1; zone++)
             {
-                cell = new PdfPCell(new Phrase(tempDownTemps[i4 - 1].ToString(), headFont)) { MinimumHeight = horizontalHeight, BorderWidthBottom = 0f, BorderWidthRight= 0f, BorderWidthTop = 0f };
+                cell = new PdfPCell(new Phrase(tempDownTemps[zone - 1].ToString(), headFont)) { MinimumHeight = horizontalHeight, BorderWidthBottom = 0f, BorderWidthRight= 0f, BorderWidthTop = 0f };
                 cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                 cell.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                 cell.UseAscender = true;
                 cell.UseDescender = true;
                 table.AddCell(cell);
-                widths[i4] = 5;
+                widths[zone] = 5;
             }
             table.SetWidths(widths);
             table.DefaultCell.VerticalAlignment = PdfPCell.ALIGN_CENTER;
@@ -345,12 +340,12 @@ namespace CALSAVO
             cell1.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
             table1.AddCell(cell1);
             widths1[0] = 2;
-            for (int i5 = 1; i5 < WidthTable1; i5++)
+            for (int col = 1; col < WidthTable1; col++)
             {
-                cell1 = new PdfPCell(new Phrase(tempRateTemps[i5 - 1].Trim(), headFont)) { MinimumHeight = (float)horizontalHeight1 };
+                cell1 = new PdfPCell(new Phrase(tempRateTemps[col - 1].Trim(), headFont)) { MinimumHeight = (float)horizontalHeight1 };
                 cell1.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                 cell1.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
-                if (i5 == 0)
+                if (col == 0)
                 {
                     cell1.BorderWidthLeft = 0f;
                 }
@@ -362,26 +357,26 @@ namespace CALSAVO
                 { 
                     cell1.BorderWidthTop = 0f;    
                 }
-                if (i5 == WidthTable1 - 1)
+                if (col == WidthTable1 - 1)
                 {
                     cell1.BorderWidthRight = 0f;
                 }
                 table1.AddCell(cell1);
-                widths1[i5] = 5;
+                widths1[col] = 5;
             }
-            for (int i4 = 1; i4 <= TableTopCount; i4++)
+            for (int row = 1; row <= TableTopCount; row++)
             {
-                for (int i3 = 0; i3 < WidthTable1; i3++)
+                for (int col = 0; col < WidthTable1; col++)
                 {
                     try
                     {
-                        // Column-major lookup: column i3, row i4 is index i3 × TableTopCount + i4
+                        // Column-major lookup: the cell at (col, row) is index col × TableTopCount + row
                         // − 1. Column 0 supplies the row names, so no separate label list is
                         // needed.
-                        cell1 = new PdfPCell(new Phrase(tempDataTemps[i3 * TableTopCount + i4 - 1], headFont)) { MinimumHeight = horizontalHeight };
+                        cell1 = new PdfPCell(new Phrase(tempDataTemps[col * TableTopCount + row - 1], headFont)) { MinimumHeight = horizontalHeight };
                         cell1.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                         cell1.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
-                        if (i3 == 0)
+                        if (col == 0)
                         {
                             cell1.BorderWidthLeft = 0f;
                         }
@@ -389,7 +384,7 @@ namespace CALSAVO
                         {
                             cell1.BorderWidthRight = 0f;
                         }
-                        if (i4 == TableTopCount)
+                        if (row == TableTopCount)
                         {
                             cell1.BorderWidthBottom = 0f;
                         }
@@ -527,10 +522,9 @@ namespace CALSAVO
             }
             try
             {
-                string imgPaw = null;
-                imgPaw = Application.StartupPath + @"\Data\White.png";
+                string imgPaw = Application.StartupPath + @"\Data\White.png";
                 iTextSharp.text.Image giw = iTextSharp.text.Image.GetInstance(imgPaw);
-                giw.Alignment = 4;
+                giw.Alignment = iTextSharp.text.Image.TEXTWRAP;
                 // In this layout White.png sits higher, at (959, 360), drawn 200 × 135 pt.
                 cb.AddImage(giw, 200, 0, 0, 135, 959, 360);
             }
@@ -543,9 +537,8 @@ namespace CALSAVO
 
                 try
                 {
-                    string ReportPriting = TestTitle;
-                    iTextSharp.text.Image giq = iTextSharp.text.Image.GetInstance(ReportPriting);
-                    giq.Alignment = 4;
+                    iTextSharp.text.Image giq = iTextSharp.text.Image.GetInstance(TestTitle);
+                    giq.Alignment = iTextSharp.text.Image.TEXTWRAP;
                     cb.AddImage(giq, 182, 0, 0, 135, 968, 180);
                     ReportPri = true;
                 }
@@ -561,10 +554,9 @@ namespace CALSAVO
                 }
                 try
                 {
-                    string imgPi2 = null;
-                    imgPi2 = Application.StartupPath + @"\Data\ReportPie.Png";
+                    string imgPi2 = Application.StartupPath + @"\Data\ReportPie.Png";
                     iTextSharp.text.Image gi2 = iTextSharp.text.Image.GetInstance(imgPi2);
-                    gi2.Alignment = 4;
+                    gi2.Alignment = iTextSharp.text.Image.TEXTWRAP;
                     cb.AddImage(gi2, 182, 0, 0, 135, 968, PieTemp);  
                 }
                 catch
@@ -715,22 +707,22 @@ namespace CALSAVO
                     WidthTable3 = TableListCount - 16 + 1;
                 }
                 widths2[0] = 2;
-                for (int i5 = 1; i5 < WidthTable3; i5++)
+                for (int col = 1; col < WidthTable3; col++)
                 {
-                    cell2 = new PdfPCell(new Phrase(tempRateTemps[16 + i5 - 1].Trim(), headFont)) { MinimumHeight = horizontalHeight };
+                    cell2 = new PdfPCell(new Phrase(tempRateTemps[16 + col - 1].Trim(), headFont)) { MinimumHeight = horizontalHeight };
                     cell2.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                     cell2.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                     table2.AddCell(cell2);
-                    widths2[i5] = 5;
+                    widths2[col] = 5;
                 }
                 int ii = 0;
-                for (int i4 = 1; i4 <= TableTopCount; i4++)
+                for (int row = 1; row <= TableTopCount; row++)
                 {
-                    for (int i3 = 1; i3 < WidthTable3; i3++)
+                    for (int col = 1; col < WidthTable3; col++)
                     {
                         try
                         {
-                            if (i3 == 1)
+                            if (col == 1)
                             {
                                 cell2 = new PdfPCell(new Phrase(tempDataTemps[ii], headFont)) { MinimumHeight = horizontalHeight };
                                 cell2.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
@@ -738,7 +730,7 @@ namespace CALSAVO
                                 table2.AddCell(cell2);
                                 ii++;
                             }
-                            cell2 = new PdfPCell(new Phrase(tempDataTemps[16 * TableTopCount + i3 * TableTopCount + i4 - 1], headFont)) { MinimumHeight = horizontalHeight };
+                            cell2 = new PdfPCell(new Phrase(tempDataTemps[16 * TableTopCount + col * TableTopCount + row - 1], headFont)) { MinimumHeight = horizontalHeight };
                             cell2.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                             cell2.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                             table2.AddCell(cell2);
@@ -800,8 +792,7 @@ namespace CALSAVO
             Pub.SelecPDFModel[1] = 1;
             Pub.SelecPDFModel[2] = 1;
             Pub.MCurveInterface.ReportAndShow();
-            string SavePath = null;
-            SavePath = Application.StartupPath + @"\Data\" + Pub.CurveName + ".pdf";
+            string SavePath = Application.StartupPath + @"\Data\" + Pub.CurveName + ".pdf";
             Document document;
             ColumnText ct;
             // 執行樣式
@@ -823,8 +814,7 @@ namespace CALSAVO
             int TableTopCount = 7;
             int i;
             //读取锁定设置
-            string LockFile = null;
-            LockFile = Application.StartupPath + @"\Data\Report.ort";
+            string LockFile = Application.StartupPath + @"\Data\Report.ort";
             System.IO.StreamReader s = null;
             string sLine = null;
             if (File.Exists(LockFile))
@@ -907,8 +897,7 @@ namespace CALSAVO
 
 
 
-            string imgPath = null;
-            imgPath = Application.StartupPath + @"\Data\Report.Png";
+            string imgPath = Application.StartupPath + @"\Data\Report.Png";
             document = new iTextSharp.text.Document(iTextSharp.text.PageSize.A4, 29, 29, 40, 25);
             // 1190 × 841 pt is about A3 landscape. It replaces the A4 size passed to the
             // constructor and must be set before Open for the first page to use it; the
@@ -925,23 +914,21 @@ namespace CALSAVO
             document.Open();
             PdfContentByte cb = writer.DirectContent;
             ct = new ColumnText(cb);
-            iTextSharp.text.BaseColor color;
-            color = new iTextSharp.text.BaseColor(int.Parse("6c423c", System.Globalization.NumberStyles.AllowHexSpecifier));
+            iTextSharp.text.BaseColor color = new iTextSharp.text.BaseColor(int.Parse("6c423c", System.Globalization.NumberStyles.AllowHexSpecifier));
             // ",1" selects the second face in the simsun.ttc collection. IDENTITY_H allows the CJK
             // labels. NOT_EMBEDDED leaves the font out of the PDF, so a viewer that lacks it
             // substitutes another.
             BaseFont bf = BaseFont.CreateFont(Application.StartupPath + @"\Data\simsun.ttc,1", BaseFont.IDENTITY_H, BaseFont.NOT_EMBEDDED);
 
             iTextSharp.text.Image gif = iTextSharp.text.Image.GetInstance(imgPath);
-            gif.Alignment = 4;
+            gif.Alignment = iTextSharp.text.Image.TEXTWRAP;
             // AddImage with a matrix draws the image stretched to 950 × 380 pt, with its
             // lower-left corner at (30, 420), whatever its pixel size. Its top edge is at y 800,
             // just under the page's top content line at 801.
             cb.AddImage(gif, 950, 0, 0, 380, 30, 420);
-            string imgPa = null;
-            imgPa = Application.StartupPath + @"\Data\LGOG.png";
+            string imgPa = Application.StartupPath + @"\Data\LGOG.png";
             iTextSharp.text.Image gi = iTextSharp.text.Image.GetInstance(imgPa);
-            gi.Alignment = 4;
+            gi.Alignment = iTextSharp.text.Image.TEXTWRAP;
             // The logo is drawn 150 × 42 pt at (980, 745), near the top of the right column. The
             // title text in that column is pushed down below it by leading line breaks.
             cb.AddImage(gi, 150, 0, 0, 42, 980, 745);
@@ -977,9 +964,9 @@ namespace CALSAVO
             table.AddCell(cell);
             // Zone names are read from Pub.AllStoveName index 1 up to MakeTable; the columns that
             // pad an oven of fewer than 3 zones stay blank. Index 0 is not shown.
-            for (int i2 = 1; i2 < MakeTable + 1; i2++)
+            for (int zone = 1; zone < MakeTable + 1; zone++)
             {
-                cell = new PdfPCell(new Phrase(i2 < Pub.AllStoveName.Length ? Pub.AllStoveName[i2] : "", headFont)) { MinimumHeight = horizontalHeight, BorderWidthTop = 0f, BorderWidthRight = 0f };
+                cell = new PdfPCell(new Phrase(zone < Pub.AllStoveName.Length ? Pub.AllStoveName[zone] : "", headFont)) { MinimumHeight = horizontalHeight, BorderWidthTop = 0f, BorderWidthRight = 0f };
                 cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                 cell.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                 cell.UseAscender = true;
@@ -992,9 +979,9 @@ namespace CALSAVO
             cell.UseAscender = true;
             cell.UseDescender = true;
             table.AddCell(cell);
-            for (int i3 = 1; i3 < MakeTable + 1; i3++)
+            for (int zone = 1; zone < MakeTable + 1; zone++)
             {
-                cell = new PdfPCell(new Phrase(tempUpTemps[i3 - 1].ToString(), headFont)) { MinimumHeight = horizontalHeight, BorderWidthRight = 0f, BorderWidthTop = 0f };
+                cell = new PdfPCell(new Phrase(tempUpTemps[zone - 1].ToString(), headFont)) { MinimumHeight = horizontalHeight, BorderWidthRight = 0f, BorderWidthTop = 0f };
                 cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                 cell.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                 cell.UseAscender = true;
@@ -1007,15 +994,15 @@ namespace CALSAVO
             cell.UseAscender = true;
             cell.UseDescender = true;
             table.AddCell(cell);
-            for (int i4 = 1; i4 < MakeTable + 1; i4++)
+            for (int zone = 1; zone < MakeTable + 1; zone++)
             {
-                cell = new PdfPCell(new Phrase(tempDownTemps[i4 - 1].ToString(), headFont)) { MinimumHeight = horizontalHeight, BorderWidthBottom = 0f, BorderWidthRight = 0f, BorderWidthTop = 0f };
+                cell = new PdfPCell(new Phrase(tempDownTemps[zone - 1].ToString(), headFont)) { MinimumHeight = horizontalHeight, BorderWidthBottom = 0f, BorderWidthRight = 0f, BorderWidthTop = 0f };
                 cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                 cell.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                 cell.UseAscender = true;
                 cell.UseDescender = true;
                 table.AddCell(cell);
-                widths[i4] = 5;
+                widths[zone] = 5;
             }
             table.SetWidths(widths);
             table.DefaultCell.VerticalAlignment = PdfPCell.ALIGN_CENTER;
@@ -1091,14 +1078,14 @@ namespace CALSAVO
             // The name column gets weight 2 and each measurement column weight 5. With 10
             // measurements, the name column takes 2 / 52 of the table width.
             widths1[0] = 2;
-            for (int i5 = 1; i5 < WidthTable1; i5++)
+            for (int col = 1; col < WidthTable1; col++)
             {
                 // Header cells use tempRateTemps with surrounding blanks trimmed. They take the
                 // header height horizontalHeight1, while data rows below use horizontalHeight.
-                cell1 = new PdfPCell(new Phrase(tempRateTemps[i5 - 1].Trim(), headFont)) { MinimumHeight = (float)horizontalHeight1 };
+                cell1 = new PdfPCell(new Phrase(tempRateTemps[col - 1].Trim(), headFont)) { MinimumHeight = (float)horizontalHeight1 };
                 cell1.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                 cell1.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
-                if (i5 == 0)
+                if (col == 0)
                 {
                     cell1.BorderWidthLeft = 0f;
                 }
@@ -1110,16 +1097,16 @@ namespace CALSAVO
                 {
                     cell1.BorderWidthTop = 0f;
                 }
-                if (i5 == WidthTable1 - 1)
+                if (col == WidthTable1 - 1)
                 {
                     cell1.BorderWidthRight = 0f;
                 }
                 table1.AddCell(cell1);
-                widths1[i5] = 5;
+                widths1[col] = 5;
             }
-            for (int i4 = 1; i4 <= TableTopCount; i4++)
+            for (int row = 1; row <= TableTopCount; row++)
             {
-                for (int i3 = 0; i3 < WidthTable1; i3++)
+                for (int col = 0; col < WidthTable1; col++)
                 {
                     try
                     {
@@ -1129,14 +1116,14 @@ namespace CALSAVO
                         // = 22. A missing index throws and the catch drops just that cell.
                         // PdfPTable fills cells in order, so the cells after it move one slot to
                         // the left.
-                        cell1 = new PdfPCell(new Phrase(tempDataTemps[i3 * TableTopCount + i4 - 1], headFont)) { MinimumHeight = horizontalHeight };
+                        cell1 = new PdfPCell(new Phrase(tempDataTemps[col * TableTopCount + row - 1], headFont)) { MinimumHeight = horizontalHeight };
                         cell1.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                         cell1.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                         // Cells drop the left edge in column 0, the right edge elsewhere, and the
                         // bottom edge on the last row. Each remaining left edge draws the line
                         // between neighbours, and the outer frame is left to the surrounding
                         // tables.
-                        if (i3 == 0)
+                        if (col == 0)
                         {
                             cell1.BorderWidthLeft = 0f;
                         }
@@ -1144,7 +1131,7 @@ namespace CALSAVO
                         {
                             cell1.BorderWidthRight = 0f;
                         }
-                        if (i4 == TableTopCount)
+                        if (row == TableTopCount)
                         {
                             cell1.BorderWidthBottom = 0f;
                         }
@@ -1305,10 +1292,9 @@ namespace CALSAVO
             }
             try
             {
-                string imgPaw = null;
-                imgPaw = Application.StartupPath + @"\Data\White.png";
+                string imgPaw = Application.StartupPath + @"\Data\White.png";
                 iTextSharp.text.Image giw = iTextSharp.text.Image.GetInstance(imgPaw);
-                giw.Alignment = 4;
+                giw.Alignment = iTextSharp.text.Image.TEXTWRAP;
                 // White.png is drawn 200 × 135 pt at (959, 300) in the right column. A missing
                 // file only skips it.
                 cb.AddImage(giw, 200, 0, 0, 135, 959, 300);
@@ -1322,9 +1308,8 @@ namespace CALSAVO
 
                 try
                 {
-                    string ReportPriting = TestTitle;
-                    iTextSharp.text.Image giq = iTextSharp.text.Image.GetInstance(ReportPriting);
-                    giq.Alignment = 4;
+                    iTextSharp.text.Image giq = iTextSharp.text.Image.GetInstance(TestTitle);
+                    giq.Alignment = iTextSharp.text.Image.TEXTWRAP;
                     // The line after OK in Report.ort is loaded as an image path and drawn 182 ×
                     // 135 pt at (968, 180). If it cannot be loaded, the catch leaves ReportPri
                     // false.
@@ -1345,10 +1330,9 @@ namespace CALSAVO
                 }
                 try
                 {
-                    string imgPi2 = null;
-                    imgPi2 = Application.StartupPath + @"\Data\ReportPie.Png";
+                    string imgPi2 = Application.StartupPath + @"\Data\ReportPie.Png";
                     iTextSharp.text.Image gi2 = iTextSharp.text.Image.GetInstance(imgPi2);
-                    gi2.Alignment = 4;
+                    gi2.Alignment = iTextSharp.text.Image.TEXTWRAP;
                     cb.AddImage(gi2, 182, 0, 0, 135, 968, PieTemp);
                 }
                 catch
@@ -1512,22 +1496,22 @@ namespace CALSAVO
                     WidthTable3 = TableListCount - 16 + 1;
                 }
                 widths2[0] = 2;
-                for (int i5 = 1; i5 < WidthTable3; i5++)
+                for (int col = 1; col < WidthTable3; col++)
                 {
-                    cell2 = new PdfPCell(new Phrase(tempRateTemps[16 + i5 - 1].Trim(), headFont)) { MinimumHeight = horizontalHeight };
+                    cell2 = new PdfPCell(new Phrase(tempRateTemps[16 + col - 1].Trim(), headFont)) { MinimumHeight = horizontalHeight };
                     cell2.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                     cell2.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                     table2.AddCell(cell2);
-                    widths2[i5] = 5;
+                    widths2[col] = 5;
                 }
                 int ii = 0;
-                for (int i4 = 1; i4 <= TableTopCount; i4++)
+                for (int row = 1; row <= TableTopCount; row++)
                 {
-                    for (int i3 = 1; i3 < WidthTable3; i3++)
+                    for (int col = 1; col < WidthTable3; col++)
                     {
                         try
                         {
-                            if (i3 == 1)
+                            if (col == 1)
                             {
                                 // Column 0 of each row repeats the row name from
                                 // tempDataTemps[ii], with ii counting from 0 to TableTopCount − 1,
@@ -1541,7 +1525,7 @@ namespace CALSAVO
                             // The index skips the 16 measurement columns shown on page 1 plus the
                             // name column. With 7 rows, the first cell of item 16 is 16 × 7 + 1 ×
                             // 7 + 0 = 119, which is column 17 of DownString.
-                            cell2 = new PdfPCell(new Phrase(tempDataTemps[16 * TableTopCount + i3 * TableTopCount + i4 - 1], headFont)) { MinimumHeight = horizontalHeight };
+                            cell2 = new PdfPCell(new Phrase(tempDataTemps[16 * TableTopCount + col * TableTopCount + row - 1], headFont)) { MinimumHeight = horizontalHeight };
                             cell2.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                             cell2.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                             table2.AddCell(cell2);
@@ -1673,8 +1657,7 @@ namespace CALSAVO
             int TableTopCount = 7;
             int i;
             //读取锁定设置
-            string LockFile = null;
-            LockFile = Application.StartupPath + @"\Data\Report.ort";
+            string LockFile = Application.StartupPath + @"\Data\Report.ort";
             System.IO.StreamReader s = null;
             string sLine = null;
             if (File.Exists(LockFile))
@@ -1742,8 +1725,7 @@ namespace CALSAVO
 
 
 
-            string imgPath = null;
-            imgPath = Application.StartupPath + @"\Data\Report.Png";
+            string imgPath = Application.StartupPath + @"\Data\Report.Png";
             document = new iTextSharp.text.Document(iTextSharp.text.PageSize.A4, 29, 29, 40, 25);
             iTextSharp.text.Rectangle layout = new iTextSharp.text.Rectangle(1190, 841);
 
@@ -1755,17 +1737,15 @@ namespace CALSAVO
             document.Open();
             PdfContentByte cb = writer.DirectContent;
             ct = new ColumnText(cb);
-                iTextSharp.text.BaseColor color;
-            color = new iTextSharp.text.BaseColor(int.Parse("6c423c", System.Globalization.NumberStyles.AllowHexSpecifier));
+            iTextSharp.text.BaseColor color = new iTextSharp.text.BaseColor(int.Parse("6c423c", System.Globalization.NumberStyles.AllowHexSpecifier));
             BaseFont bf = BaseFont.CreateFont(Application.StartupPath + @"\Data\simsun.ttc,1", BaseFont.IDENTITY_H, BaseFont.NOT_EMBEDDED);
 
             iTextSharp.text.Image gif = iTextSharp.text.Image.GetInstance(imgPath);
-            gif.Alignment = 4;
+            gif.Alignment = iTextSharp.text.Image.TEXTWRAP;
             cb.AddImage(gif, 920, 0, 0, 310, 30, 490);
-            string imgPa = null;
-            imgPa = Application.StartupPath + @"\Data\LGOG.png";
+            string imgPa = Application.StartupPath + @"\Data\LGOG.png";
             iTextSharp.text.Image gi = iTextSharp.text.Image.GetInstance(imgPa);
-            gi.Alignment = 4;
+            gi.Alignment = iTextSharp.text.Image.TEXTWRAP;
             cb.AddImage(gi,150, 0, 0, 42, 980, 745);
             BaseFont afont = BaseFont.CreateFont(Application.StartupPath + @"\Data\simsun.ttc,1", BaseFont.IDENTITY_H, BaseFont.NOT_EMBEDDED);
             iTextSharp.text.Font headFont = new iTextSharp.text.Font(afont, 10, iTextSharp.text.Font.NORMAL);
@@ -1791,9 +1771,9 @@ namespace CALSAVO
             cell.UseAscender = true;
             cell.UseDescender = true;
             table.AddCell(cell);
-            for (int i2 = 1; i2 < MakeTable + 1; i2++)
+            for (int zone = 1; zone < MakeTable + 1; zone++)
             {
-                cell = new PdfPCell(new Phrase(i2 < Pub.AllStoveName.Length ? Pub.AllStoveName[i2] : "", headFont)) { MinimumHeight = horizontalHeight, BorderWidthTop = 0f, BorderWidthRight = 0f };
+                cell = new PdfPCell(new Phrase(zone < Pub.AllStoveName.Length ? Pub.AllStoveName[zone] : "", headFont)) { MinimumHeight = horizontalHeight, BorderWidthTop = 0f, BorderWidthRight = 0f };
                 cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                 cell.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                 cell.UseAscender = true;
@@ -1806,9 +1786,9 @@ namespace CALSAVO
             cell.UseAscender = true;
             cell.UseDescender = true;
             table.AddCell(cell);
-            for (int i3 = 1; i3 < MakeTable + 1; i3++)
+            for (int zone = 1; zone < MakeTable + 1; zone++)
             {
-                cell = new PdfPCell(new Phrase(tempUpTemps[i3-1].ToString(), headFont)) { MinimumHeight = horizontalHeight, BorderWidthRight=0f, BorderWidthTop = 0f };
+                cell = new PdfPCell(new Phrase(tempUpTemps[zone-1].ToString(), headFont)) { MinimumHeight = horizontalHeight, BorderWidthRight=0f, BorderWidthTop = 0f };
                 cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                 cell.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                 cell.UseAscender = true;
@@ -1821,15 +1801,15 @@ namespace CALSAVO
             cell.UseAscender = true;
             cell.UseDescender = true;
             table.AddCell(cell);
-            for (int i4 = 1; i4 < MakeTable + 1; i4++)
+            for (int zone = 1; zone < MakeTable + 1; zone++)
             {
-                cell = new PdfPCell(new Phrase(tempDownTemps[i4 - 1].ToString(), headFont)) { MinimumHeight = horizontalHeight, BorderWidthBottom = 0f, BorderWidthRight= 0f, BorderWidthTop = 0f };
+                cell = new PdfPCell(new Phrase(tempDownTemps[zone - 1].ToString(), headFont)) { MinimumHeight = horizontalHeight, BorderWidthBottom = 0f, BorderWidthRight= 0f, BorderWidthTop = 0f };
                 cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                 cell.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                 cell.UseAscender = true;
                 cell.UseDescender = true;
                 table.AddCell(cell);
-                widths[i4] = 5;
+                widths[zone] = 5;
             }
             table.SetWidths(widths);
             table.DefaultCell.VerticalAlignment = PdfPCell.ALIGN_CENTER;
@@ -1871,12 +1851,12 @@ namespace CALSAVO
             cell1.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
             table1.AddCell(cell1);
             widths1[0] = 2;
-            for (int i5 = 1; i5 < WidthTable1; i5++)
+            for (int col = 1; col < WidthTable1; col++)
             {
-                cell1 = new PdfPCell(new Phrase(tempRateTemps[i5 - 1].Trim(), headFont)) { MinimumHeight = (float)horizontalHeight1 };
+                cell1 = new PdfPCell(new Phrase(tempRateTemps[col - 1].Trim(), headFont)) { MinimumHeight = (float)horizontalHeight1 };
                 cell1.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                 cell1.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
-                if (i5 == 0)
+                if (col == 0)
                 {
                     cell1.BorderWidthLeft = 0f;
                 }
@@ -1888,26 +1868,26 @@ namespace CALSAVO
                 { 
                     cell1.BorderWidthTop = 0f;    
                 }
-                if (i5 == WidthTable1 - 1)
+                if (col == WidthTable1 - 1)
                 {
                     cell1.BorderWidthRight = 0f;
                 }
                 table1.AddCell(cell1);
-                widths1[i5] = 5;
+                widths1[col] = 5;
             }
-            for (int i4 = 1; i4 <= TableTopCount; i4++)
+            for (int row = 1; row <= TableTopCount; row++)
             {
-                for (int i3 = 0; i3 < WidthTable1; i3++)
+                for (int col = 0; col < WidthTable1; col++)
                 {
                     try
                     {
                         // Same column-major indexing as the header row uses. When DownString holds
                         // fewer than WidthTable1 × TableTopCount cells, the missing ones are
                         // skipped by the catch.
-                        cell1 = new PdfPCell(new Phrase(tempDataTemps[i3 * TableTopCount + i4 - 1], headFont)) { MinimumHeight = horizontalHeight };
+                        cell1 = new PdfPCell(new Phrase(tempDataTemps[col * TableTopCount + row - 1], headFont)) { MinimumHeight = horizontalHeight };
                         cell1.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                         cell1.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
-                        if (i3 == 0)
+                        if (col == 0)
                         {
                             cell1.BorderWidthLeft = 0f;
                         }
@@ -1915,7 +1895,7 @@ namespace CALSAVO
                         {
                             cell1.BorderWidthRight = 0f;
                         }
-                        if (i4 == TableTopCount)
+                        if (row == TableTopCount)
                         {
                             cell1.BorderWidthBottom = 0f;
                         }
@@ -2045,10 +2025,9 @@ namespace CALSAVO
             }
             try
             {
-                string imgPaw = null;
-                imgPaw = Application.StartupPath + @"\Data\White.png";
+                string imgPaw = Application.StartupPath + @"\Data\White.png";
                 iTextSharp.text.Image giw = iTextSharp.text.Image.GetInstance(imgPaw);
-                giw.Alignment = 4;
+                giw.Alignment = iTextSharp.text.Image.TEXTWRAP;
                 cb.AddImage(giw, 200, 0, 0, 135, 959, 360);
             }
             catch
@@ -2060,9 +2039,8 @@ namespace CALSAVO
 
                 try
                 {
-                    string ReportPriting = TestTitle;
-                    iTextSharp.text.Image giq = iTextSharp.text.Image.GetInstance(ReportPriting);
-                    giq.Alignment = 4;
+                    iTextSharp.text.Image giq = iTextSharp.text.Image.GetInstance(TestTitle);
+                    giq.Alignment = iTextSharp.text.Image.TEXTWRAP;
                     cb.AddImage(giq, 182, 0, 0, 135, 968, 180);
                     ReportPri = true;
                 }
@@ -2078,10 +2056,9 @@ namespace CALSAVO
                 }
                 try
                 {
-                    string imgPi2 = null;
-                    imgPi2 = Application.StartupPath + @"\Data\ReportPie.Png";
+                    string imgPi2 = Application.StartupPath + @"\Data\ReportPie.Png";
                     iTextSharp.text.Image gi2 = iTextSharp.text.Image.GetInstance(imgPi2);
-                    gi2.Alignment = 4;
+                    gi2.Alignment = iTextSharp.text.Image.TEXTWRAP;
                     cb.AddImage(gi2, 182, 0, 0, 135, 968, PieTemp);  
                 }
                 catch
@@ -2230,22 +2207,22 @@ namespace CALSAVO
                     WidthTable3 = TableListCount - 16 + 1;
                 }
                 widths2[0] = 2;
-                for (int i5 = 1; i5 < WidthTable3; i5++)
+                for (int col = 1; col < WidthTable3; col++)
                 {
-                    cell2 = new PdfPCell(new Phrase(tempRateTemps[16 + i5 - 1].Trim(), headFont)) { MinimumHeight = horizontalHeight };
+                    cell2 = new PdfPCell(new Phrase(tempRateTemps[16 + col - 1].Trim(), headFont)) { MinimumHeight = horizontalHeight };
                     cell2.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                     cell2.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                     table2.AddCell(cell2);
-                    widths2[i5] = 5;
+                    widths2[col] = 5;
                 }
                 int ii = 0;
-                for (int i4 = 1; i4 <= TableTopCount; i4++)
+                for (int row = 1; row <= TableTopCount; row++)
                 {
-                    for (int i3 = 1; i3 < WidthTable3; i3++)
+                    for (int col = 1; col < WidthTable3; col++)
                     {
                         try
                         {
-                            if (i3 == 1)
+                            if (col == 1)
                             {
                                 cell2 = new PdfPCell(new Phrase(tempDataTemps[ii], headFont)) { MinimumHeight = horizontalHeight };
                                 cell2.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
@@ -2253,7 +2230,7 @@ namespace CALSAVO
                                 table2.AddCell(cell2);
                                 ii++;
                             }
-                            cell2 = new PdfPCell(new Phrase(tempDataTemps[16 * TableTopCount + i3 * TableTopCount + i4 - 1], headFont)) { MinimumHeight = horizontalHeight };
+                            cell2 = new PdfPCell(new Phrase(tempDataTemps[16 * TableTopCount + col * TableTopCount + row - 1], headFont)) { MinimumHeight = horizontalHeight };
                             cell2.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                             cell2.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                             table2.AddCell(cell2);
@@ -2339,8 +2316,7 @@ namespace CALSAVO
             int TableTopCount = 7;
             int i;
             //读取锁定设置
-            string LockFile = null;
-            LockFile = Application.StartupPath + @"\Data\Report.ort";
+            string LockFile = Application.StartupPath + @"\Data\Report.ort";
             System.IO.StreamReader s = null;
             string sLine = null;
             if (File.Exists(LockFile))
@@ -2410,8 +2386,7 @@ namespace CALSAVO
 
 
 
-            string imgPath = null;
-            imgPath = Application.StartupPath + @"\Data\Report.Png";
+            string imgPath = Application.StartupPath + @"\Data\Report.Png";
             document = new iTextSharp.text.Document(iTextSharp.text.PageSize.A4, 29, 29, 40, 25);
             iTextSharp.text.Rectangle layout = new iTextSharp.text.Rectangle(1190, 841);
 
@@ -2423,19 +2398,17 @@ namespace CALSAVO
             document.Open();
             PdfContentByte cb = writer.DirectContent;
             ct = new ColumnText(cb);
-            iTextSharp.text.BaseColor color;
-            color = new iTextSharp.text.BaseColor(int.Parse("6c423c", System.Globalization.NumberStyles.AllowHexSpecifier));
+            iTextSharp.text.BaseColor color = new iTextSharp.text.BaseColor(int.Parse("6c423c", System.Globalization.NumberStyles.AllowHexSpecifier));
             BaseFont bf = BaseFont.CreateFont(Application.StartupPath + @"\Data\simsun.ttc,1", BaseFont.IDENTITY_H, BaseFont.NOT_EMBEDDED);
 
             iTextSharp.text.Image gif = iTextSharp.text.Image.GetInstance(imgPath);
-            gif.Alignment = 4;
+            gif.Alignment = iTextSharp.text.Image.TEXTWRAP;
             // Curve image 950 × 380 pt at (30, 420). The 385 pt blank band below is sized to clear
             // it.
             cb.AddImage(gif, 950, 0, 0, 380, 30, 420);
-            string imgPa = null;
-            imgPa = Application.StartupPath + @"\Data\LGOG.png";
+            string imgPa = Application.StartupPath + @"\Data\LGOG.png";
             iTextSharp.text.Image gi = iTextSharp.text.Image.GetInstance(imgPa);
-            gi.Alignment = 4;
+            gi.Alignment = iTextSharp.text.Image.TEXTWRAP;
             cb.AddImage(gi, 150, 0, 0, 42, 980, 745);
             BaseFont afont = BaseFont.CreateFont(Application.StartupPath + @"\Data\simsun.ttc,1", BaseFont.IDENTITY_H, BaseFont.NOT_EMBEDDED);
             iTextSharp.text.Font headFont = new iTextSharp.text.Font(afont, 10, iTextSharp.text.Font.NORMAL);
@@ -2465,9 +2438,9 @@ namespace CALSAVO
             cell.UseAscender = true;
             cell.UseDescender = true;
             table.AddCell(cell);
-            for (int i2 = 1; i2 < MakeTable + 1; i2++)
+            for (int zone = 1; zone < MakeTable + 1; zone++)
             {
-                cell = new PdfPCell(new Phrase(i2 < Pub.AllStoveName.Length ? Pub.AllStoveName[i2] : "", headFont)) { MinimumHeight = horizontalHeight, BorderWidthTop = 0f, BorderWidthRight = 0f };
+                cell = new PdfPCell(new Phrase(zone < Pub.AllStoveName.Length ? Pub.AllStoveName[zone] : "", headFont)) { MinimumHeight = horizontalHeight, BorderWidthTop = 0f, BorderWidthRight = 0f };
                 cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                 cell.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                 cell.UseAscender = true;
@@ -2480,9 +2453,9 @@ namespace CALSAVO
             cell.UseAscender = true;
             cell.UseDescender = true;
             table.AddCell(cell);
-            for (int i3 = 1; i3 < MakeTable + 1; i3++)
+            for (int zone = 1; zone < MakeTable + 1; zone++)
             {
-                cell = new PdfPCell(new Phrase(tempUpTemps[i3 - 1].ToString(), headFont)) { MinimumHeight = horizontalHeight, BorderWidthRight = 0f, BorderWidthTop = 0f };
+                cell = new PdfPCell(new Phrase(tempUpTemps[zone - 1].ToString(), headFont)) { MinimumHeight = horizontalHeight, BorderWidthRight = 0f, BorderWidthTop = 0f };
                 cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                 cell.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                 cell.UseAscender = true;
@@ -2495,15 +2468,15 @@ namespace CALSAVO
             cell.UseAscender = true;
             cell.UseDescender = true;
             table.AddCell(cell);
-            for (int i4 = 1; i4 < MakeTable + 1; i4++)
+            for (int zone = 1; zone < MakeTable + 1; zone++)
             {
-                cell = new PdfPCell(new Phrase(tempDownTemps[i4 - 1].ToString(), headFont)) { MinimumHeight = horizontalHeight, BorderWidthBottom = 0f, BorderWidthRight = 0f, BorderWidthTop = 0f };
+                cell = new PdfPCell(new Phrase(tempDownTemps[zone - 1].ToString(), headFont)) { MinimumHeight = horizontalHeight, BorderWidthBottom = 0f, BorderWidthRight = 0f, BorderWidthTop = 0f };
                 cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                 cell.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                 cell.UseAscender = true;
                 cell.UseDescender = true;
                 table.AddCell(cell);
-                widths[i4] = 5;
+                widths[zone] = 5;
             }
             table.SetWidths(widths);
             table.DefaultCell.VerticalAlignment = PdfPCell.ALIGN_CENTER;
@@ -2562,12 +2535,12 @@ namespace CALSAVO
             cell1.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
             table1.AddCell(cell1);
             widths1[0] = 2;
-            for (int i5 = 1; i5 < WidthTable1; i5++)
+            for (int col = 1; col < WidthTable1; col++)
             {
-                cell1 = new PdfPCell(new Phrase(tempRateTemps[i5 - 1].Trim(), headFont)) { MinimumHeight = (float)horizontalHeight1 };
+                cell1 = new PdfPCell(new Phrase(tempRateTemps[col - 1].Trim(), headFont)) { MinimumHeight = (float)horizontalHeight1 };
                 cell1.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                 cell1.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
-                if (i5 == 0)
+                if (col == 0)
                 {
                     cell1.BorderWidthLeft = 0f;
                 }
@@ -2579,23 +2552,23 @@ namespace CALSAVO
                 {
                     cell1.BorderWidthTop = 0f;
                 }
-                if (i5 == WidthTable1 - 1)
+                if (col == WidthTable1 - 1)
                 {
                     cell1.BorderWidthRight = 0f;
                 }
                 table1.AddCell(cell1);
-                widths1[i5] = 5;
+                widths1[col] = 5;
             }
-            for (int i4 = 1; i4 <= TableTopCount; i4++)
+            for (int row = 1; row <= TableTopCount; row++)
             {
-                for (int i3 = 0; i3 < WidthTable1; i3++)
+                for (int col = 0; col < WidthTable1; col++)
                 {
                     try
                     {
-                        cell1 = new PdfPCell(new Phrase(tempDataTemps[i3 * TableTopCount + i4 - 1], headFont)) { MinimumHeight = horizontalHeight };
+                        cell1 = new PdfPCell(new Phrase(tempDataTemps[col * TableTopCount + row - 1], headFont)) { MinimumHeight = horizontalHeight };
                         cell1.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                         cell1.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
-                        if (i3 == 0)
+                        if (col == 0)
                         {
                             cell1.BorderWidthLeft = 0f;
                         }
@@ -2603,7 +2576,7 @@ namespace CALSAVO
                         {
                             cell1.BorderWidthRight = 0f;
                         }
-                        if (i4 == TableTopCount)
+                        if (row == TableTopCount)
                         {
                             cell1.BorderWidthBottom = 0f;
                         }
@@ -2734,10 +2707,9 @@ namespace CALSAVO
             }
             try
             {
-                string imgPaw = null;
-                imgPaw = Application.StartupPath + @"\Data\White.png";
+                string imgPaw = Application.StartupPath + @"\Data\White.png";
                 iTextSharp.text.Image giw = iTextSharp.text.Image.GetInstance(imgPaw);
-                giw.Alignment = 4;
+                giw.Alignment = iTextSharp.text.Image.TEXTWRAP;
                 cb.AddImage(giw, 200, 0, 0, 135, 959, 300);
             }
             catch
@@ -2749,9 +2721,8 @@ namespace CALSAVO
 
                 try
                 {
-                    string ReportPriting = TestTitle;
-                    iTextSharp.text.Image giq = iTextSharp.text.Image.GetInstance(ReportPriting);
-                    giq.Alignment = 4;
+                    iTextSharp.text.Image giq = iTextSharp.text.Image.GetInstance(TestTitle);
+                    giq.Alignment = iTextSharp.text.Image.TEXTWRAP;
                     cb.AddImage(giq, 182, 0, 0, 135, 968, 180);
                     ReportPri = true;
                 }
@@ -2767,10 +2738,9 @@ namespace CALSAVO
                 }
                 try
                 {
-                    string imgPi2 = null;
-                    imgPi2 = Application.StartupPath + @"\Data\ReportPie.Png";
+                    string imgPi2 = Application.StartupPath + @"\Data\ReportPie.Png";
                     iTextSharp.text.Image gi2 = iTextSharp.text.Image.GetInstance(imgPi2);
-                    gi2.Alignment = 4;
+                    gi2.Alignment = iTextSharp.text.Image.TEXTWRAP;
                     cb.AddImage(gi2, 182, 0, 0, 135, 968, PieTemp);
                 }
                 catch
@@ -2909,22 +2879,22 @@ namespace CALSAVO
                     WidthTable3 = TableListCount - 16 + 1;
                 }
                 widths2[0] = 2;
-                for (int i5 = 1; i5 < WidthTable3; i5++)
+                for (int col = 1; col < WidthTable3; col++)
                 {
-                    cell2 = new PdfPCell(new Phrase(tempRateTemps[16 + i5 - 1].Trim(), headFont)) { MinimumHeight = horizontalHeight };
+                    cell2 = new PdfPCell(new Phrase(tempRateTemps[16 + col - 1].Trim(), headFont)) { MinimumHeight = horizontalHeight };
                     cell2.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                     cell2.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                     table2.AddCell(cell2);
-                    widths2[i5] = 5;
+                    widths2[col] = 5;
                 }
                 int ii = 0;
-                for (int i4 = 1; i4 <= TableTopCount; i4++)
+                for (int row = 1; row <= TableTopCount; row++)
                 {
-                    for (int i3 = 1; i3 < WidthTable3; i3++)
+                    for (int col = 1; col < WidthTable3; col++)
                     {
                         try
                         {
-                            if (i3 == 1)
+                            if (col == 1)
                             {
                                 cell2 = new PdfPCell(new Phrase(tempDataTemps[ii], headFont)) { MinimumHeight = horizontalHeight };
                                 cell2.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
@@ -2932,7 +2902,7 @@ namespace CALSAVO
                                 table2.AddCell(cell2);
                                 ii++;
                             }
-                            cell2 = new PdfPCell(new Phrase(tempDataTemps[16 * TableTopCount + i3 * TableTopCount + i4 - 1], headFont)) { MinimumHeight = horizontalHeight };
+                            cell2 = new PdfPCell(new Phrase(tempDataTemps[16 * TableTopCount + col * TableTopCount + row - 1], headFont)) { MinimumHeight = horizontalHeight };
                             cell2.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                             cell2.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                             table2.AddCell(cell2);
@@ -3098,7 +3068,7 @@ namespace CALSAVO
             BaseFont bf = BaseFont.CreateFont(Application.StartupPath + @"\Data\simsun.ttc,1", BaseFont.IDENTITY_H, BaseFont.NOT_EMBEDDED);
 
             iTextSharp.text.Image gif = iTextSharp.text.Image.GetInstance(imgPath);
-            gif.Alignment = 4;
+            gif.Alignment = iTextSharp.text.Image.TEXTWRAP;
             // Curve image 950 × 380 pt at (30, 420). This method draws no logo, so the right
             // column's top is left to the title text.
             cb.AddImage(gif, 950, 0, 0, 380, 30, 420);
@@ -3126,9 +3096,9 @@ namespace CALSAVO
             cell.UseAscender = true;
             cell.UseDescender = true;
             table.AddCell(cell);
-            for (int i2 = 1; i2 < MakeTable + 1; i2++)
+            for (int zone = 1; zone < MakeTable + 1; zone++)
             {
-                cell = new PdfPCell(new Phrase(i2 < Pub.AllStoveName.Length ? Pub.AllStoveName[i2] : "", headFont)) { MinimumHeight = horizontalHeight, BorderWidthTop = 0f, BorderWidthRight = 0f };
+                cell = new PdfPCell(new Phrase(zone < Pub.AllStoveName.Length ? Pub.AllStoveName[zone] : "", headFont)) { MinimumHeight = horizontalHeight, BorderWidthTop = 0f, BorderWidthRight = 0f };
                 cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                 cell.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                 cell.UseAscender = true;
@@ -3141,9 +3111,9 @@ namespace CALSAVO
             cell.UseAscender = true;
             cell.UseDescender = true;
             table.AddCell(cell);
-            for (int i3 = 1; i3 < MakeTable + 1; i3++)
+            for (int zone = 1; zone < MakeTable + 1; zone++)
             {
-                cell = new PdfPCell(new Phrase(tempUpTemps[i3 - 1].ToString(), headFont)) { MinimumHeight = horizontalHeight, BorderWidthRight = 0f, BorderWidthTop = 0f };
+                cell = new PdfPCell(new Phrase(tempUpTemps[zone - 1].ToString(), headFont)) { MinimumHeight = horizontalHeight, BorderWidthRight = 0f, BorderWidthTop = 0f };
                 cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                 cell.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                 cell.UseAscender = true;
@@ -3156,15 +3126,15 @@ namespace CALSAVO
             cell.UseAscender = true;
             cell.UseDescender = true;
             table.AddCell(cell);
-            for (int i4 = 1; i4 < MakeTable + 1; i4++)
+            for (int zone = 1; zone < MakeTable + 1; zone++)
             {
-                cell = new PdfPCell(new Phrase(tempDownTemps[i4 - 1].ToString(), headFont)) { MinimumHeight = horizontalHeight, BorderWidthBottom = 0f, BorderWidthRight = 0f, BorderWidthTop = 0f };
+                cell = new PdfPCell(new Phrase(tempDownTemps[zone - 1].ToString(), headFont)) { MinimumHeight = horizontalHeight, BorderWidthBottom = 0f, BorderWidthRight = 0f, BorderWidthTop = 0f };
                 cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                 cell.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                 cell.UseAscender = true;
                 cell.UseDescender = true;
                 table.AddCell(cell);
-                widths[i4] = 5;
+                widths[zone] = 5;
             }
             table.SetWidths(widths);
             table.DefaultCell.VerticalAlignment = PdfPCell.ALIGN_CENTER;
@@ -3223,12 +3193,12 @@ namespace CALSAVO
             cell1.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
             table1.AddCell(cell1);
             widths1[0] = 2;
-            for (int i5 = 1; i5 < WidthTable1; i5++)
+            for (int col = 1; col < WidthTable1; col++)
             {
-                cell1 = new PdfPCell(new Phrase(tempRateTemps[i5 - 1].Trim(), headFont)) { MinimumHeight = (float)horizontalHeight1 };
+                cell1 = new PdfPCell(new Phrase(tempRateTemps[col - 1].Trim(), headFont)) { MinimumHeight = (float)horizontalHeight1 };
                 cell1.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                 cell1.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
-                if (i5 == 0)
+                if (col == 0)
                 {
                     cell1.BorderWidthLeft = 0f;
                 }
@@ -3240,23 +3210,23 @@ namespace CALSAVO
                 {
                     cell1.BorderWidthTop = 0f;
                 }
-                if (i5 == WidthTable1 - 1)
+                if (col == WidthTable1 - 1)
                 {
                     cell1.BorderWidthRight = 0f;
                 }
                 table1.AddCell(cell1);
-                widths1[i5] = 5;
+                widths1[col] = 5;
             }
-            for (int i4 = 1; i4 <= TableTopCount; i4++)
+            for (int row = 1; row <= TableTopCount; row++)
             {
-                for (int i3 = 0; i3 < WidthTable1; i3++)
+                for (int col = 0; col < WidthTable1; col++)
                 {
                     try
                     {
-                        cell1 = new PdfPCell(new Phrase(tempDataTemps[i3 * TableTopCount + i4 - 1], headFont)) { MinimumHeight = horizontalHeight };
+                        cell1 = new PdfPCell(new Phrase(tempDataTemps[col * TableTopCount + row - 1], headFont)) { MinimumHeight = horizontalHeight };
                         cell1.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                         cell1.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
-                        if (i3 == 0)
+                        if (col == 0)
                         {
                             cell1.BorderWidthLeft = 0f;
                         }
@@ -3264,7 +3234,7 @@ namespace CALSAVO
                         {
                             cell1.BorderWidthRight = 0f;
                         }
-                        if (i4 == TableTopCount)
+                        if (row == TableTopCount)
                         {
                             cell1.BorderWidthBottom = 0f;
                         }
@@ -3388,7 +3358,7 @@ namespace CALSAVO
             {
                 string imgPaw = Application.StartupPath + @"\Data\White.png";
                 iTextSharp.text.Image giw = iTextSharp.text.Image.GetInstance(imgPaw);
-                giw.Alignment = 4;
+                giw.Alignment = iTextSharp.text.Image.TEXTWRAP;
                 cb.AddImage(giw, 200, 0, 0, 135, 959, 300);
             }
             catch
@@ -3399,9 +3369,8 @@ namespace CALSAVO
             {
                 try
                 {
-                    string ReportPriting = TestTitle;
-                    iTextSharp.text.Image giq = iTextSharp.text.Image.GetInstance(ReportPriting);
-                    giq.Alignment = 4;
+                    iTextSharp.text.Image giq = iTextSharp.text.Image.GetInstance(TestTitle);
+                    giq.Alignment = iTextSharp.text.Image.TEXTWRAP;
                     cb.AddImage(giq, 182, 0, 0, 135, 968, 180);
                     ReportPri = true;
                 }
@@ -3419,7 +3388,7 @@ namespace CALSAVO
                 {
                     string imgPi2 = Application.StartupPath + @"\Data\ReportPie.Png";
                     iTextSharp.text.Image gi2 = iTextSharp.text.Image.GetInstance(imgPi2);
-                    gi2.Alignment = 4;
+                    gi2.Alignment = iTextSharp.text.Image.TEXTWRAP;
                     cb.AddImage(gi2, 182, 0, 0, 135, 968, PieTemp);
                 }
                 catch
@@ -3556,22 +3525,22 @@ namespace CALSAVO
                     WidthTable3 = TableListCount - 16 + 1;
                 }
                 widths2[0] = 2;
-                for (int i5 = 1; i5 < WidthTable3; i5++)
+                for (int col = 1; col < WidthTable3; col++)
                 {
-                    cell2 = new PdfPCell(new Phrase(tempRateTemps[16 + i5 - 1].Trim(), headFont)) { MinimumHeight = horizontalHeight };
+                    cell2 = new PdfPCell(new Phrase(tempRateTemps[16 + col - 1].Trim(), headFont)) { MinimumHeight = horizontalHeight };
                     cell2.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                     cell2.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                     table2.AddCell(cell2);
-                    widths2[i5] = 5;
+                    widths2[col] = 5;
                 }
                 int ii = 0;
-                for (int i4 = 1; i4 <= TableTopCount; i4++)
+                for (int row = 1; row <= TableTopCount; row++)
                 {
-                    for (int i3 = 1; i3 < WidthTable3; i3++)
+                    for (int col = 1; col < WidthTable3; col++)
                     {
                         try
                         {
-                            if (i3 == 1)
+                            if (col == 1)
                             {
                                 cell2 = new PdfPCell(new Phrase(tempDataTemps[ii], headFont)) { MinimumHeight = horizontalHeight };
                                 cell2.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
@@ -3579,7 +3548,7 @@ namespace CALSAVO
                                 table2.AddCell(cell2);
                                 ii++;
                             }
-                            cell2 = new PdfPCell(new Phrase(tempDataTemps[16 * TableTopCount + i3 * TableTopCount + i4 - 1], headFont)) { MinimumHeight = horizontalHeight };
+                            cell2 = new PdfPCell(new Phrase(tempDataTemps[16 * TableTopCount + col * TableTopCount + row - 1], headFont)) { MinimumHeight = horizontalHeight };
                             cell2.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                             cell2.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                             table2.AddCell(cell2);
@@ -3769,7 +3738,7 @@ namespace CALSAVO
             }
             Pub.HowLine = 0;
             // Counting starts at row 1, so row 0 never adds to Pub.HowLine.
-            for (int row = 1; row < Convert.ToInt32(Pub.MCurveInterface.TestResultView.Rows.Count); row++)
+            for (int row = 1; row < Pub.MCurveInterface.TestResultView.Rows.Count; row++)
             {
                 if (Pub.MCurveInterface.TestResultView.Rows[row].Visible)
                 {
