@@ -128,7 +128,7 @@ namespace CALSAVO
 
 
             string ReportTitle = null;
-            string TestTitle = null;
+            string userLogoPath = null;
             string UpString = null;
             string DownString = null;
             string UpTemp = null;
@@ -139,19 +139,19 @@ namespace CALSAVO
             int TableTopCount = 7;
             int i;
             //读取锁定设置
-            string LockFile = Application.StartupPath + @"\Data\Report.ort";
+            string reportDataFile = Application.StartupPath + @"\Data\Report.ort";
             System.IO.StreamReader s = null;
             string sLine = null;
-            if (File.Exists(LockFile))
+            if (File.Exists(reportDataFile))
             {
-                s = new System.IO.StreamReader(LockFile, System.Text.Encoding.UTF8);
+                s = new System.IO.StreamReader(reportDataFile, System.Text.Encoding.UTF8);
                 sLine = s.ReadLine();
                 while (sLine != null && sLine != "OK")
                 {
                     ReportTitle = ReportTitle + sLine + "\r\n";
                     sLine = s.ReadLine();
                 }
-                TestTitle = s.ReadLine();
+                userLogoPath = s.ReadLine();
                 ReportLanguage = Convert.ToInt32(s.ReadLine());
                 Convert.ToInt32(s.ReadLine());
                 Convert.ToDouble(s.ReadLine());
@@ -537,7 +537,7 @@ namespace CALSAVO
 
                 try
                 {
-                    iTextSharp.text.Image giq = iTextSharp.text.Image.GetInstance(TestTitle);
+                    iTextSharp.text.Image giq = iTextSharp.text.Image.GetInstance(userLogoPath);
                     giq.Alignment = iTextSharp.text.Image.TEXTWRAP;
                     cb.AddImage(giq, 182, 0, 0, 135, 968, 180);
                     ReportPri = true;
@@ -803,7 +803,7 @@ namespace CALSAVO
 
 
             string ReportTitle = null;
-            string TestTitle = null;
+            string userLogoPath = null;
             string UpString = null;
             string DownString = null;
             string UpTemp = null;
@@ -814,17 +814,17 @@ namespace CALSAVO
             int TableTopCount = 7;
             int i;
             //读取锁定设置
-            string LockFile = Application.StartupPath + @"\Data\Report.ort";
+            string reportDataFile = Application.StartupPath + @"\Data\Report.ort";
             System.IO.StreamReader s = null;
             string sLine = null;
-            if (File.Exists(LockFile))
+            if (File.Exists(reportDataFile))
             {
                 // Report.ort layout, one value per line: title lines up to a line reading exactly
-                // OK; then the image path kept as TestTitle; the report language; three values
+                // OK; then the image path kept as userLogoPath; the report language; three values
                 // that are parsed and dropped; the zone count; the up and down set temperatures,
                 // space-separated; the measurement count; the row count; the '+'-separated
                 // measurement names; and the '+'-separated cells.
-                s = new System.IO.StreamReader(LockFile, System.Text.Encoding.UTF8);
+                s = new System.IO.StreamReader(reportDataFile, System.Text.Encoding.UTF8);
                 sLine = s.ReadLine();
                 // Each title line keeps its own \r\n, so the title cell shows the lines as
                 // written. ReportTitle starts null, and concatenating null in C# gives an empty
@@ -834,7 +834,7 @@ namespace CALSAVO
                     ReportTitle = ReportTitle + sLine + "\r\n";
                     sLine = s.ReadLine();
                 }
-                TestTitle = s.ReadLine();
+                userLogoPath = s.ReadLine();
                 ReportLanguage = Convert.ToInt32(s.ReadLine());
                 // These three lines are parsed only to step past them. A non-numeric value still
                 // throws here and stops the export.
@@ -1308,7 +1308,7 @@ namespace CALSAVO
 
                 try
                 {
-                    iTextSharp.text.Image giq = iTextSharp.text.Image.GetInstance(TestTitle);
+                    iTextSharp.text.Image giq = iTextSharp.text.Image.GetInstance(userLogoPath);
                     giq.Alignment = iTextSharp.text.Image.TEXTWRAP;
                     // The line after OK in Report.ort is loaded as an image path and drawn 182 ×
                     // 135 pt at (968, 180). If it cannot be loaded, the catch leaves ReportPri
@@ -1646,7 +1646,7 @@ namespace CALSAVO
 
 
             string ReportTitle = null;
-            string TestTitle = null;
+            string userLogoPath = null;
             string UpString = null;
             string DownString = null;
             string UpTemp = null;
@@ -1657,19 +1657,19 @@ namespace CALSAVO
             int TableTopCount = 7;
             int i;
             //读取锁定设置
-            string LockFile = Application.StartupPath + @"\Data\Report.ort";
+            string reportDataFile = Application.StartupPath + @"\Data\Report.ort";
             System.IO.StreamReader s = null;
             string sLine = null;
-            if (File.Exists(LockFile))
+            if (File.Exists(reportDataFile))
             {
-                s = new System.IO.StreamReader(LockFile, System.Text.Encoding.UTF8);
+                s = new System.IO.StreamReader(reportDataFile, System.Text.Encoding.UTF8);
                 sLine = s.ReadLine();
                 while (sLine != null && sLine != "OK")
                 {
                     ReportTitle = ReportTitle + sLine + "\r\n";
                     sLine = s.ReadLine();
                 }
-                TestTitle = s.ReadLine();
+                userLogoPath = s.ReadLine();
                 ReportLanguage = Convert.ToInt32(s.ReadLine());
                 Convert.ToInt32(s.ReadLine());
                 Convert.ToDouble(s.ReadLine());
@@ -2039,7 +2039,7 @@ namespace CALSAVO
 
                 try
                 {
-                    iTextSharp.text.Image giq = iTextSharp.text.Image.GetInstance(TestTitle);
+                    iTextSharp.text.Image giq = iTextSharp.text.Image.GetInstance(userLogoPath);
                     giq.Alignment = iTextSharp.text.Image.TEXTWRAP;
                     cb.AddImage(giq, 182, 0, 0, 135, 968, 180);
                     ReportPri = true;
@@ -2305,7 +2305,7 @@ namespace CALSAVO
 
 
             string ReportTitle = null;
-            string TestTitle = null;
+            string userLogoPath = null;
             string UpString = null;
             string DownString = null;
             string UpTemp = null;
@@ -2316,19 +2316,19 @@ namespace CALSAVO
             int TableTopCount = 7;
             int i;
             //读取锁定设置
-            string LockFile = Application.StartupPath + @"\Data\Report.ort";
+            string reportDataFile = Application.StartupPath + @"\Data\Report.ort";
             System.IO.StreamReader s = null;
             string sLine = null;
-            if (File.Exists(LockFile))
+            if (File.Exists(reportDataFile))
             {
-                s = new System.IO.StreamReader(LockFile, System.Text.Encoding.UTF8);
+                s = new System.IO.StreamReader(reportDataFile, System.Text.Encoding.UTF8);
                 sLine = s.ReadLine();
                 while (sLine != null && sLine != "OK")
                 {
                     ReportTitle = ReportTitle + sLine + "\r\n";
                     sLine = s.ReadLine();
                 }
-                TestTitle = s.ReadLine();
+                userLogoPath = s.ReadLine();
                 ReportLanguage = Convert.ToInt32(s.ReadLine());
                 Convert.ToInt32(s.ReadLine());
                 Convert.ToDouble(s.ReadLine());
@@ -2721,7 +2721,7 @@ namespace CALSAVO
 
                 try
                 {
-                    iTextSharp.text.Image giq = iTextSharp.text.Image.GetInstance(TestTitle);
+                    iTextSharp.text.Image giq = iTextSharp.text.Image.GetInstance(userLogoPath);
                     giq.Alignment = iTextSharp.text.Image.TEXTWRAP;
                     cb.AddImage(giq, 182, 0, 0, 135, 968, 180);
                     ReportPri = true;
@@ -2976,7 +2976,7 @@ namespace CALSAVO
             string itemJN = "曲  线  分  析  报  告";
 
             string ReportTitle = null;
-            string TestTitle = null;
+            string userLogoPath = null;
             string UpString = null;
             string DownString = null;
             string UpTemp = null;
@@ -2986,19 +2986,19 @@ namespace CALSAVO
             int TableListCount = 0;
             int TableTopCount = 7;
             //读取锁定设置
-            string LockFile = Application.StartupPath + @"\Data\Report.ort";
+            string reportDataFile = Application.StartupPath + @"\Data\Report.ort";
             System.IO.StreamReader s = null;
             string sLine = null;
-            if (File.Exists(LockFile))
+            if (File.Exists(reportDataFile))
             {
-                s = new System.IO.StreamReader(LockFile, System.Text.Encoding.UTF8);
+                s = new System.IO.StreamReader(reportDataFile, System.Text.Encoding.UTF8);
                 sLine = s.ReadLine();
                 while (sLine != null && sLine != "OK")
                 {
                     ReportTitle = ReportTitle + sLine + "\r\n";
                     sLine = s.ReadLine();
                 }
-                TestTitle = s.ReadLine();
+                userLogoPath = s.ReadLine();
                 ReportLanguage = Convert.ToInt32(s.ReadLine());
                 Convert.ToInt32(s.ReadLine());
                 Convert.ToDouble(s.ReadLine());
@@ -3369,7 +3369,7 @@ namespace CALSAVO
             {
                 try
                 {
-                    iTextSharp.text.Image giq = iTextSharp.text.Image.GetInstance(TestTitle);
+                    iTextSharp.text.Image giq = iTextSharp.text.Image.GetInstance(userLogoPath);
                     giq.Alignment = iTextSharp.text.Image.TEXTWRAP;
                     cb.AddImage(giq, 182, 0, 0, 135, 968, 180);
                     ReportPri = true;
