@@ -31,7 +31,7 @@ public partial class FReport : Form
     /// <summary>
     /// Builds the report for 17 lines or fewer. Page one holds the images, notes, zone table and up
     /// to 16 probes, and page two is added when there are more probes. Input comes from files under
-    /// Data beside the executable and from JN.Pub values.
+    /// Data beside the executable and from CALSAVO.Pub values.
     /// </summary>
     private void Channels17()
     {
@@ -44,8 +44,7 @@ public partial class FReport : Form
         try{
             srrLicense = new StreamReader(System.Windows.Forms.Application.StartupPath + "\\Data\\logoname.txt");
             string strLicense = srrLicense.ReadToEnd();
-            string[] strLicenseArr;
-            strLicenseArr=Regex.Split(strLicense, "\r\n");
+            string[] strLicenseArr = Regex.Split(strLicense, "\r\n");
             MyLicense = strLicenseArr[0];
         }
         catch{ }
@@ -60,8 +59,7 @@ public partial class FReport : Form
         string reportNotes=null, userLogoPath=null, upperTempLine=null, probeValueLine=null, lowerTempLine=null, probeNameLine=null;
         int zoneCount=0, reportMode=1, probeCount=0, rowCount=7 ;
 
-        string FileNameStr = null;
-        FileNameStr = System.Windows.Forms.Application.StartupPath + "\\Data\\Report.ort";
+        string FileNameStr = System.Windows.Forms.Application.StartupPath + "\\Data\\Report.ort";
         StreamReader MyFReader = null;
         string line;
         if (File.Exists(FileNameStr))
@@ -106,19 +104,15 @@ public partial class FReport : Form
         // and rowCount empty rows.
         if (MyFReader != null)
         {
-            string TempStr1 = upperTempLine;
             // Zone temperatures are separated by single spaces. A doubled space yields an empty
             // entry and shifts every later zone one column to the right.
-            nTemperature = TempStr1.Split(' ');
-            string TempStr2 = lowerTempLine;
-            yTemperature = TempStr2.Split(' ');
+            nTemperature = upperTempLine.Split(' ');
+            yTemperature = lowerTempLine.Split(' ');
           //探头名称
-            string TempStr3 = probeNameLine;
             // Probe names and probe values are both separated by '+'.
-            ahMaxTemp = TempStr3.Split('+');
+            ahMaxTemp = probeNameLine.Split('+');
           //文字
-            string TempStr4 = probeValueLine;
-            allTemp = TempStr4.Split('+');
+            allTemp = probeValueLine.Split('+');
         }
 
         c1PrintPreview1.Document = PrintDocument1;
@@ -927,8 +921,7 @@ public partial class FReport : Form
         {
             srrLicense = new StreamReader(System.Windows.Forms.Application.StartupPath + "\\Data\\logoname.txt");
             string strLicense = srrLicense.ReadToEnd();
-            string[] strLicenseArr;
-            strLicenseArr = Regex.Split(strLicense, "\r\n");
+            string[] strLicenseArr = Regex.Split(strLicense, "\r\n");
             MyLicense = strLicenseArr[0];
         }
         catch { }
@@ -942,8 +935,7 @@ public partial class FReport : Form
         string reportNotes = null, userLogoPath = null, upperTempLine = null, probeValueLine = null, lowerTempLine = null, probeNameLine = null;
         int zoneCount = 0, reportMode = 1, probeCount = 0, rowCount = 7;
 
-        string FileNameStr = null;
-        FileNameStr = System.Windows.Forms.Application.StartupPath + "\\Data\\Report.ort";
+        string FileNameStr = System.Windows.Forms.Application.StartupPath + "\\Data\\Report.ort";
         StreamReader MyFReader = null;
         string line;
         if (File.Exists(FileNameStr))
@@ -978,16 +970,12 @@ public partial class FReport : Form
         string[] allTemp = new string[rowCount];
         if (MyFReader != null)
         {
-            string TempStr1 = upperTempLine;
-            nTemperature = TempStr1.Split(' ');
-            string TempStr2 = lowerTempLine;
-            yTemperature = TempStr2.Split(' ');
+            nTemperature = upperTempLine.Split(' ');
+            yTemperature = lowerTempLine.Split(' ');
             //探头名称
-            string TempStr3 = probeNameLine;
-            ahMaxTemp = TempStr3.Split('+');
+            ahMaxTemp = probeNameLine.Split('+');
             //文字
-            string TempStr4 = probeValueLine;
-            allTemp = TempStr4.Split('+');
+            allTemp = probeValueLine.Split('+');
         }
 
         c1PrintPreview1.Document = PrintDocument1;
