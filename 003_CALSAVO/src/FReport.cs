@@ -96,9 +96,9 @@ public partial class FReport : Form
             MyFReader.Close();
         }
         
-        string[] nTemperature = new string[zoneCount];
-        string[] yTemperature = new string[zoneCount];
-        string[] ahMaxTemp = new string[probeCount];
+        string[] upperTemps = new string[zoneCount];
+        string[] lowerTemps = new string[zoneCount];
+        string[] probeNames = new string[probeCount];
         string[] allTemp = new string[rowCount];
         // Without Report.ort the arrays keep the sizes of the defaults above: no zones, no probes
         // and rowCount empty rows.
@@ -106,11 +106,11 @@ public partial class FReport : Form
         {
             // Zone temperatures are separated by single spaces. A doubled space yields an empty
             // entry and shifts every later zone one column to the right.
-            nTemperature = upperTempLine.Split(' ');
-            yTemperature = lowerTempLine.Split(' ');
+            upperTemps = upperTempLine.Split(' ');
+            lowerTemps = lowerTempLine.Split(' ');
           //探头名称
             // Probe names and probe values are both separated by '+'.
-            ahMaxTemp = probeNameLine.Split('+');
+            probeNames = probeNameLine.Split('+');
           //文字
             allTemp = probeValueLine.Split('+');
         }
@@ -239,16 +239,16 @@ public partial class FReport : Form
          MyImgF.Image.Dispose();
 
       //用户单位的logo
-        bool djbLogo = false;
+        bool userLogo = false;
         try 
         {
             // The user logo path is the line after "OK" in Report.ort. Any failure to load it
-            // leaves djbLogo false, which removes a row from the right-hand table.
+            // leaves userLogo false, which removes a row from the right-hand table.
             MyImgF = new RenderImage(PrintDocument1);
             bitmapF = new Bitmap(userLogoPath);
             pictureBox1.Image = bitmapF;
             MyImgF.Image = pictureBox1.Image;
-            djbLogo = true;
+            userLogo = true;
         }
         catch 
         {
@@ -304,13 +304,13 @@ public partial class FReport : Form
       //分五段
         RenderTable TableRight = new RenderTable(PrintDocument1);
         TableRight.Columns.AddSome(1);
-        int xjg = 1;
+        int lastRow = 1;
         //有原始图片，有饼图
-        if (djbLogo && pieLogo)
+        if (userLogo && pieLogo)
         {
             // All three layouts total 18.75cm (1.5+6+3.5+3.5+4.25, 1.5+9.5+3.5+4.25 and
             // 1.5+13+4.25), next to TableLeft's 18.76cm row. The notes row grows by whatever
-            // height a missing image frees. xjg is always the last row, which holds the team names
+            // height a missing image frees. lastRow is always the last row, which holds the team names
             // and print time.
             TableRight.Body.Rows.AddSome(5);
             TableRight.Body.Rows[0].HeightStr = "1.5cm";
@@ -318,17 +318,17 @@ public partial class FReport : Form
             TableRight.Body.Rows[2].HeightStr = "3.5cm";
             TableRight.Body.Rows[3].HeightStr = "3.5cm";
             TableRight.Body.Rows[4].HeightStr = "4.25cm";
-            xjg = 4;
+            lastRow = 4;
         }
         //有原始一个图片
-        else if (djbLogo | pieLogo)
+        else if (userLogo | pieLogo)
         {
             TableRight.Body.Rows.AddSome(4);
             TableRight.Body.Rows[0].HeightStr = "1.5cm";
             TableRight.Body.Rows[1].HeightStr = "9.5cm";
             TableRight.Body.Rows[2].HeightStr = "3.5cm";
             TableRight.Body.Rows[3].HeightStr = "4.25cm";
-            xjg = 3;
+            lastRow = 3;
             
         }
         //没有图片
@@ -338,7 +338,7 @@ public partial class FReport : Form
             TableRight.Body.Rows[0].HeightStr = "1.5cm";
             TableRight.Body.Rows[1].HeightStr = "13cm";
             TableRight.Body.Rows[2].HeightStr = "4.25cm";
-            xjg = 2;
+            lastRow = 2;
         }
         TableRight.Columns[0].WidthStr = "5.1cm";
         TableRight.StyleTableCell.TextAlignHorz = AlignHorzEnum.Left;
@@ -346,18 +346,18 @@ public partial class FReport : Form
 
         TableRight.Body.Cell(1, 0).StyleTableCell.Font = new System.Drawing.Font("Tahoma", 8, FontStyle.Regular);
         ((RenderText)TableRight.Body.Cell(1, 0).RenderText).Text = "\r\n" + reportNotes;
-        if (djbLogo && pieLogo)
+        if (userLogo && pieLogo)
         { TableRight.Body.Cell(4, 0).StyleTableCell.Font = new System.Drawing.Font("Tahoma", 8, FontStyle.Regular); }
-        else if (djbLogo | pieLogo)
+        else if (userLogo | pieLogo)
         { TableRight.Body.Cell(3, 0).StyleTableCell.Font = new System.Drawing.Font("Tahoma", 8, FontStyle.Regular); }
         else
         { TableRight.Body.Cell(2, 0).StyleTableCell.Font = new System.Drawing.Font("Tahoma", 8, FontStyle.Regular); }
   
-        string stima1 = DateTime.Now.ToString();
+        string printTime = DateTime.Now.ToString();
         // A non-empty UpDateT2 replaces the current time in the print-time line.
         if (CALSAVO.Pub.UpDateT2 != null && CALSAVO.Pub.UpDateT2 != "")
         {
-            stima1 = CALSAVO.Pub.UpDateT2;
+            printTime = CALSAVO.Pub.UpDateT2;
         }
         // Every empty field adds three line breaks, and so does every filled name with its own
         // trailing breaks. That makes 11 breaks before the print time in every case, as long as
@@ -378,11 +378,11 @@ public partial class FReport : Form
         else
             cBZ = cBZ + CALSAVO.Pub.TestTeam2 + "\r\n\r\n\r\n";
         if (CALSAVO.Pub.WhichLanguage == 1)
-            ((RenderText)TableRight.Body.Cell(xjg, 0).RenderText).Text = cBZ + "打印时间:" + stima1;
+            ((RenderText)TableRight.Body.Cell(lastRow, 0).RenderText).Text = cBZ + "打印时间:" + printTime;
         else if (CALSAVO.Pub.WhichLanguage == 2)
-            ((RenderText)TableRight.Body.Cell(xjg, 0).RenderText).Text = cBZ + "PrintTime:" + stima1;
+            ((RenderText)TableRight.Body.Cell(lastRow, 0).RenderText).Text = cBZ + "PrintTime:" + printTime;
         else
-            ((RenderText)TableRight.Body.Cell(xjg, 0).RenderText).Text = cBZ + "打印時間:" + stima1;
+            ((RenderText)TableRight.Body.Cell(lastRow, 0).RenderText).Text = cBZ + "打印時間:" + printTime;
 
         TableRight.StyleTableCell.ImageAlign.AlignHorz = ImageAlignHorzEnum.Center;
         TableRight.Body.Cell(0, 0).StyleTableCell.TextAlignVert = AlignVertEnum.Bottom;
@@ -406,7 +406,7 @@ public partial class FReport : Form
         }
         // With both images, the pie takes row 2 and the user logo row 3. With only the user logo,
         // it takes row 2.
-        if (djbLogo)
+        if (userLogo)
         {
             if (!pieLogo)
                 TableRight.Body.Cell(2, 0).RenderObject = MyImgF;
@@ -486,8 +486,8 @@ public partial class FReport : Form
             RenderTable1.Body.Cell(2, i).StyleTableCell.Font = new System.Drawing.Font("Tahoma", ZiTSize, FontStyle.Regular); //长度
 
             ((RenderText)RenderTable1.Body.Cell(0, i).RenderText).Text = CALSAVO.Pub.AllStoveName[i];
-            ((RenderText)RenderTable1.Body.Cell(2, i).RenderText).Text = yTemperature[i - 1];
-            ((RenderText)RenderTable1.Body.Cell(1, i).RenderText).Text = nTemperature[i - 1];
+            ((RenderText)RenderTable1.Body.Cell(2, i).RenderText).Text = lowerTemps[i - 1];
+            ((RenderText)RenderTable1.Body.Cell(1, i).RenderText).Text = upperTemps[i - 1];
         }
         //文字从后台传过来
       //**********探头名称************************
@@ -585,7 +585,7 @@ public partial class FReport : Form
              try
              {
                  RenderTable2.Body.Cell(0, i + 1).StyleTableCell.Font = new System.Drawing.Font("Tahoma", ZiTSize, FontStyle.Regular);
-                 ((RenderText)RenderTable2.Body.Cell(0, i + 1).RenderText).Text = ahMaxTemp[i].Trim();
+                 ((RenderText)RenderTable2.Body.Cell(0, i + 1).RenderText).Text = probeNames[i].Trim();
                 
              }
              catch { }
@@ -766,7 +766,7 @@ public partial class FReport : Form
                      // Names on page two start at index 15, directly after the 15 probes on page
                      // one.
                      RenderTable2Su.Body.Cell(0, i + 1).StyleTableCell.Font = new System.Drawing.Font("Tahoma", ZiTSize, FontStyle.Regular);
-                     ((RenderText)RenderTable2Su.Body.Cell(0, i + 1).RenderText).Text = ahMaxTemp[i + 15].Trim();
+                     ((RenderText)RenderTable2Su.Body.Cell(0, i + 1).RenderText).Text = probeNames[i + 15].Trim();
                  }
                  catch { }
              }
@@ -836,7 +836,7 @@ public partial class FReport : Form
                      try
                      {
                          RenderTable2Xu.Body.Cell(0, i + 1).StyleTableCell.Font = new System.Drawing.Font("Tahoma", ZiTSize, FontStyle.Regular);
-                         ((RenderText)RenderTable2Xu.Body.Cell(0, i + 1).RenderText).Text = ahMaxTemp[i + 15 + 15].Trim();
+                         ((RenderText)RenderTable2Xu.Body.Cell(0, i + 1).RenderText).Text = probeNames[i + 15 + 15].Trim();
                      }
                      catch { }
                  }
@@ -964,16 +964,16 @@ public partial class FReport : Form
             MyFReader.Close();
         }
 
-        string[] nTemperature = new string[zoneCount];
-        string[] yTemperature = new string[zoneCount];
-        string[] ahMaxTemp = new string[probeCount];
+        string[] upperTemps = new string[zoneCount];
+        string[] lowerTemps = new string[zoneCount];
+        string[] probeNames = new string[probeCount];
         string[] allTemp = new string[rowCount];
         if (MyFReader != null)
         {
-            nTemperature = upperTempLine.Split(' ');
-            yTemperature = lowerTempLine.Split(' ');
+            upperTemps = upperTempLine.Split(' ');
+            lowerTemps = lowerTempLine.Split(' ');
             //探头名称
-            ahMaxTemp = probeNameLine.Split('+');
+            probeNames = probeNameLine.Split('+');
             //文字
             allTemp = probeValueLine.Split('+');
         }
@@ -1089,14 +1089,14 @@ public partial class FReport : Form
         MyImgF.Image.Dispose();
 
         //用户单位的logo
-        bool djbLogo = false;
+        bool userLogo = false;
         try
         {
             MyImgF = new RenderImage(PrintDocument1);
             bitmapF = new Bitmap(userLogoPath);
             pictureBox1.Image = bitmapF;
             MyImgF.Image = pictureBox1.Image;
-            djbLogo = true;
+            userLogo = true;
         }
         catch
         {
@@ -1149,9 +1149,9 @@ public partial class FReport : Form
         //分五段
         RenderTable TableRight = new RenderTable(PrintDocument1);
         TableRight.Columns.AddSome(1);
-        int xjg = 1;
+        int lastRow = 1;
         //有原始图片，有饼图
-        if (djbLogo && pieLogo)
+        if (userLogo && pieLogo)
         {
             TableRight.Body.Rows.AddSome(5);
             TableRight.Body.Rows[0].HeightStr = "1.5cm";
@@ -1159,17 +1159,17 @@ public partial class FReport : Form
             TableRight.Body.Rows[2].HeightStr = "3.5cm";
             TableRight.Body.Rows[3].HeightStr = "3.5cm";
             TableRight.Body.Rows[4].HeightStr = "4.25cm";
-            xjg = 4;
+            lastRow = 4;
         }
         //有原始一个图片
-        else if (djbLogo | pieLogo)
+        else if (userLogo | pieLogo)
         {
             TableRight.Body.Rows.AddSome(4);
             TableRight.Body.Rows[0].HeightStr = "1.5cm";
             TableRight.Body.Rows[1].HeightStr = "9.5cm";
             TableRight.Body.Rows[2].HeightStr = "3.5cm";
             TableRight.Body.Rows[3].HeightStr = "4.25cm";
-            xjg = 3;
+            lastRow = 3;
 
         }
         //没有图片
@@ -1179,7 +1179,7 @@ public partial class FReport : Form
             TableRight.Body.Rows[0].HeightStr = "1.5cm";
             TableRight.Body.Rows[1].HeightStr = "13cm";
             TableRight.Body.Rows[2].HeightStr = "4.25cm";
-            xjg = 2;
+            lastRow = 2;
         }
         TableRight.Columns[0].WidthStr = "5.1cm";
         TableRight.StyleTableCell.TextAlignHorz = AlignHorzEnum.Left;
@@ -1187,17 +1187,17 @@ public partial class FReport : Form
 
         TableRight.Body.Cell(1, 0).StyleTableCell.Font = new System.Drawing.Font("Tahoma", 8, FontStyle.Regular);
         ((RenderText)TableRight.Body.Cell(1, 0).RenderText).Text = reportNotes;
-        if (djbLogo && pieLogo)
+        if (userLogo && pieLogo)
         { TableRight.Body.Cell(4, 0).StyleTableCell.Font = new System.Drawing.Font("Tahoma", 8, FontStyle.Regular); }
-        else if (djbLogo | pieLogo)
+        else if (userLogo | pieLogo)
         { TableRight.Body.Cell(3, 0).StyleTableCell.Font = new System.Drawing.Font("Tahoma", 8, FontStyle.Regular); }
         else
         { TableRight.Body.Cell(2, 0).StyleTableCell.Font = new System.Drawing.Font("Tahoma", 8, FontStyle.Regular); }
 
-        string stima1 = DateTime.Now.ToString();
+        string printTime = DateTime.Now.ToString();
         if (CALSAVO.Pub.UpDateT2 != null && CALSAVO.Pub.UpDateT2 != "")
         {
-            stima1 = CALSAVO.Pub.UpDateT2;
+            printTime = CALSAVO.Pub.UpDateT2;
         }
         string cBZ = "\r\n\r\n";
         if (CALSAVO.Pub.TestTeam == "" || CALSAVO.Pub.TestTeam == null)
@@ -1213,11 +1213,11 @@ public partial class FReport : Form
         else
             cBZ = cBZ + CALSAVO.Pub.TestTeam2 + "\r\n\r\n\r\n";
         if (CALSAVO.Pub.WhichLanguage == 1)
-            ((RenderText)TableRight.Body.Cell(xjg, 0).RenderText).Text = cBZ + "打印时间:" + stima1;
+            ((RenderText)TableRight.Body.Cell(lastRow, 0).RenderText).Text = cBZ + "打印时间:" + printTime;
         else if (CALSAVO.Pub.WhichLanguage == 2)
-            ((RenderText)TableRight.Body.Cell(xjg, 0).RenderText).Text = cBZ + "PrintTime:" + stima1;
+            ((RenderText)TableRight.Body.Cell(lastRow, 0).RenderText).Text = cBZ + "PrintTime:" + printTime;
         else
-            ((RenderText)TableRight.Body.Cell(xjg, 0).RenderText).Text = cBZ + "打印時間:" + stima1;
+            ((RenderText)TableRight.Body.Cell(lastRow, 0).RenderText).Text = cBZ + "打印時間:" + printTime;
 
         TableRight.StyleTableCell.ImageAlign.AlignHorz = ImageAlignHorzEnum.Center;
         TableRight.Body.Cell(0, 0).StyleTableCell.TextAlignVert = AlignVertEnum.Bottom;
@@ -1238,7 +1238,7 @@ public partial class FReport : Form
             bitmap.Dispose();
             fstreamF.Dispose();
         }
-        if (djbLogo)
+        if (userLogo)
         {
             if (!pieLogo)
                 TableRight.Body.Cell(2, 0).RenderObject = MyImgF;
@@ -1311,8 +1311,8 @@ public partial class FReport : Form
             RenderTable1.Body.Cell(2, i).StyleTableCell.Font = new System.Drawing.Font("Tahoma", ZiTSize, FontStyle.Regular); //长度
 
             ((RenderText)RenderTable1.Body.Cell(0, i).RenderText).Text = CALSAVO.Pub.AllStoveName[i];
-            ((RenderText)RenderTable1.Body.Cell(2, i).RenderText).Text = yTemperature[i - 1];
-            ((RenderText)RenderTable1.Body.Cell(1, i).RenderText).Text = nTemperature[i - 1];
+            ((RenderText)RenderTable1.Body.Cell(2, i).RenderText).Text = lowerTemps[i - 1];
+            ((RenderText)RenderTable1.Body.Cell(1, i).RenderText).Text = upperTemps[i - 1];
         }
         //文字从后台传过来
         //**********探头名称************************
@@ -1406,7 +1406,7 @@ public partial class FReport : Form
             try
             {
                 RenderTable2.Body.Cell(0, i + 1).StyleTableCell.Font = new System.Drawing.Font("Tahoma", ZiTSize, FontStyle.Regular);
-                ((RenderText)RenderTable2.Body.Cell(0, i + 1).RenderText).Text = ahMaxTemp[i].Trim();
+                ((RenderText)RenderTable2.Body.Cell(0, i + 1).RenderText).Text = probeNames[i].Trim();
 
             }
             catch { }
@@ -1560,7 +1560,7 @@ public partial class FReport : Form
                 try
                 {
                     RenderTable2Su.Body.Cell(0, i + 1).StyleTableCell.Font = new System.Drawing.Font("Tahoma", ZiTSize, FontStyle.Regular);
-                    ((RenderText)RenderTable2Su.Body.Cell(0, i + 1).RenderText).Text = ahMaxTemp[i + 15].Trim();
+                    ((RenderText)RenderTable2Su.Body.Cell(0, i + 1).RenderText).Text = probeNames[i + 15].Trim();
                 }
                 catch { }
             }
@@ -1622,7 +1622,7 @@ public partial class FReport : Form
                     try
                     {
                         RenderTable2Xu.Body.Cell(0, i + 1).StyleTableCell.Font = new System.Drawing.Font("Tahoma", ZiTSize, FontStyle.Regular);
-                        ((RenderText)RenderTable2Xu.Body.Cell(0, i + 1).RenderText).Text = ahMaxTemp[i + 15 + 15].Trim();
+                        ((RenderText)RenderTable2Xu.Body.Cell(0, i + 1).RenderText).Text = probeNames[i + 15 + 15].Trim();
                     }
                     catch { }
                 }
