@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace DORVOVIO
 {
     /// <summary>
-    /// Dialog that chooses the report sections. Its button stores the choices in JN.Pub and writes
+    /// Dialog that chooses the report sections. Its button stores the choices in CALSAVO.Pub and writes
     /// the landscape PDF.
     /// </summary>
     public class SelectModel : System.Windows.Forms.Form
@@ -32,7 +32,7 @@ namespace DORVOVIO
             // Text that is not a number leaves Pub.VVVV as it was; the reports read past that line.
             double value;
             if (double.TryParse(textBox1.Text, out value)) CALSAVO.Pub.VVVV = value;
-            // Flags are reset on every click because JN.Pub keeps them between exports. Index 0 is
+            // Flags are reset on every click because CALSAVO.Pub keeps them between exports. Index 0 is
             // the zone table, 1 remarks and signatures, 2 the product picture; 1 means selected.
             CALSAVO.Pub.SelecPDFModel[0] = 0;
             CALSAVO.Pub.SelecPDFModel[1] = 0;
@@ -80,7 +80,7 @@ namespace DORVOVIO
             string stoveNamesText = "";
             string limitsText = "";
             int NumOfStoves = 0;
-            int Remindname = 1;
+            int reportLanguage = 1;
             int nForward = 0;
             int CurveSizeX = 7;
             double speed = 0d;
@@ -104,7 +104,7 @@ namespace DORVOVIO
                         line = reader.ReadLine();
                     }
                     imgPics = reader.ReadLine();
-                    Remindname = Convert.ToInt32(reader.ReadLine());
+                    reportLanguage = Convert.ToInt32(reader.ReadLine());
                     // Both reads are discarded, but they are needed to move the reader past those
                     // two lines.
                     Convert.ToInt32(reader.ReadLine());
@@ -129,14 +129,14 @@ namespace DORVOVIO
             string[] UpperLowerLimits = limitsText.Split(new char[] { '+' });
             // Language codes: 1 simplified Chinese, 2 English, anything else traditional Chinese.
             // The defaults above match code 1, which also applies when Report.ort is absent.
-            if (Remindname == 1)
+            if (reportLanguage == 1)
             {
                 Reflowname = "名称";
                 upChQu = "上温区";
                 dnChQu = "下温区";
                 reportTitle = "曲  线  分  析  报  告";
             }
-            else if (Remindname == 2)
+            else if (reportLanguage == 2)
             {
                 Reflowname = "Name";
                 upChQu = "UpLimit";
@@ -151,24 +151,24 @@ namespace DORVOVIO
                 reportTitle = "曲  線  分  析  報  告";
             }
             //以下为生成PDF
-            iTextSharp.text.Document SchThes = new iTextSharp.text.Document(iTextSharp.text.PageSize.A4, 29, 29, 40, 25); //A4纸的大小
+            iTextSharp.text.Document document = new iTextSharp.text.Document(iTextSharp.text.PageSize.A4, 29, 29, 40, 25); //A4纸的大小
             // This replaces the A4 size given to the constructor. Since it is set before Open, the
             // first page already uses 1190 × 841 points, about A3 in landscape.
-            iTextSharp.text.Rectangle arctanP = new iTextSharp.text.Rectangle(1190, 841);
-            SchThes.SetPageSize(arctanP); //自定义的纸张大小
-            float srctanW = SchThes.PageSize.Width / 2; //页面宽度
-            float srctanH = SchThes.PageSize.Height / 2; //页面高度
+            iTextSharp.text.Rectangle pageSize = new iTextSharp.text.Rectangle(1190, 841);
+            document.SetPageSize(pageSize); //自定义的纸张大小
+            float halfPageWidth = document.PageSize.Width / 2; //页面宽度
+            float halfPageHeight = document.PageSize.Height / 2; //页面高度
             //创建文档书写器
-            iTextSharp.text.pdf.PdfWriter schThpw = iTextSharp.text.pdf.PdfWriter.GetInstance(SchThes, new System.IO.FileStream(path, System.IO.FileMode.Create));
-            SchThes.Open(); //打开文件
-            iTextSharp.text.pdf.PdfContentByte schPCB = schThpw.DirectContent;
+            iTextSharp.text.pdf.PdfWriter writer = iTextSharp.text.pdf.PdfWriter.GetInstance(document, new System.IO.FileStream(path, System.IO.FileMode.Create));
+            document.Open(); //打开文件
+            iTextSharp.text.pdf.PdfContentByte directContent = writer.DirectContent;
 
-            iTextSharp.text.pdf.ColumnText mycol = new iTextSharp.text.pdf.ColumnText(schPCB); //分栏
+            iTextSharp.text.pdf.ColumnText mycol = new iTextSharp.text.pdf.ColumnText(directContent); //分栏
 
             iTextSharp.text.BaseColor mycolor = new iTextSharp.text.BaseColor(Int32.Parse("6c423c", System.Globalization.NumberStyles.AllowHexSpecifier));
 
             //创建字体
-            iTextSharp.text.pdf.BaseFont schBF = iTextSharp.text.pdf.BaseFont.CreateFont(Application.StartupPath + "\\Data\\simsun.ttc,1",
+            iTextSharp.text.pdf.BaseFont baseFont = iTextSharp.text.pdf.BaseFont.CreateFont(Application.StartupPath + "\\Data\\simsun.ttc,1",
                                                                                               "Identity-H", iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
             string filename_test = Application.StartupPath + "\\Data\\Report.Png";
             iTextSharp.text.Image pic_test = iTextSharp.text.Image.GetInstance(filename_test);
@@ -177,7 +177,7 @@ namespace DORVOVIO
             // Matrix arguments are width 950, height 380 and origin x 30, y 420, so the chart
             // covers y 420 to 800. Unlike the later images this load is not guarded, so a missing
             // Report.Png throws.
-            schPCB.AddImage(pic_test, 950f, 0f, 0f,380f, 30f, 420f);
+            directContent.AddImage(pic_test, 950f, 0f, 0f,380f, 30f, 420f);
 
             iTextSharp.text.pdf.BaseFont fornt_Ukai = iTextSharp.text.pdf.BaseFont.CreateFont(Application.StartupPath + "\\Data\\simsun.ttc,1",
                                                                                               "Identity-H", iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
@@ -488,11 +488,11 @@ namespace DORVOVIO
             }
 
             // ctable must be added first so the flowing tables start below the chart band.
-            SchThes.Add(ctable);
+            document.Add(ctable);
             if (CALSAVO.Pub.SelecPDFModel[1] == 1 | CALSAVO.Pub.SelecPDFModel[2] == 1)
             {
                 ktable.AddCell(qtable);
-                SchThes.Add(ktable);
+                document.Add(ktable);
             }
             else {
                 // With neither remarks nor picture selected, the right column is dropped and the
@@ -526,7 +526,7 @@ namespace DORVOVIO
                 cell = new iTextSharp.text.pdf.PdfPCell(ltable);
                 lqtable.AddCell(cell);
 
-                SchThes.Add(lqtable);
+                document.Add(lqtable);
             }
             
             //设置列的参数
@@ -544,7 +544,7 @@ namespace DORVOVIO
                 pic_test1.Alignment = iTextSharp.text.Image.TEXTWRAP;
                 // Drawn at x 959 to 1159 and y 300 to 435. A missing or unreadable file is ignored
                 // so the export still completes.
-                schPCB.AddImage(pic_test1, 200f, 0f, 0f, 135f, 959f, 300f);
+                directContent.AddImage(pic_test1, 200f, 0f, 0f, 135f, 959f, 300f);
             }
             catch { }
             bool isADDPic = false;
@@ -559,19 +559,19 @@ namespace DORVOVIO
                     iTextSharp.text.Image pic_test2 = iTextSharp.text.Image.GetInstance(filename_picpic);
                     //设置图片的对其方式
                     pic_test2.Alignment = iTextSharp.text.Image.TEXTWRAP;
-                    schPCB.AddImage(pic_test2, 182f, 0f, 0f, 135f, 968f, 180f);
+                    directContent.AddImage(pic_test2, 182f, 0f, 0f, 135f, 968f, 180f);
                     isADDPic = true;
                 }
                 catch{}
             }
             if (CALSAVO.Pub.PieShowAndPrint == 1)
             {
-                int m_k = 180;
+                int pieY = 180;
                 // The pie image moves up to y 330 only when the product picture was actually drawn
                 // at y 180. Otherwise it takes the y 180 slot.
                 if (CALSAVO.Pub.SelecPDFModel[2] == 1 & isADDPic)
                 {
-                    m_k = 330;
+                    pieY = 330;
                 }
                 try
                 {
@@ -579,7 +579,7 @@ namespace DORVOVIO
                     iTextSharp.text.Image pic_test3 = iTextSharp.text.Image.GetInstance(filename_pie);
                     //设置图片的对其方式
                     pic_test3.Alignment = iTextSharp.text.Image.TEXTWRAP;
-                    schPCB.AddImage(pic_test3, 182f, 0f, 0f, 135f, 968f, m_k);
+                    directContent.AddImage(pic_test3, 182f, 0f, 0f, 135f, 968f, pieY);
                 }
                 catch { }
             }
@@ -589,37 +589,37 @@ namespace DORVOVIO
             string ipqcname = null;
             if (CALSAVO.Pub.SelecPDFModel[1] == 1)
             {
-                string UT = System.DateTime.Now.ToString();
+                string printTime = System.DateTime.Now.ToString();
                 // Uses UpDateT2 unless it is null or empty. Otherwise it uses the current time in
                 // the local culture format.
                 if(!(CALSAVO.Pub.UpDateT2 == "" | CALSAVO.Pub.UpDateT2 == null)){
-                    UT=CALSAVO.Pub.UpDateT2;
+                    printTime=CALSAVO.Pub.UpDateT2;
                 }
-                // These labels follow WhichLanguage, while the rest of the page follows Remindname
+                // These labels follow WhichLanguage, while the rest of the page follows reportLanguage
                 // from Report.ort, so the two can differ.
                 if (CALSAVO.Pub.WhichLanguage == 1)
                 {
-                    prt = "打印时间:" + UT;
+                    prt = "打印时间:" + printTime;
                     testorname = "测试员:" + CALSAVO.Pub.Testor;
                     ssedname = "审核员:"; //审核员为空
                     ipqcname = "IPQC:";
                 }
                 else if (CALSAVO.Pub.WhichLanguage == 2)
                 {
-                    prt = "PrintTime:" + UT;
+                    prt = "PrintTime:" + printTime;
                     testorname = "Testor:" + CALSAVO.Pub.Testor;
                     ssedname = "Assessor:"; //审核员为空
                     ipqcname = "IPQC:";
                 }
                 else
                 {
-                    prt = "打印時間:" + UT;
+                    prt = "打印時間:" + printTime;
                     testorname = "測試員:" + CALSAVO.Pub.Testor;
                     ssedname = "審核員:"; //审核员为空
                     ipqcname = "IPQC:";
                 }
             }
-            if (Remindname == 1)
+            if (reportLanguage == 1)
             {
 
                 mycol.AddText(new iTextSharp.text.Paragraph("炉子: " + CALSAVO.Pub.StoveName,
@@ -670,7 +670,7 @@ namespace DORVOVIO
                 mycol.SetSimpleColumn(1150, 0, 1100, 0, -10, iTextSharp.text.Element.ALIGN_LEFT);
                 mycol.Go(); //输出内容
             }
-            else if (Remindname == 2)
+            else if (reportLanguage == 2)
             {
                 mycol.AddText(new iTextSharp.text.Paragraph("Stove: " + CALSAVO.Pub.StoveName,
                                 new iTextSharp.text.Font(fornt_Ukai, 12, 0)));
@@ -782,7 +782,7 @@ namespace DORVOVIO
             // columns, the label plus names 16 to 19.
             if (nForward > 17)
             {
-                SchThes.NewPage();
+                document.NewPage();
                 if (nForward > 44)
                 {
                     col_num = 30;
@@ -819,7 +819,7 @@ namespace DORVOVIO
                     ntable.AddCell(n_cell2);
                     widths5[i] = 5;
                 }
-                int zz = 0;
+                int labelIndex = 0;
                 for (int j = 1; j <= CurveSizeX; j++)
                 {
                     for (int i = 1; i < num; i++)
@@ -829,14 +829,14 @@ namespace DORVOVIO
                             if (i == 1)
                             {
                                 // Row labels come from block 0 of UpperLowerLimits, one per row as
-                                // zz advances, so page two repeats the labels of page one's first
+                                // labelIndex advances, so page two repeats the labels of page one's first
                                 // column.
-                                n_cell2 = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(UpperLowerLimits[zz], fontColor32));
+                                n_cell2 = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(UpperLowerLimits[labelIndex], fontColor32));
                                 n_cell2.MinimumHeight = rowheight;
                                 n_cell2.VerticalAlignment = iTextSharp.text.pdf.PdfPCell.ALIGN_MIDDLE;
                                 n_cell2.HorizontalAlignment = iTextSharp.text.pdf.PdfPCell.ALIGN_CENTER;
                                 ntable.AddCell(n_cell2);
-                                zz = zz + 1;
+                                labelIndex = labelIndex + 1;
                             }
 
 
@@ -854,13 +854,13 @@ namespace DORVOVIO
                         }
                     }
                 }
-                SchThes.Add(ntable);
-                schPCB.Stroke();//追加此语句，保证前面的字不脱落。
-                schPCB.BeginText();
-                schPCB.SetFontAndSize(schBF, 12);
-                schPCB.SetTextMatrix(30, 422);
-                schPCB.SetTextMatrix(1100, 12);
-                if (Remindname == 1)
+                document.Add(ntable);
+                directContent.Stroke();//追加此语句，保证前面的字不脱落。
+                directContent.BeginText();
+                directContent.SetFontAndSize(baseFont, 12);
+                directContent.SetTextMatrix(30, 422);
+                directContent.SetTextMatrix(1100, 12);
+                if (reportLanguage == 1)
                 {
                     mycol.AddText(new iTextSharp.text.Paragraph("第二页",
                                new iTextSharp.text.Font(fornt_Ukai, 12, 0)));
@@ -868,7 +868,7 @@ namespace DORVOVIO
                     mycol.SetSimpleColumn(1150, 0, 1100, 0, -10, iTextSharp.text.Element.ALIGN_LEFT);
                     mycol.Go(); //输出内容
                 }
-                else if (Remindname == 2)
+                else if (reportLanguage == 2)
                 {
                     mycol.AddText(new iTextSharp.text.Paragraph("Page 2",
                                new iTextSharp.text.Font(fornt_Ukai, 12, 0)));
@@ -888,10 +888,10 @@ namespace DORVOVIO
 
 
                 }
-                schPCB.EndText();
+                directContent.EndText();
             }
             //-------------------------------------------------------------------------
-            SchThes.Close();
+            document.Close();
             // The document is closed just before this, which writes out and closes the file, so
             // the dialog closes only after the PDF is complete.
             this.Close();
@@ -1057,7 +1057,7 @@ namespace DORVOVIO
         private System.Windows.Forms.Button button1;
         private System.Windows.Forms.GroupBox groupBox1;
         /// <summary>
-        /// Its text goes to JN.Pub.VVVV on export. The designer default is 980.
+        /// Its text goes to CALSAVO.Pub.VVVV on export. The designer default is 980.
         /// </summary>
         private System.Windows.Forms.TextBox textBox1;
 
