@@ -77,20 +77,20 @@ namespace DORVOVIO
             string imgPics = null;
             string dnLimitText = "";
             string upLimitText = "";
-            string stoveNamesText = "";
-            string limitsText = "";
+            string probeNamesText = "";
+            string probeValuesText = "";
             int NumOfStoves = 0;
             int reportLanguage = 1;
-            int nForward = 0;
-            int CurveSizeX = 7;
+            int probeCount = 0;
+            int rowCount = 7;
             double speed = 0d;
             string reportFile = Application.StartupPath + "\\Data\\Report.ort";
             System.IO.StreamReader reader = null;
             string line = null;
             // Report.ort is read strictly by position. It holds product name lines up to an "OK"
             // line, then image path, language code, two values that are read and dropped, speed,
-            // zone count, upper limits, lower limits, nForward, CurveSizeX, stove names and limit
-            // cells. Adding or removing a read shifts every later field.
+            // zone count, upper limits, lower limits, probeCount, rowCount, probe names and probe
+            // values. Adding or removing a read shifts every later field.
             if (System.IO.File.Exists(reportFile))
             {
                 using (reader = new System.IO.StreamReader(reportFile, System.Text.Encoding.UTF8))
@@ -113,20 +113,20 @@ namespace DORVOVIO
                     NumOfStoves = Convert.ToInt32(reader.ReadLine());
                     upLimitText = reader.ReadLine();
                     dnLimitText = reader.ReadLine();
-                    nForward = Convert.ToInt32(reader.ReadLine());
-                    CurveSizeX = Convert.ToInt32(reader.ReadLine());
-                    stoveNamesText = reader.ReadLine();
-                    limitsText = reader.ReadLine();
+                    probeCount = Convert.ToInt32(reader.ReadLine());
+                    rowCount = Convert.ToInt32(reader.ReadLine());
+                    probeNamesText = reader.ReadLine();
+                    probeValuesText = reader.ReadLine();
                 }
             }
             // Limits are split on single spaces, so a doubled space yields an empty token and
             // shifts the remaining zone values one column right.
             string[] dnLimit = dnLimitText.Split(new char[] { ' ' });
             string[] upLimit = upLimitText.Split(new char[] { ' ' });
-            // Names and limit cells are '+'-separated. The limit list is indexed as blocks of
-            // CurveSizeX entries.
-            string[] Stovenames = stoveNamesText.Split(new char[] { '+' });
-            string[] UpperLowerLimits = limitsText.Split(new char[] { '+' });
+            // Names and values are '+'-separated. The value list is indexed as blocks of
+            // rowCount entries.
+            string[] probeNames = probeNamesText.Split(new char[] { '+' });
+            string[] probeValues = probeValuesText.Split(new char[] { '+' });
             // Language codes: 1 simplified Chinese, 2 English, anything else traditional Chinese.
             // The defaults above match code 1, which also applies when Report.ort is absent.
             if (reportLanguage == 1)
@@ -183,7 +183,7 @@ namespace DORVOVIO
                                                                                               "Identity-H", iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
             iTextSharp.text.Font fontColor32 = new iTextSharp.text.Font(fornt_Ukai, 10, 0);
             //文件字体,名称，大小，字体风格
-            if (CurveSizeX <= 7) {
+            if (rowCount <= 7) {
                 iTextSharp.text.Font fontColor16 = new iTextSharp.text.Font(fornt_Ukai, 11, 0);
             }else{
                 iTextSharp.text.Font fontColor16 = new iTextSharp.text.Font(fornt_Ukai, 10, 0);
@@ -289,36 +289,36 @@ namespace DORVOVIO
             if (CALSAVO.Pub.SelecPDFModel[0] == 1)
             {
                 // Header plus limit rows always total 386.8 points. With the zone table shown, its
-                // three 18-point rows take 54 of them, leaving 332.8. Example: CurveSizeX 7 gives
+                // three 18-point rows take 54 of them, leaving 332.8. Example: rowCount 7 gives
                 // 287.8 / 7 = 41.1 per row, under 45, so the total is 45 + 7 × 41.1 = 332.8. With
-                // CurveSizeX 6, 287.8 / 6 = 48 exceeds 45, so header and rows become 332.8 / 7 =
+                // rowCount 6, 287.8 / 6 = 48 exceeds 45, so header and rows become 332.8 / 7 =
                 // 47.5 each, still 332.8.
-                rowheight = (float)(287.8 / CurveSizeX);
+                rowheight = (float)(287.8 / rowCount);
                 if (rowheight > tdheight) {
-                    rowheight = (float)(332.8 / (1+CurveSizeX));
+                    rowheight = (float)(332.8 / (1+rowCount));
                     tdheight = rowheight;
                 }
             }
             else
             {
                 // Without the zone table the same rule fills the whole 386.8: 341.8 plus the
-                // 45-point header, or 386.8 split evenly over CurveSizeX + 1 rows when rows would
+                // 45-point header, or 386.8 split evenly over rowCount + 1 rows when rows would
                 // exceed 45.
-                rowheight = (float)(341.8 / CurveSizeX);
+                rowheight = (float)(341.8 / rowCount);
                 if (rowheight > tdheight) {
-                    rowheight = (float)(386.8 / (1 + CurveSizeX));
+                    rowheight = (float)(386.8 / (1 + rowCount));
                     tdheight = rowheight;
                 }
             }
       
        //.......................第二个表
             int col_num = 2;
-            if (nForward > 17)
+            if (probeCount > 17)
             {
                 col_num = 17;
             }
             else {
-                col_num = nForward+1;
+                col_num = probeCount+1;
             }
             int[] widths2 = new int[col_num];
 
@@ -328,13 +328,13 @@ namespace DORVOVIO
             int num = 0;
             // Given the branch above, num always equals col_num, so each row adds exactly as many
             // cells as the table has columns.
-            if (nForward > col_num - 1)
+            if (probeCount > col_num - 1)
             {
                 num = col_num;
             }
             else
             {
-                num = nForward + 1;
+                num = probeCount + 1;
             }
             //控制单元格的宽、高
             iTextSharp.text.pdf.PdfPCell l_cell2 = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(Reflowname, fontColor32));
@@ -353,7 +353,7 @@ namespace DORVOVIO
             widths2[0] = 2;
             for (int i = 1; i < num; i++)
             {
-                l_cell2 = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(Stovenames[i - 1].Trim(), fontColor32));
+                l_cell2 = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(probeNames[i - 1].Trim(), fontColor32));
                 l_cell2.MinimumHeight = tdheight;
                 l_cell2.VerticalAlignment = iTextSharp.text.pdf.PdfPCell.ALIGN_MIDDLE;
                 l_cell2.HorizontalAlignment = iTextSharp.text.pdf.PdfPCell.ALIGN_CENTER;
@@ -376,17 +376,17 @@ namespace DORVOVIO
                 ltable.AddCell(l_cell2);
                 widths2[i] = 5;
             }
-            for (int j = 1; j <= CurveSizeX; j++)
+            for (int j = 1; j <= rowCount; j++)
             {
                 for (int i = 0; i < num; i++)
                 {
                     try
                     {
-                        // UpperLowerLimits holds one block of CurveSizeX values per column. Block
-                        // 0 supplies the row labels and block i the values under Stovenames[i -
-                        // 1]. Example: CurveSizeX 7, row j 2, column i 3 reads index 3 × 7 + 1 =
+                        // probeValues holds one block of rowCount values per column. Block
+                        // 0 supplies the row labels and block i the values under probeNames[i -
+                        // 1]. Example: rowCount 7, row j 2, column i 3 reads index 3 × 7 + 1 =
                         // 22. An index past the end is swallowed and that cell is not added.
-                        l_cell2 = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(UpperLowerLimits[i * CurveSizeX + j - 1], fontColor32));
+                        l_cell2 = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(probeValues[i * rowCount + j - 1], fontColor32));
                         l_cell2.MinimumHeight = rowheight;
                         l_cell2.VerticalAlignment = iTextSharp.text.pdf.PdfPCell.ALIGN_MIDDLE;
                         l_cell2.HorizontalAlignment = iTextSharp.text.pdf.PdfPCell.ALIGN_CENTER;
@@ -399,7 +399,7 @@ namespace DORVOVIO
                             l_cell2.BorderWidthRight = 0; //TOP的线宽，此处可以为cell上下左右的线条长度
                         }
                         // The last row drops its bottom border.
-                        if (j == CurveSizeX){
+                        if (j == rowCount){
                             l_cell2.BorderWidthBottom = 0;
                         }
                         ltable.AddCell(l_cell2);
@@ -778,17 +778,17 @@ namespace DORVOVIO
 
 
             // Beyond the 17 names that fit on page one, more names continue on a second page from
-            // Stovenames[16], with at most 30 columns. Example: nForward 20 gives 20 − 16 + 1 = 5
+            // probeNames[16], with at most 30 columns. Example: probeCount 20 gives 20 − 16 + 1 = 5
             // columns, the label plus names 16 to 19.
-            if (nForward > 17)
+            if (probeCount > 17)
             {
                 document.NewPage();
-                if (nForward > 44)
+                if (probeCount > 44)
                 {
                     col_num = 30;
                 }
                 else {
-                    col_num = nForward - 16 + 1;
+                    col_num = probeCount - 16 + 1;
                 }
                 int[] widths5 = new int[col_num];
                 iTextSharp.text.pdf.PdfPTable ntable = new iTextSharp.text.pdf.PdfPTable(col_num);
@@ -802,17 +802,17 @@ namespace DORVOVIO
                 n_cell2.VerticalAlignment = iTextSharp.text.pdf.PdfPCell.ALIGN_MIDDLE;
                 n_cell2.HorizontalAlignment = iTextSharp.text.pdf.PdfPCell.ALIGN_CENTER;
                 ntable.AddCell(n_cell2);
-                if (nForward > 44)
+                if (probeCount > 44)
                 {
                     num = 30;
                 }
                 else {
-                    num = nForward - 16 + 1;
+                    num = probeCount - 16 + 1;
                 }
                 widths5[0] = 2;
                 for (int i = 1; i < num; i++)
                 {
-                    n_cell2 = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(Stovenames[16 + i - 1].Trim(), fontColor32));
+                    n_cell2 = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(probeNames[16 + i - 1].Trim(), fontColor32));
                     n_cell2.MinimumHeight = rowheight;
                     n_cell2.VerticalAlignment = iTextSharp.text.pdf.PdfPCell.ALIGN_MIDDLE;
                     n_cell2.HorizontalAlignment = iTextSharp.text.pdf.PdfPCell.ALIGN_CENTER;
@@ -820,7 +820,7 @@ namespace DORVOVIO
                     widths5[i] = 5;
                 }
                 int labelIndex = 0;
-                for (int j = 1; j <= CurveSizeX; j++)
+                for (int j = 1; j <= rowCount; j++)
                 {
                     for (int i = 1; i < num; i++)
                     {
@@ -828,10 +828,10 @@ namespace DORVOVIO
                         {
                             if (i == 1)
                             {
-                                // Row labels come from block 0 of UpperLowerLimits, one per row as
+                                // Row labels come from block 0 of probeValues, one per row as
                                 // labelIndex advances, so page two repeats the labels of page one's first
                                 // column.
-                                n_cell2 = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(UpperLowerLimits[labelIndex], fontColor32));
+                                n_cell2 = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(probeValues[labelIndex], fontColor32));
                                 n_cell2.MinimumHeight = rowheight;
                                 n_cell2.VerticalAlignment = iTextSharp.text.pdf.PdfPCell.ALIGN_MIDDLE;
                                 n_cell2.HorizontalAlignment = iTextSharp.text.pdf.PdfPCell.ALIGN_CENTER;
@@ -841,9 +841,9 @@ namespace DORVOVIO
 
 
                             // Page two continues the same block layout from block 17. Example:
-                            // CurveSizeX 7, i 1, j 1 reads 16 × 7 + 7 + 0 = 119, the first value
-                            // of block 17, which sits under Stovenames[16].
-                            n_cell2 = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(UpperLowerLimits[16 * CurveSizeX + i * CurveSizeX + j - 1], fontColor32));
+                            // rowCount 7, i 1, j 1 reads 16 × 7 + 7 + 0 = 119, the first value
+                            // of block 17, which sits under probeNames[16].
+                            n_cell2 = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(probeValues[16 * rowCount + i * rowCount + j - 1], fontColor32));
                             n_cell2.MinimumHeight = rowheight;
                             n_cell2.VerticalAlignment = iTextSharp.text.pdf.PdfPCell.ALIGN_MIDDLE;
                             n_cell2.HorizontalAlignment = iTextSharp.text.pdf.PdfPCell.ALIGN_CENTER;
