@@ -251,14 +251,14 @@ namespace DORVOVIO
             book1 = ExcelLibrary.SpreadSheet.Workbook.Load(FileName);
             sheet1 = book1.Worksheets[0];
 
-			string strtemp1=this.TFilePath.Text+"\\"+this.ProNameBox.Text+".tesd";
+			string outputFile=this.TFilePath.Text+"\\"+this.ProNameBox.Text+".tesd";
 			// The writer below appends, so an existing file must be removed first or the new data
 			// would follow the old content.
-			if(File.Exists(strtemp1))
+			if(File.Exists(outputFile))
 			{
-				File.Delete(strtemp1);
+				File.Delete(outputFile);
 			}
-				swa = new StreamWriter(strtemp1,true);
+				swa = new StreamWriter(outputFile,true);
 
 			 
 			  ALLS=ALLS+sheet1.Cells[0,1].Value.ToString()+"\r\n";
@@ -285,7 +285,7 @@ namespace DORVOVIO
               // Data starts on the row after the last row in 16..99 whose first column holds a
               // TimePoint label in any of the three languages. Without such a row it starts at row
               // 16 plus cell [1,1].
-              int j = 16 + Convert.ToInt32(sheet1.Cells[1, 1].Value);
+              int firstDataRow = 16 + Convert.ToInt32(sheet1.Cells[1, 1].Value);
 
 
               for (int p = 16; p < 100; p++)
@@ -294,7 +294,7 @@ namespace DORVOVIO
                   {
                       if (sheet1.Cells[p, 0].Value.ToString() == "時間點" | sheet1.Cells[p, 0].Value.ToString() == "时间点" | sheet1.Cells[p, 0].Value.ToString() == "TimePoint")
                       {
-                          j = p + 1;
+                          firstDataRow = p + 1;
                       }
                   }
                   catch
@@ -317,7 +317,7 @@ namespace DORVOVIO
 					  }
 					  else
 					  {
-                          swa.Write(sheet1.Cells[j - 1 + n, i - 1].Value.ToString() + "\r\n");
+                          swa.Write(sheet1.Cells[firstDataRow - 1 + n, i - 1].Value.ToString() + "\r\n");
 					  }
 				  }
 			  }
@@ -327,7 +327,7 @@ namespace DORVOVIO
 			  string outstr=string.Empty;
 			  StreamReader sr=new StreamReader(Pub.strFileNameBefore+".pa"); 
 			  ReadTxt=sr.ReadToEnd();
-			  String[] arr1 = Regex.Split(ReadTxt, "\r\n");
+			  String[] lines = Regex.Split(ReadTxt, "\r\n");
 			  int ii=0;
 				bool IfPrint=false;
 	 
@@ -335,34 +335,34 @@ namespace DORVOVIO
 			  // "Stove" up to and including "Endreportset". An "Endreportset" line ends the copy
 			  // even if "Stove" has not yet been seen. Without either line, an empty .pa file is
 			  // written.
-			  foreach (String ss12 in arr1)
+			  foreach (String line in lines)
 			  {
 				  ii++;
-				 if(ss12=="Stove")
+				 if(line=="Stove")
 				 {
 					 IfPrint=true;
 				 }
 
-				 if(ss12!="Endreportset"&&IfPrint!=false)
+				 if(line!="Endreportset"&&IfPrint!=false)
 				 {
 					
-					 outstr=outstr+ss12+"\r\n";
+					 outstr=outstr+line+"\r\n";
 				 }
-					else if(ss12=="Endreportset")
+					else if(line=="Endreportset")
 				 {
-					 outstr=outstr+ss12+"\r\n";
+					 outstr=outstr+line+"\r\n";
 					 break;
 				 }
 				
 			  }
 			  sr.Close();
 
-			  strtemp1=this.TFilePath.Text+"\\"+this.ProNameBox.Text+".tesd.pa";
-			  if(File.Exists(strtemp1))
+			  outputFile=this.TFilePath.Text+"\\"+this.ProNameBox.Text+".tesd.pa";
+			  if(File.Exists(outputFile))
 			  {
-				  File.Delete(strtemp1);
+				  File.Delete(outputFile);
 			  }
-			  StreamWriter swb = new StreamWriter(strtemp1);
+			  StreamWriter swb = new StreamWriter(outputFile);
 			  swb.Write(outstr);
 			  swb.Close();
 				// The globals are set before ShowSelectLine and LoadInit so that the curve view
@@ -424,18 +424,18 @@ namespace DORVOVIO
 		}
 
 		/// <summary>
-		/// Replaces line curLine (1-based) of the file at patch with newLineValue and rewrites the
+		/// Replaces line curLine (1-based) of the file at path with newLineValue and rewrites the
 		/// whole file with CRLF endings. When line curLine-1 is read, the following line is read
 		/// and thrown away, and newLineValue is appended in its place. A two-line file with curLine
 		/// 3 gains newLineValue as a third line. A file shorter than curLine-1 lines, or a curLine
 		/// of 1, is rewritten unchanged. Any IO error is swallowed and leaves the file as it was.
 		/// </summary>
-		public static void EditFile(int curLine,string newLineValue,string patch)
+		public static void EditFile(int curLine,string newLineValue,string path)
 		{
 			
 			try
 			{
-				FileStream aFile   = new FileStream (patch, FileMode.Open, FileAccess.Read); 
+				FileStream aFile   = new FileStream (path, FileMode.Open, FileAccess.Read); 
 				StreamReader sr   = new StreamReader(aFile,Encoding.GetEncoding("utf-8"));   
 				String strSource=sr.ReadLine();
 				StringBuilder strAll=new StringBuilder();
@@ -458,7 +458,7 @@ namespace DORVOVIO
 				sr.Close();
 				aFile.Close();
 
-				FileStream fs = new FileStream (patch,FileMode.Create, FileAccess.Write); 
+				FileStream fs = new FileStream (path,FileMode.Create, FileAccess.Write); 
 				StreamWriter fw= new StreamWriter(fs); 
 				fw.Write(strAll.ToString()); 
 				
