@@ -66,8 +66,8 @@ namespace DORTAVIK
             {
                 // Fields are joined without zero padding, so month 3, day 5, hour 9, minute 7
                 // append "3597", and month 1 day 12 gives the same "112" as month 11 day 2.
-                ProNameBox.Text = Convert.ToDateTime(DateTime.Now).Year.ToString() + Convert.ToDateTime(DateTime.Now).Month.ToString() + Convert.ToDateTime(DateTime.Now).Day.ToString()
-                    + Convert.ToDateTime(DateTime.Now).Hour.ToString() + Convert.ToDateTime(DateTime.Now).Minute.ToString();
+                ProNameBox.Text = DateTime.Now.Year.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Day.ToString()
+                    + DateTime.Now.Hour.ToString() + DateTime.Now.Minute.ToString();
             }
             catch { }
             FilePathInit();
@@ -139,8 +139,7 @@ namespace DORTAVIK
                     CALSAVO.Pub.MsgboxSure = "確定";
                 }
 
-                CALSAVO.MsgForm frm1;
-                frm1 = new CALSAVO.MsgForm();
+                CALSAVO.MsgForm frm1 = new CALSAVO.MsgForm();
                 frm1.ShowDialog();
 
                 return;
@@ -169,8 +168,7 @@ namespace DORTAVIK
                     CALSAVO.Pub.MsgboxSure = "確定";
                 }
 
-                CALSAVO.MsgForm frm1;
-                frm1 = new CALSAVO.MsgForm();
+                CALSAVO.MsgForm frm1 = new CALSAVO.MsgForm();
                 frm1.ShowDialog();
 
                 return;
@@ -196,8 +194,7 @@ namespace DORTAVIK
                     CALSAVO.Pub.MsgboxSure = "確定";
                 }
 
-                CALSAVO.MsgForm frm1;
-                frm1 = new CALSAVO.MsgForm();
+                CALSAVO.MsgForm frm1 = new CALSAVO.MsgForm();
                 frm1.ShowDialog();
 
                 return;
@@ -248,8 +245,7 @@ namespace DORTAVIK
                     CALSAVO.Pub.MsgboxSure = "確定";
                 }
 
-                CALSAVO.MsgForm frm1;
-                frm1 = new CALSAVO.MsgForm();
+                CALSAVO.MsgForm frm1 = new CALSAVO.MsgForm();
                 frm1.ShowDialog();
 
                 return;
