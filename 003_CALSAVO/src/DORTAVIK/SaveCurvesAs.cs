@@ -94,11 +94,11 @@ namespace DORTAVIK
 
         private void button1_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog openfile = new FolderBrowserDialog();
-            openfile.SelectedPath = TFilePath.Text;
-            if (openfile.ShowDialog() == DialogResult.OK)
+            FolderBrowserDialog folderDialog = new FolderBrowserDialog();
+            folderDialog.SelectedPath = TFilePath.Text;
+            if (folderDialog.ShowDialog() == DialogResult.OK)
             {
-                TFilePath.Text = openfile.SelectedPath;
+                TFilePath.Text = folderDialog.SelectedPath;
             }
         }
 
