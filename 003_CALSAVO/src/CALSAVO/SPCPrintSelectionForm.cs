@@ -26,15 +26,15 @@ namespace CALSAVO
 
         private void SaveData()
         {
-            string tmpStr = null;
+            string checkStates = null;
             for (int i = 1; i <= 15; i++)
             {
                 // Each line holds the numeric check state of rows 1 to 15, the "select all" row
                 // first and then the rows of grid columns 0 to 13; AfterEdit treats 1 as checked.
-                tmpStr = tmpStr + Convert.ToInt32(_flex.GetCellCheck(i, 1)) + "\r\n";
+                checkStates = checkStates + Convert.ToInt32(_flex.GetCellCheck(i, 1)) + "\r\n";
             }
 
-            tmpStr = tmpStr + "end" + "\r\n";
+            checkStates = checkStates + "end" + "\r\n";
             try
             {
                 System.IO.File.Delete(Application.StartupPath + "\\SPCSelection.las");
@@ -46,13 +46,13 @@ namespace CALSAVO
             // The writer appends, so only the delete above keeps the file from piling up old
             // lists.
             StreamWriter sw = new StreamWriter(Application.StartupPath + "\\SPCSelection.las", true);
-            sw.Write(tmpStr);
+            sw.Write(checkStates);
             sw.Close();
         }
 
         private void SPCPrintSelectionForm_Load(object sender, EventArgs e)
         {
-            int i = Pub.Mspc.ResultGridView.Columns.Count;
+            int columnCount = Pub.Mspc.ResultGridView.Columns.Count;
             _flex.Cols[0].Width = 30;
             _flex.Cols.Count = 2;
             _flex.ExtendLastCol = true;
@@ -65,7 +65,7 @@ namespace CALSAVO
             _flex.Rows.InsertNode(1, 0);
             _flex[1, 1] = "SPC选项";
             _flex.SetCellCheck(1, 1, C1.Win.C1FlexGrid.CheckEnum.Checked);
-            for (int c = 2; c <= i + 1; c++)
+            for (int c = 2; c <= columnCount + 1; c++)
             {
                 _flex.Rows.InsertNode(c, 1);
                 // Only row 2, grid column 0, is hidden, but its check still follows that column's
