@@ -129,11 +129,11 @@ namespace CALSAVO
 
             string ReportTitle = null;
             string userLogoPath = null;
-            string UpString = null;
-            string DownString = null;
+            string probeNamesText = null;
+            string probeValuesText = null;
             string UpTemp = null;
             string DownTemp = null;
-            int MakeTable = 0;
+            int zoneCount = 0;
             int ReportLanguage = 1;
             int TableListCount = 0;
             int TableTopCount = 7;
@@ -156,34 +156,34 @@ namespace CALSAVO
                 Convert.ToInt32(s.ReadLine());
                 Convert.ToDouble(s.ReadLine());
                 Convert.ToDouble(s.ReadLine());
-                MakeTable = Convert.ToInt32(s.ReadLine());
+                zoneCount = Convert.ToInt32(s.ReadLine());
                 UpTemp = s.ReadLine();
                 DownTemp = s.ReadLine();
                 TableListCount = Convert.ToInt32(s.ReadLine());
                 TableTopCount = Convert.ToInt32(s.ReadLine());
-                UpString = s.ReadLine();
-                DownString = s.ReadLine();
+                probeNamesText = s.ReadLine();
+                probeValuesText = s.ReadLine();
             }
             s.Close();
             // The zone table always has at least 3 zone columns: below 3 zones each temperature
             // line first gets one space per missing zone, so Split(' ') yields 3 fields.
-            if (MakeTable < 3)
+            if (zoneCount < 3)
             {
-                for (int i0 = MakeTable; i0 < 3; i0++)
+                for (int i0 = zoneCount; i0 < 3; i0++)
                 {
                     DownTemp = DownTemp + " ";
                     UpTemp = UpTemp + " ";
                 }
-                MakeTable = 3;
+                zoneCount = 3;
             }
-            string[] UpTemps = new string[MakeTable];
-            string[] DownTemps = new string[MakeTable];
+            string[] UpTemps = new string[zoneCount];
+            string[] DownTemps = new string[zoneCount];
             string[] RateTemps = new string[TableListCount];
             string[] DataTemps = new string[TableTopCount];
             string[] tempUpTemps = UpTemp.Split(' ');
             string[] tempDownTemps = DownTemp.Split(' ');
-            string[] tempRateTemps = UpString.Split('+');
-            string[] tempDataTemps = DownString.Split('+');
+            string[] tempRateTemps = probeNamesText.Split('+');
+            string[] tempDataTemps = probeValuesText.Split('+');
 
             if (ReportLanguage == 1)
             {
@@ -244,10 +244,10 @@ namespace CALSAVO
                 iTextSharp.text.Font recordFont = new iTextSharp.text.Font(afont, 10, iTextSharp.text.Font.NORMAL);
             }
             //--------------------------------------------------------------
-            PdfPTable table = new PdfPTable(MakeTable + 1);
+            PdfPTable table = new PdfPTable(zoneCount + 1);
             table.WidthPercentage = 100;
 
-            int[] widths = new int[MakeTable + 1];
+            int[] widths = new int[zoneCount + 1];
             widths[0] = 5;
 
             float horizontalHeight = 18;
@@ -257,7 +257,7 @@ namespace CALSAVO
             cell.UseAscender = true;
             cell.UseDescender = true;
             table.AddCell(cell);
-            for (int zone = 1; zone < MakeTable + 1; zone++)
+            for (int zone = 1; zone < zoneCount + 1; zone++)
             {
                 cell = new PdfPCell(new Phrase(zone < Pub.AllStoveName.Length ? Pub.AllStoveName[zone] : "", headFont)) { MinimumHeight = horizontalHeight, BorderWidthTop = 0f, BorderWidthRight = 0f };
                 cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
@@ -272,7 +272,7 @@ namespace CALSAVO
             cell.UseAscender = true;
             cell.UseDescender = true;
             table.AddCell(cell);
-            for (int zone = 1; zone < MakeTable + 1; zone++)
+            for (int zone = 1; zone < zoneCount + 1; zone++)
             {
                 cell = new PdfPCell(new Phrase(tempUpTemps[zone-1].ToString(), headFont)) { MinimumHeight = horizontalHeight, BorderWidthRight=0f, BorderWidthTop = 0f };
                 cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
@@ -287,7 +287,7 @@ namespace CALSAVO
             cell.UseAscender = true;
             cell.UseDescender = true;
             table.AddCell(cell);
-            for (int zone = 1; zone < MakeTable + 1; zone++)
+            for (int zone = 1; zone < zoneCount + 1; zone++)
             {
                 cell = new PdfPCell(new Phrase(tempDownTemps[zone - 1].ToString(), headFont)) { MinimumHeight = horizontalHeight, BorderWidthBottom = 0f, BorderWidthRight= 0f, BorderWidthTop = 0f };
                 cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
@@ -403,8 +403,8 @@ namespace CALSAVO
                 PdfPTable leftTable = new PdfPTable(2);
                 leftTable.WidthPercentage = 100;
                 int[] leftWidths = new int[2];
-                leftWidths[0] = MakeTable;
-                leftWidths[1] = Math.Max(15 - MakeTable, 0);
+                leftWidths[0] = zoneCount;
+                leftWidths[1] = Math.Max(15 - zoneCount, 0);
                 leftTable.SetWidths(leftWidths);
                 cell1 = new PdfPCell(table);
                 cell1.BorderWidth = 0f;
@@ -488,8 +488,8 @@ namespace CALSAVO
                     PdfPTable leftTable = new PdfPTable(2);
                     leftTable.WidthPercentage = 100;
                     int[] leftWidths = new int[2];
-                    leftWidths[0] = MakeTable;
-                    leftWidths[1] = Math.Max(15 - MakeTable, 0);
+                    leftWidths[0] = zoneCount;
+                    leftWidths[1] = Math.Max(15 - zoneCount, 0);
                     leftTable.SetWidths(leftWidths);
                     cell1 = new PdfPCell(table);
                     cell1.BorderWidth = 0f;
@@ -804,11 +804,11 @@ namespace CALSAVO
 
             string ReportTitle = null;
             string userLogoPath = null;
-            string UpString = null;
-            string DownString = null;
+            string probeNamesText = null;
+            string probeValuesText = null;
             string UpTemp = null;
             string DownTemp = null;
-            int MakeTable = 0;
+            int zoneCount = 0;
             int ReportLanguage = 1;
             int TableListCount = 0;
             int TableTopCount = 7;
@@ -841,35 +841,35 @@ namespace CALSAVO
                 Convert.ToInt32(s.ReadLine());
                 Convert.ToDouble(s.ReadLine());
                 Convert.ToDouble(s.ReadLine());
-                MakeTable = Convert.ToInt32(s.ReadLine());
+                zoneCount = Convert.ToInt32(s.ReadLine());
                 UpTemp = s.ReadLine();
                 DownTemp = s.ReadLine();
                 TableListCount = Convert.ToInt32(s.ReadLine());
                 TableTopCount = Convert.ToInt32(s.ReadLine());
-                UpString = s.ReadLine();
-                DownString = s.ReadLine();
+                probeNamesText = s.ReadLine();
+                probeValuesText = s.ReadLine();
             }
             s.Close();
             // A zone count under 3 is raised to 3. Each temperature line first gets one space per
-            // missing zone, so Split(' ') still yields 3 fields: MakeTable 1 with "230" becomes
+            // missing zone, so Split(' ') still yields 3 fields: zoneCount 1 with "230" becomes
             // "230  ", which splits to {"230", "", ""}.
-            if (MakeTable < 3)
+            if (zoneCount < 3)
             {
-                for (int i0 = MakeTable; i0 < 3; i0++)
+                for (int i0 = zoneCount; i0 < 3; i0++)
                 {
                     DownTemp = DownTemp + " ";
                     UpTemp = UpTemp + " ";
                 }
-                MakeTable = 3;
+                zoneCount = 3;
             }
-            string[] UpTemps = new string[MakeTable];
-            string[] DownTemps = new string[MakeTable];
+            string[] UpTemps = new string[zoneCount];
+            string[] DownTemps = new string[zoneCount];
             string[] RateTemps = new string[TableListCount];
             string[] DataTemps = new string[TableTopCount];
             string[] tempUpTemps = UpTemp.Split(' ');
             string[] tempDownTemps = DownTemp.Split(' ');
-            string[] tempRateTemps = UpString.Split('+');
-            string[] tempDataTemps = DownString.Split('+');
+            string[] tempRateTemps = probeNamesText.Split('+');
+            string[] tempDataTemps = probeValuesText.Split('+');
 
             // 1 selects simplified-character labels, 2 English, and any other value traditional
             // characters. The footer position further down depends on this value as well.
@@ -943,14 +943,14 @@ namespace CALSAVO
                 iTextSharp.text.Font recordFont = new iTextSharp.text.Font(afont, 10, iTextSharp.text.Font.NORMAL);
             }
             //--------------------------------------------------------------
-            PdfPTable table = new PdfPTable(MakeTable + 1);
-            // Zone table: MakeTable + 1 equal columns and three rows (zone names, up set
+            PdfPTable table = new PdfPTable(zoneCount + 1);
+            // Zone table: zoneCount + 1 equal columns and three rows (zone names, up set
             // temperatures, down set temperatures), each row headed by a label cell.
             table.WidthPercentage = 100;
 
             // Filled in the last row loop below, where every zone column gets weight 5. SetWidths
-            // needs one entry per column, and that loop supplies entries 1 to MakeTable.
-            int[] widths = new int[MakeTable + 1];
+            // needs one entry per column, and that loop supplies entries 1 to zoneCount.
+            int[] widths = new int[zoneCount + 1];
             widths[0] = 5;
 
             float horizontalHeight = 18;
@@ -962,9 +962,9 @@ namespace CALSAVO
             cell.UseAscender = true;
             cell.UseDescender = true;
             table.AddCell(cell);
-            // Zone names are read from Pub.AllStoveName index 1 up to MakeTable; the columns that
+            // Zone names are read from Pub.AllStoveName index 1 up to zoneCount; the columns that
             // pad an oven of fewer than 3 zones stay blank. Index 0 is not shown.
-            for (int zone = 1; zone < MakeTable + 1; zone++)
+            for (int zone = 1; zone < zoneCount + 1; zone++)
             {
                 cell = new PdfPCell(new Phrase(zone < Pub.AllStoveName.Length ? Pub.AllStoveName[zone] : "", headFont)) { MinimumHeight = horizontalHeight, BorderWidthTop = 0f, BorderWidthRight = 0f };
                 cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
@@ -979,7 +979,7 @@ namespace CALSAVO
             cell.UseAscender = true;
             cell.UseDescender = true;
             table.AddCell(cell);
-            for (int zone = 1; zone < MakeTable + 1; zone++)
+            for (int zone = 1; zone < zoneCount + 1; zone++)
             {
                 cell = new PdfPCell(new Phrase(tempUpTemps[zone - 1].ToString(), headFont)) { MinimumHeight = horizontalHeight, BorderWidthRight = 0f, BorderWidthTop = 0f };
                 cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
@@ -994,7 +994,7 @@ namespace CALSAVO
             cell.UseAscender = true;
             cell.UseDescender = true;
             table.AddCell(cell);
-            for (int zone = 1; zone < MakeTable + 1; zone++)
+            for (int zone = 1; zone < zoneCount + 1; zone++)
             {
                 cell = new PdfPCell(new Phrase(tempDownTemps[zone - 1].ToString(), headFont)) { MinimumHeight = horizontalHeight, BorderWidthBottom = 0f, BorderWidthRight = 0f, BorderWidthTop = 0f };
                 cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
@@ -1145,7 +1145,7 @@ namespace CALSAVO
             //-----------------------------------------------------------------//
             PdfPTable tuBabelBigTable = new PdfPTable(1);
             tuBabelBigTable.WidthPercentage = 100;
-            // The zone table takes MakeTable parts out of 15 and a blank cell takes the rest, so
+            // The zone table takes zoneCount parts out of 15 and a blank cell takes the rest, so
             // it widens with the zone count: 8 zones give 8 : 7. From 15 zones the blank cell's
             // share is 0 and the zone table takes the whole width.
             if (Pub.SelecPDFModel[0] == 1)
@@ -1153,8 +1153,8 @@ namespace CALSAVO
                 PdfPTable leftTable = new PdfPTable(2);
                 leftTable.WidthPercentage = 100;
                 int[] leftWidths = new int[2];
-                leftWidths[0] = MakeTable;
-                leftWidths[1] = Math.Max(15 - MakeTable, 0);
+                leftWidths[0] = zoneCount;
+                leftWidths[1] = Math.Max(15 - zoneCount, 0);
                 leftTable.SetWidths(leftWidths);
                 cell1 = new PdfPCell(table);
                 cell1.BorderWidth = 0f;
@@ -1251,8 +1251,8 @@ namespace CALSAVO
                     PdfPTable leftTable = new PdfPTable(2);
                     leftTable.WidthPercentage = 100;
                     int[] leftWidths = new int[2];
-                    leftWidths[0] = MakeTable;
-                    leftWidths[1] = Math.Max(15 - MakeTable, 0);
+                    leftWidths[0] = zoneCount;
+                    leftWidths[1] = Math.Max(15 - zoneCount, 0);
                     leftTable.SetWidths(leftWidths);
                     cell1 = new PdfPCell(table);
                     cell1.BorderWidth = 0f;
@@ -1524,7 +1524,7 @@ namespace CALSAVO
                             }
                             // The index skips the 16 measurement columns shown on page 1 plus the
                             // name column. With 7 rows, the first cell of item 16 is 16 × 7 + 1 ×
-                            // 7 + 0 = 119, which is column 17 of DownString.
+                            // 7 + 0 = 119, which is column 17 of probeValuesText.
                             cell2 = new PdfPCell(new Phrase(tempDataTemps[16 * TableTopCount + col * TableTopCount + row - 1], headFont)) { MinimumHeight = horizontalHeight };
                             cell2.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                             cell2.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
@@ -1647,11 +1647,11 @@ namespace CALSAVO
 
             string ReportTitle = null;
             string userLogoPath = null;
-            string UpString = null;
-            string DownString = null;
+            string probeNamesText = null;
+            string probeValuesText = null;
             string UpTemp = null;
             string DownTemp = null;
-            int MakeTable = 0;
+            int zoneCount = 0;
             int ReportLanguage = 1;
             int TableListCount = 0;
             int TableTopCount = 7;
@@ -1674,32 +1674,32 @@ namespace CALSAVO
                 Convert.ToInt32(s.ReadLine());
                 Convert.ToDouble(s.ReadLine());
                 Convert.ToDouble(s.ReadLine());
-                MakeTable = Convert.ToInt32(s.ReadLine());
+                zoneCount = Convert.ToInt32(s.ReadLine());
                 UpTemp = s.ReadLine();
                 DownTemp = s.ReadLine();
                 TableListCount = Convert.ToInt32(s.ReadLine());
                 TableTopCount = Convert.ToInt32(s.ReadLine());
-                UpString = s.ReadLine();
-                DownString = s.ReadLine();
+                probeNamesText = s.ReadLine();
+                probeValuesText = s.ReadLine();
             }
             s.Close();
-            if (MakeTable < 3)
+            if (zoneCount < 3)
             {
-                for (int i0 = MakeTable; i0 < 3; i0++)
+                for (int i0 = zoneCount; i0 < 3; i0++)
                 {
                     DownTemp = DownTemp + " ";
                     UpTemp = UpTemp + " ";
                 }
-                MakeTable = 3;
+                zoneCount = 3;
             }
-            string[] UpTemps = new string[MakeTable];
-            string[] DownTemps = new string[MakeTable];
+            string[] UpTemps = new string[zoneCount];
+            string[] DownTemps = new string[zoneCount];
             string[] RateTemps = new string[TableListCount];
             string[] DataTemps = new string[TableTopCount];
             string[] tempUpTemps = UpTemp.Split(' ');
             string[] tempDownTemps = DownTemp.Split(' ');
-            string[] tempRateTemps = UpString.Split('+');
-            string[] tempDataTemps = DownString.Split('+');
+            string[] tempRateTemps = probeNamesText.Split('+');
+            string[] tempDataTemps = probeValuesText.Split('+');
             
             if (ReportLanguage == 1)
             {
@@ -1758,10 +1758,10 @@ namespace CALSAVO
                 iTextSharp.text.Font recordFont = new iTextSharp.text.Font(afont, 10, iTextSharp.text.Font.NORMAL);
             }
             //--------------------------------------------------------------
-            PdfPTable table = new PdfPTable(MakeTable + 1);
+            PdfPTable table = new PdfPTable(zoneCount + 1);
             table.WidthPercentage = 100;
 
-            int[] widths = new int[MakeTable + 1];
+            int[] widths = new int[zoneCount + 1];
             widths[0] = 5;
 
             float horizontalHeight = 18;
@@ -1771,7 +1771,7 @@ namespace CALSAVO
             cell.UseAscender = true;
             cell.UseDescender = true;
             table.AddCell(cell);
-            for (int zone = 1; zone < MakeTable + 1; zone++)
+            for (int zone = 1; zone < zoneCount + 1; zone++)
             {
                 cell = new PdfPCell(new Phrase(zone < Pub.AllStoveName.Length ? Pub.AllStoveName[zone] : "", headFont)) { MinimumHeight = horizontalHeight, BorderWidthTop = 0f, BorderWidthRight = 0f };
                 cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
@@ -1786,7 +1786,7 @@ namespace CALSAVO
             cell.UseAscender = true;
             cell.UseDescender = true;
             table.AddCell(cell);
-            for (int zone = 1; zone < MakeTable + 1; zone++)
+            for (int zone = 1; zone < zoneCount + 1; zone++)
             {
                 cell = new PdfPCell(new Phrase(tempUpTemps[zone-1].ToString(), headFont)) { MinimumHeight = horizontalHeight, BorderWidthRight=0f, BorderWidthTop = 0f };
                 cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
@@ -1801,7 +1801,7 @@ namespace CALSAVO
             cell.UseAscender = true;
             cell.UseDescender = true;
             table.AddCell(cell);
-            for (int zone = 1; zone < MakeTable + 1; zone++)
+            for (int zone = 1; zone < zoneCount + 1; zone++)
             {
                 cell = new PdfPCell(new Phrase(tempDownTemps[zone - 1].ToString(), headFont)) { MinimumHeight = horizontalHeight, BorderWidthBottom = 0f, BorderWidthRight= 0f, BorderWidthTop = 0f };
                 cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
@@ -1881,7 +1881,7 @@ namespace CALSAVO
                 {
                     try
                     {
-                        // Same column-major indexing as the header row uses. When DownString holds
+                        // Same column-major indexing as the header row uses. When probeValuesText holds
                         // fewer than WidthTable1 × TableTopCount cells, the missing ones are
                         // skipped by the catch.
                         cell1 = new PdfPCell(new Phrase(tempDataTemps[col * TableTopCount + row - 1], headFont)) { MinimumHeight = horizontalHeight };
@@ -1914,8 +1914,8 @@ namespace CALSAVO
                 PdfPTable leftTable = new PdfPTable(2);
                 leftTable.WidthPercentage = 100;
                 int[] leftWidths = new int[2];
-                leftWidths[0] = MakeTable;
-                leftWidths[1] = Math.Max(15 - MakeTable, 0);
+                leftWidths[0] = zoneCount;
+                leftWidths[1] = Math.Max(15 - zoneCount, 0);
                 leftTable.SetWidths(leftWidths);
                 cell1 = new PdfPCell(table);
                 cell1.BorderWidth = 0f;
@@ -1992,8 +1992,8 @@ namespace CALSAVO
                     PdfPTable leftTable = new PdfPTable(2);
                     leftTable.WidthPercentage = 100;
                     int[] leftWidths = new int[2];
-                    leftWidths[0] = MakeTable;
-                    leftWidths[1] = Math.Max(15 - MakeTable, 0);
+                    leftWidths[0] = zoneCount;
+                    leftWidths[1] = Math.Max(15 - zoneCount, 0);
                     leftTable.SetWidths(leftWidths);
                     cell1 = new PdfPCell(table);
                     cell1.BorderWidth = 0f;
@@ -2306,11 +2306,11 @@ namespace CALSAVO
 
             string ReportTitle = null;
             string userLogoPath = null;
-            string UpString = null;
-            string DownString = null;
+            string probeNamesText = null;
+            string probeValuesText = null;
             string UpTemp = null;
             string DownTemp = null;
-            int MakeTable = 0;
+            int zoneCount = 0;
             int ReportLanguage = 1;
             int TableListCount = 0;
             int TableTopCount = 7;
@@ -2333,34 +2333,34 @@ namespace CALSAVO
                 Convert.ToInt32(s.ReadLine());
                 Convert.ToDouble(s.ReadLine());
                 Convert.ToDouble(s.ReadLine());
-                MakeTable = Convert.ToInt32(s.ReadLine());
+                zoneCount = Convert.ToInt32(s.ReadLine());
                 UpTemp = s.ReadLine();
                 DownTemp = s.ReadLine();
                 TableListCount = Convert.ToInt32(s.ReadLine());
                 TableTopCount = Convert.ToInt32(s.ReadLine());
-                UpString = s.ReadLine();
-                DownString = s.ReadLine();
+                probeNamesText = s.ReadLine();
+                probeValuesText = s.ReadLine();
             }
             // The reader is closed as soon as the settings are read, before the PDF file is
             // created.
             s.Close();
-            if (MakeTable < 3)
+            if (zoneCount < 3)
             {
-                for (int i0 = MakeTable; i0 < 3; i0++)
+                for (int i0 = zoneCount; i0 < 3; i0++)
                 {
                     DownTemp = DownTemp + " ";
                     UpTemp = UpTemp + " ";
                 }
-                MakeTable = 3;
+                zoneCount = 3;
             }
-            string[] UpTemps = new string[MakeTable];
-            string[] DownTemps = new string[MakeTable];
+            string[] UpTemps = new string[zoneCount];
+            string[] DownTemps = new string[zoneCount];
             string[] RateTemps = new string[TableListCount];
             string[] DataTemps = new string[TableTopCount];
             string[] tempUpTemps = UpTemp.Split(' ');
             string[] tempDownTemps = DownTemp.Split(' ');
-            string[] tempRateTemps = UpString.Split('+');
-            string[] tempDataTemps = DownString.Split('+');
+            string[] tempRateTemps = probeNamesText.Split('+');
+            string[] tempDataTemps = probeValuesText.Split('+');
 
             if (ReportLanguage == 1)
             {
@@ -2425,10 +2425,10 @@ namespace CALSAVO
                 iTextSharp.text.Font recordFont = new iTextSharp.text.Font(afont, 8, iTextSharp.text.Font.NORMAL);
             }
             //--------------------------------------------------------------
-            PdfPTable table = new PdfPTable(MakeTable + 1);
+            PdfPTable table = new PdfPTable(zoneCount + 1);
             table.WidthPercentage = 100;
 
-            int[] widths = new int[MakeTable + 1];
+            int[] widths = new int[zoneCount + 1];
             widths[0] = 5;
 
             float horizontalHeight = 18;
@@ -2438,7 +2438,7 @@ namespace CALSAVO
             cell.UseAscender = true;
             cell.UseDescender = true;
             table.AddCell(cell);
-            for (int zone = 1; zone < MakeTable + 1; zone++)
+            for (int zone = 1; zone < zoneCount + 1; zone++)
             {
                 cell = new PdfPCell(new Phrase(zone < Pub.AllStoveName.Length ? Pub.AllStoveName[zone] : "", headFont)) { MinimumHeight = horizontalHeight, BorderWidthTop = 0f, BorderWidthRight = 0f };
                 cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
@@ -2453,7 +2453,7 @@ namespace CALSAVO
             cell.UseAscender = true;
             cell.UseDescender = true;
             table.AddCell(cell);
-            for (int zone = 1; zone < MakeTable + 1; zone++)
+            for (int zone = 1; zone < zoneCount + 1; zone++)
             {
                 cell = new PdfPCell(new Phrase(tempUpTemps[zone - 1].ToString(), headFont)) { MinimumHeight = horizontalHeight, BorderWidthRight = 0f, BorderWidthTop = 0f };
                 cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
@@ -2468,7 +2468,7 @@ namespace CALSAVO
             cell.UseAscender = true;
             cell.UseDescender = true;
             table.AddCell(cell);
-            for (int zone = 1; zone < MakeTable + 1; zone++)
+            for (int zone = 1; zone < zoneCount + 1; zone++)
             {
                 cell = new PdfPCell(new Phrase(tempDownTemps[zone - 1].ToString(), headFont)) { MinimumHeight = horizontalHeight, BorderWidthBottom = 0f, BorderWidthRight = 0f, BorderWidthTop = 0f };
                 cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
@@ -2595,8 +2595,8 @@ namespace CALSAVO
                 PdfPTable leftTable = new PdfPTable(2);
                 leftTable.WidthPercentage = 100;
                 int[] leftWidths = new int[2];
-                leftWidths[0] = MakeTable;
-                leftWidths[1] = Math.Max(15 - MakeTable, 0);
+                leftWidths[0] = zoneCount;
+                leftWidths[1] = Math.Max(15 - zoneCount, 0);
                 leftTable.SetWidths(leftWidths);
                 cell1 = new PdfPCell(table);
                 cell1.BorderWidth = 0f;
@@ -2674,8 +2674,8 @@ namespace CALSAVO
                     PdfPTable leftTable = new PdfPTable(2);
                     leftTable.WidthPercentage = 100;
                     int[] leftWidths = new int[2];
-                    leftWidths[0] = MakeTable;
-                    leftWidths[1] = Math.Max(15 - MakeTable, 0);
+                    leftWidths[0] = zoneCount;
+                    leftWidths[1] = Math.Max(15 - zoneCount, 0);
                     leftTable.SetWidths(leftWidths);
                     cell1 = new PdfPCell(table);
                     cell1.BorderWidth = 0f;
@@ -2977,11 +2977,11 @@ namespace CALSAVO
 
             string ReportTitle = null;
             string userLogoPath = null;
-            string UpString = null;
-            string DownString = null;
+            string probeNamesText = null;
+            string probeValuesText = null;
             string UpTemp = null;
             string DownTemp = null;
-            int MakeTable = 0;
+            int zoneCount = 0;
             int ReportLanguage = 1;
             int TableListCount = 0;
             int TableTopCount = 7;
@@ -3003,34 +3003,34 @@ namespace CALSAVO
                 Convert.ToInt32(s.ReadLine());
                 Convert.ToDouble(s.ReadLine());
                 Convert.ToDouble(s.ReadLine());
-                MakeTable = Convert.ToInt32(s.ReadLine());
+                zoneCount = Convert.ToInt32(s.ReadLine());
                 // In this method the line after the zone count goes to DownTemp and the next line
                 // to UpTemp.
                 DownTemp = s.ReadLine();
                 UpTemp = s.ReadLine();
                 TableListCount = Convert.ToInt32(s.ReadLine());
                 TableTopCount = Convert.ToInt32(s.ReadLine());
-                UpString = s.ReadLine();
-                DownString = s.ReadLine();
+                probeNamesText = s.ReadLine();
+                probeValuesText = s.ReadLine();
             }
             s.Close();
-            if (MakeTable < 3)
+            if (zoneCount < 3)
             {
-                for (int i0 = MakeTable; i0 < 3; i0++)
+                for (int i0 = zoneCount; i0 < 3; i0++)
                 {
                     DownTemp = DownTemp + " ";
                     UpTemp = UpTemp + " ";
                 }
-                MakeTable = 3;
+                zoneCount = 3;
             }
-            string[] UpTemps = new string[MakeTable];
-            string[] DownTemps = new string[MakeTable];
+            string[] UpTemps = new string[zoneCount];
+            string[] DownTemps = new string[zoneCount];
             string[] RateTemps = new string[TableListCount];
             string[] DataTemps = new string[TableTopCount];
             string[] tempDownTemps = DownTemp.Split(' ');
             string[] tempUpTemps = UpTemp.Split(' ');
-            string[] tempRateTemps = UpString.Split('+');
-            string[] tempDataTemps = DownString.Split('+');
+            string[] tempRateTemps = probeNamesText.Split('+');
+            string[] tempDataTemps = probeValuesText.Split('+');
 
             if (ReportLanguage == 1)
             {
@@ -3083,10 +3083,10 @@ namespace CALSAVO
                 iTextSharp.text.Font recordFont = new iTextSharp.text.Font(afont, 10, iTextSharp.text.Font.NORMAL);
             }
             //--------------------------------------------------------------
-            PdfPTable table = new PdfPTable(MakeTable + 1);
+            PdfPTable table = new PdfPTable(zoneCount + 1);
             table.WidthPercentage = 100;
 
-            int[] widths = new int[MakeTable + 1];
+            int[] widths = new int[zoneCount + 1];
             widths[0] = 5;
 
             float horizontalHeight = 18;
@@ -3096,7 +3096,7 @@ namespace CALSAVO
             cell.UseAscender = true;
             cell.UseDescender = true;
             table.AddCell(cell);
-            for (int zone = 1; zone < MakeTable + 1; zone++)
+            for (int zone = 1; zone < zoneCount + 1; zone++)
             {
                 cell = new PdfPCell(new Phrase(zone < Pub.AllStoveName.Length ? Pub.AllStoveName[zone] : "", headFont)) { MinimumHeight = horizontalHeight, BorderWidthTop = 0f, BorderWidthRight = 0f };
                 cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
@@ -3111,7 +3111,7 @@ namespace CALSAVO
             cell.UseAscender = true;
             cell.UseDescender = true;
             table.AddCell(cell);
-            for (int zone = 1; zone < MakeTable + 1; zone++)
+            for (int zone = 1; zone < zoneCount + 1; zone++)
             {
                 cell = new PdfPCell(new Phrase(tempUpTemps[zone - 1].ToString(), headFont)) { MinimumHeight = horizontalHeight, BorderWidthRight = 0f, BorderWidthTop = 0f };
                 cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
@@ -3126,7 +3126,7 @@ namespace CALSAVO
             cell.UseAscender = true;
             cell.UseDescender = true;
             table.AddCell(cell);
-            for (int zone = 1; zone < MakeTable + 1; zone++)
+            for (int zone = 1; zone < zoneCount + 1; zone++)
             {
                 cell = new PdfPCell(new Phrase(tempDownTemps[zone - 1].ToString(), headFont)) { MinimumHeight = horizontalHeight, BorderWidthBottom = 0f, BorderWidthRight = 0f, BorderWidthTop = 0f };
                 cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
@@ -3253,8 +3253,8 @@ namespace CALSAVO
                 PdfPTable leftTable = new PdfPTable(2);
                 leftTable.WidthPercentage = 100;
                 int[] leftWidths = new int[2];
-                leftWidths[0] = MakeTable;
-                leftWidths[1] = Math.Max(15 - MakeTable, 0);
+                leftWidths[0] = zoneCount;
+                leftWidths[1] = Math.Max(15 - zoneCount, 0);
                 leftTable.SetWidths(leftWidths);
                 cell1 = new PdfPCell(table);
                 cell1.BorderWidth = 0f;
@@ -3330,8 +3330,8 @@ namespace CALSAVO
                     PdfPTable leftTable = new PdfPTable(2);
                     leftTable.WidthPercentage = 100;
                     int[] leftWidths = new int[2];
-                    leftWidths[0] = MakeTable;
-                    leftWidths[1] = Math.Max(15 - MakeTable, 0);
+                    leftWidths[0] = zoneCount;
+                    leftWidths[1] = Math.Max(15 - zoneCount, 0);
                     leftTable.SetWidths(leftWidths);
                     cell1 = new PdfPCell(table);
                     cell1.BorderWidth = 0f;
