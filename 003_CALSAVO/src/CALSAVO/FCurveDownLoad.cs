@@ -431,13 +431,13 @@ namespace CALSAVO
         /// </summary>
         /// <param name="curLine">删除第几行</param>
         /// <param name="newLineValue">从第curLine代替传入的行newLineValue</param>
-        /// <param name="patch">class文件本地绝对路径</param>
+        /// <param name="path">class文件本地绝对路径</param>
         /// 
-        public static void EditFile(int curLine, string newLineValue, string patch)//修改文件指定行
+        public static void EditFile(int curLine, string newLineValue, string path)//修改文件指定行
         {
             try
             {
-                FileStream inputfs = new FileStream(patch, FileMode.Open, FileAccess.Read);//读文件到inputfs
+                FileStream inputfs = new FileStream(path, FileMode.Open, FileAccess.Read);//读文件到inputfs
                 StreamReader sr = new StreamReader(inputfs, System.Text.Encoding.GetEncoding("utf-8"));//sr 用inputfs
                 String str = sr.ReadLine();
                 StringBuilder stringBuilder = new StringBuilder();
@@ -460,7 +460,7 @@ namespace CALSAVO
                 inputfs.Close();
 
                 //写文件
-                FileStream outputfs = new FileStream(patch, FileMode.Create, FileAccess.Write);
+                FileStream outputfs = new FileStream(path, FileMode.Create, FileAccess.Write);
                 StreamWriter sw = new StreamWriter(outputfs);
                 sw.Write(stringBuilder.ToString());
                 sw.Close();

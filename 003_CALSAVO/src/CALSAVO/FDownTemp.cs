@@ -477,11 +477,11 @@ namespace CALSAVO
             }
         }
 
-        public static void EditFile(int curLine, string newLineValue, string patch)
+        public static void EditFile(int curLine, string newLineValue, string path)
         {
             try
             {
-                StreamReader reader = new StreamReader(new FileStream(patch, FileMode.Open, FileAccess.Read), Encoding.GetEncoding("utf-8"));
+                StreamReader reader = new StreamReader(new FileStream(path, FileMode.Open, FileAccess.Read), Encoding.GetEncoding("utf-8"));
                 string line = reader.ReadLine();
                 StringBuilder builder = new StringBuilder();
                 for (int i = 1; line != null; i++)
@@ -498,7 +498,7 @@ namespace CALSAVO
                     }
                 }
                 reader.Close();
-                StreamWriter writer = new StreamWriter(patch);
+                StreamWriter writer = new StreamWriter(path);
                 writer.Write(builder.ToString());
                 writer.Close();
             }
