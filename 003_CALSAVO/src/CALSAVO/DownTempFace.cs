@@ -545,8 +545,7 @@ namespace CALSAVO
                     Pub.MsgboxContent = "本次下載的數據量太小!";
                     Pub.MsgboxSure = "確定";
                 }
-                Form MsgForm = new MsgForm();
-                MsgForm.ShowDialog();
+                new MsgForm().ShowDialog();
                 return;
             }
             else if (Pub.DownTempNum == 0)
@@ -569,8 +568,7 @@ namespace CALSAVO
                     Pub.MsgboxContent = "請選擇下載的測試次數!";
                     Pub.MsgboxSure = "確定";
                 }
-                Form MsgForm = new MsgForm();
-                MsgForm.ShowDialog();
+                new MsgForm().ShowDialog();
                 return;
             }
             else
@@ -718,8 +716,7 @@ namespace CALSAVO
                     Pub.MsgboxContent = "實時采集頻率參數不對,輸入的參數範圍應在(0.3--80000)!";
                     Pub.MsgboxSure = "確定";
                 }
-                Form MsgForm = new MsgForm();
-                MsgForm.ShowDialog();
+                new MsgForm().ShowDialog();
                 return;
             }
 
@@ -980,8 +977,7 @@ namespace CALSAVO
                     Pub.MsgboxContent = "沒有連接儀器!";
                     Pub.MsgboxSure = "確定";
                 }
-                Form MsgForm = new MsgForm();
-                MsgForm.ShowDialog();
+                new MsgForm().ShowDialog();
             }
 
 

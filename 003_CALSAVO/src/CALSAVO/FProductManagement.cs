@@ -195,8 +195,7 @@ namespace CALSAVO
 				Pub.MsgboxCancel = "取消";
 				Pub.MsgboxSure = "確定";
 			}
-			Form form = new MsgForm();
-			form.ShowDialog();
+			new MsgForm().ShowDialog();
 			// Only the confirm button of MsgForm, reported as "Yes", goes on to delete.
 			if (Pub.MsgboxResult == "Yes")
 			{

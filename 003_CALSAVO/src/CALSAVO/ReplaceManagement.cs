@@ -204,8 +204,7 @@ namespace CALSAVO
                 Pub.MsgboxSure = "確定";
             }
 
-            Form MF = new MsgForm();
-            MF.ShowDialog();
+            new MsgForm().ShowDialog();
             // MsgForm reads the Pub.Msgbox fields set above. Only a "Yes" result deletes anything.
             if (Pub.MsgboxResult == "Yes")
             {

@@ -276,8 +276,7 @@ namespace CALSAVO
                 Pub.MsgboxCancel = "取消";
                 Pub.MsgboxSure = "確定";
             }
-            Form MsgForm = new MsgForm();
-            MsgForm.ShowDialog();
+            new MsgForm().ShowDialog();
             if (Pub.MsgboxResult == "Yes")
             {
                 // Several selected cells can share one row, so the same file may be deleted more

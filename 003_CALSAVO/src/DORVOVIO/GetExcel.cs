@@ -175,8 +175,7 @@ namespace DORVOVIO
                     Pub.MsgboxSure = "確定";
 
                 }
-                Form MsgForm = new MsgForm();
-                MsgForm.ShowDialog();
+                new MsgForm().ShowDialog();
                 return;
 			}
       
@@ -206,8 +205,7 @@ namespace DORVOVIO
                     Pub.MsgboxSure = "確定";
 
                 }
-                Form MsgForm = new MsgForm();
-                MsgForm.ShowDialog();
+                new MsgForm().ShowDialog();
 				return;
 			}
 
@@ -234,10 +232,7 @@ namespace DORVOVIO
                     Pub.MsgboxSure = "確定";
 
                 }
-                Form MsgForm = new MsgForm();
-
-               
-				MsgForm.ShowDialog();
+                new MsgForm().ShowDialog();
 				return;
 			}
 
@@ -406,10 +401,7 @@ namespace DORVOVIO
                     Pub.MsgboxSure = "確定";
 
                 }
-                Form MsgForm = new MsgForm();
-
-             
-                MsgForm.ShowDialog();
+                new MsgForm().ShowDialog();
 			}
 			finally
 			{
